@@ -1,0 +1,11 @@
+namespace Quavivex.DAO.EntitiesXml
+{
+    /// <summary>
+    /// Serialized by member name in definitions.
+    /// </summary>
+    public enum TableHeaderType
+    {
+        Row,
+        Column
+    }
+}

@@ -1,0 +1,16 @@
+/*
+ * Pairs a Region with a byte Value, so the value ranges from 0 to 255.
+ */
+using System;
+using Quavivex.DataModel.Dictionaries;
+
+namespace Quavivex.DataModel
+{
+    [Serializable]
+    public class InvestmentRegions
+    {
+        public Region Region { get; set; }
+ 
+        public byte Value { get; set; }
+    }
+}

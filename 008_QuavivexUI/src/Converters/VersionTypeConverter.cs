@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Windows.Data;
+using Quavivex.DataModel.Dictionaries;
+
+namespace Quavivex.UI.Converters
+{
+    /// <summary>
+    /// Converter class for converting Element to ElementID and  for converting  ElementID to Element
+    /// </summary>
+    public class VersionTypeConverter : IValueConverter
+    {
+        /// <summary>
+        /// Converts Element  to ElementID
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+
+            // A null version gives 0 as the id.
+            if (value != null)
+            {
+                var item = (VersionType)value;
+                return item.Id;
+            }
+
+            return 0;
+
+        }
+
+        /// <summary>
+        /// Converts ElementID to Element 
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // The value must be a boxed int; an unknown id returns null.
+            var target = (int)value;
+
+            var result = VersionType.AIFMDVersions.FirstOrDefault(x => x.Id == target);
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Quavivex.UI.QuestionValidators.ValidatorInstances.FormPFValidators
+{
+    using UI.ViewModels;
+
+    /// <summary>
+    /// Registers a validator that always reports no error.
+    /// </summary>
+    internal class Question47Validator : IQuestionValidator
+    {
+        public string ValidateQuestion(NodeViewModel question, ReportViewModel report)
+        {
+            return null;
+        }
+    }
+}
