@@ -51,13 +51,13 @@ namespace Quavivex.DataMappers
         }
 
         /// <summary>
-        /// Ignores value and always stamps SECNumberType.SECNumber on the model. modelType must
+        /// Ignores value and always stamps SECNumberType.SECNumber801 on the model. modelType must
         /// expose that public property, or the call fails with a null reference.
         /// </summary>
         private static object OnMapper9And19ViewModelToModel(BasePropertyMapper mapper, object model, object rootModel, Type modelType, object value, int? row, int? column, PropertyInfo property)
         {
             PropertyInfo secNumberType = modelType.GetProperty("SECNumberType", BindingFlags.Instance | BindingFlags.Public);
-            secNumberType.SetValue(model, SECNumberType.SECNumber, null);
+            secNumberType.SetValue(model, SECNumberType.SECNumber801, null);
             return value;
         }
 

@@ -3,7 +3,6 @@
  * behavior and does not validate either identifier's format.
  */
 using System;
-using Quavivex.Shared.Interfaces;
 using Newtonsoft.Json;
 
 namespace Quavivex.DataModel

@@ -1,6 +1,5 @@
 using System;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModel.Enums;
 
 namespace Quavivex.DataModel
 {

@@ -1,6 +1,5 @@
 using System;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModel.Enums;
 using Newtonsoft.Json;
 
 namespace Quavivex.DataModel

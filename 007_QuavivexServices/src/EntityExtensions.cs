@@ -82,7 +82,7 @@ namespace Quavivex.Services {
           // The identity mapper takes only the target type. It ignores the translator, the
           // callbacks and PropertyName.
           return new DataMappers.ViewModelMappers.IdentityPropertyMapper(targetType);
-        case DAO.MappingType.SimpleValue:
+        case DAO.MappingType.Scalar:
           return new DataMappers.ViewModelMappers.ScalarPropertyMapper(mapper.PropertyName, targetType){
             SourceMapper = translator, 
             ViewModelToModelMappingCallback = viewModelToModelMappingCallback, 
@@ -90,7 +90,7 @@ namespace Quavivex.Services {
             ModelToViewModelMappingCallback = modelToViewModelMappingCallback,
             EnableModelToViewModelMappingCallback = (null != modelToViewModelMappingCallback),
           };
-        case DAO.MappingType.Enumeration:
+        case DAO.MappingType.Array:
           Type eType1 = Type.GetType(mapper.ElementType);
           return new DataMappers.ViewModelMappers.ArrayPropertyMapper(mapper.PropertyName, targetType, eType1, mapper.RankingField) {
             SourceMapper = translator,
@@ -233,7 +233,7 @@ namespace Quavivex.Services {
             return singleChoiceQuestion;
           }else
             throw new ApplicationException(string.Format("SingleChoiceOption cannot be found in question #{0}", question.Text));
-        case DAO.QuestionType.DropDown:
+        case DAO.QuestionType.ComboBox:
           ReportDefinition.ComboBoxQuestion comboBoxQuestion =
             new ReportDefinition.ComboBoxQuestion {
             Text = question.Text,
@@ -303,7 +303,7 @@ namespace Quavivex.Services {
           Array.Sort(valueOptions, (ReportDefinition.SimpleValueOption o1, ReportDefinition.SimpleValueOption o2) => {return o1.Order - o2.Order;});
           simpleValueQuestion.SimpleValueOptions = valueOptions;
           return simpleValueQuestion;
-        case DAO.QuestionType.SimpleFixedTable:
+        case DAO.QuestionType.FixedTable:
           ReportDefinition.FixedTableQuestion fixedTableQuestion =
             new ReportDefinition.FixedTableQuestion{
             Text = question.Text,
@@ -324,7 +324,7 @@ namespace Quavivex.Services {
           fixedTableQuestion.TableHeaders = headers;
           fixedTableQuestion.TableCells = question.Table.Cells.Select(tc => tc.DAOToDataModel(fixedTableQuestion)).ToArray();
           return fixedTableQuestion;
-        case DAO.QuestionType.SimpleExtensibleTable:
+        case DAO.QuestionType.ExtensibleTable:
           ReportDefinition.ExtensibleTableQuestion extensibleTableQuestion =
             new ReportDefinition.ExtensibleTableQuestion{
             Text = question.Text,

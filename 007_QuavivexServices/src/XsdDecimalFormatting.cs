@@ -22,7 +22,7 @@ namespace Quavivex.Services
         public static FormPFFiling Format(FormPFFiling formPFFiling, IDecimalFormatter decimalFormatter)
         {
             var reportDefinitionsService = new ReportDefinitionsService(null);
-            var formPFReportDefinition = reportDefinitionsService.getDAOReportDefinitions().Single(x => x.ReportType == ReportType.FormPF_Internal);
+            var formPFReportDefinition = reportDefinitionsService.getDAOReportDefinitions().Single(x => x.ReportType == ReportType.FormPF);
 
             FormatQuestions(formPFReportDefinition, formPFFiling, decimalFormatter);
             return formPFFiling;

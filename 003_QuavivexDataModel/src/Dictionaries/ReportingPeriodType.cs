@@ -6,7 +6,6 @@
  */
 using System;
 using System.Linq;
-using Quavivex.Shared.Interfaces;
 using Newtonsoft.Json;
 
 namespace Quavivex.DataModel.Dictionaries

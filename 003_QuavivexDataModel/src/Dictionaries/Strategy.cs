@@ -10,7 +10,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Quavivex.Shared.Interfaces;
 using Newtonsoft.Json;
 
 namespace Quavivex.DataModel.Dictionaries

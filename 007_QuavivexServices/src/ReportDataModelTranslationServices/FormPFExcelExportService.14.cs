@@ -6,7 +6,6 @@ using Quavivex.DataModel;
 using OfficeOpenXml;
 using Quavivex.DataModel.Dictionaries;
 using Quavivex.DataModelOld;
-using Quavivex.DataModel.ViewModels;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

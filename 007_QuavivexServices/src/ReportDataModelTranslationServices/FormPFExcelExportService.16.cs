@@ -1,10 +1,8 @@
 using System;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModel.InvestmentIndustriesHistory;
 using Quavivex.ReportDataModels;
 using Quavivex.ReportDataModels.FormPF;
-using Quavivex.ReportDataModels.FormPF.Enumerables;
 using OfficeOpenXml;
 using System.Drawing;
 using System.Linq;

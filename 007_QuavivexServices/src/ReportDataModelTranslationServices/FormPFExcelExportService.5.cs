@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.Resources;
 using OfficeOpenXml;
 using OfficeOpenXml.DataValidation;
 using OfficeOpenXml.Style;

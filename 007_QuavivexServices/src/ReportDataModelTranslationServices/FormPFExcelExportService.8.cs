@@ -3,14 +3,9 @@ using System.Linq;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using Quavivex.DataModel;
-using Quavivex.AddressModel;
 using Quavivex.DataModel.Dictionaries;
 using Quavivex.ReportDataModels;
 using Quavivex.DataModel.Report;
-using Quavivex.ReportDataModels.Dictionaries;
-using Quavivex.ReportDataModels.Dictionaries.FormPF;
-using Quavivex.DataModel.Filters;
-using Quavivex.Services.DataViewServices;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Quavivex.CPO;
 using Quavivex.DataModel;
 using OfficeOpenXml;
 using OfficeOpenXml.DataValidation;

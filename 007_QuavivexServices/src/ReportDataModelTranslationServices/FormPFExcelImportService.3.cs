@@ -5,9 +5,6 @@ using Quavivex.DataModel.Dictionaries;
 using Quavivex.DataModel;
 
 using OfficeOpenXml;
-using Quavivex.Services.FormPFReportServices;
-using Quavivex.Services.FormPFReportServices.Section1;
-using Quavivex.Services.FormPFReportServices.Section2;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
 using OfficeOpenXml;
-using Quavivex.DataModel.Reports.Specialized;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

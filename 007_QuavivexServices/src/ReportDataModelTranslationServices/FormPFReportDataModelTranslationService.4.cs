@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModel.Mapping;
 using Quavivex.ReportDataModels.FormPF;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices

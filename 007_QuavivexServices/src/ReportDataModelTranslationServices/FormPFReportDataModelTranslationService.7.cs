@@ -6,9 +6,6 @@ using Quavivex.DataModelOld;
 using Dictionaries = Quavivex.DataModel.Dictionaries;
 using EnumValues = Quavivex.DataModel.DictionaryValues;
 using ServiceObjects = Quavivex.Services.ServiceObjects;
-using Misys.EAI.data;
-using Quavivex.Common;
-using Quavivex.ReportDataModels.FormPFReportDataModelPostProcessor;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -11,7 +11,6 @@ using System.Globalization;
 using System.Data.Objects.SqlClient;
 using System.Transactions;
 using Quavivex.DataModel.Report;
-using Quavivex.ReportDataModels.ReportDataModel;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -5,7 +5,6 @@ using Quavivex.ReportDataModels.FormPF;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Enums;
 using Quavivex.ReportDataModels;
-using Quavivex.DataModel.Report.Enums;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -10,13 +10,8 @@ using OfficeOpenXml.Style;
 using Quavivex.DataModel;
 using Quavivex.DataMappers;
 using Quavivex.DataModel.Report;
-using Quavivex.DataModel.UploadedDataModels;
 using Quavivex.ReportDataModels.FormPF;
-using AP.Utility;
 using Quavivex.DAO;
-using Quavivex.DataModel.Templates;
-using Quavivex.DataModel.Templates.Appendices;
-using Quavivex.DataModel.Templates.Appendices.Base;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

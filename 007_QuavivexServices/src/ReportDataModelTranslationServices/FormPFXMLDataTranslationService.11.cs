@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Quavivex.ReportDataModels.FormPF;
-using Quavivex.ReportDataModels.NFA;
 using dm = Quavivex.DataModel;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 // *** Required to generate report datamodel objects.
-using Quavivex.DataModel.Report.FormPF;
-using Quavivex.DataModel.Report.FormPF.Questions.Section_2;
 // *** Required for accessing report data model classes.
 using Quavivex.ReportDataModels.FormPF;
 // *** Required to export report

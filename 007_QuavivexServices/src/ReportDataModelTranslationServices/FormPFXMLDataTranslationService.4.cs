@@ -5,10 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModel.Report.DataMapper.Utilities;
-using Quavivex.DataModel.Report.DataMapper.Utilities.Exceptions;
-using Quavivex.DataModel.Report.Dictionaries;
-using Quavivex.DataModel.Support;
 using Quavivex.DataModelOld;
 using Quavivex.ReportDataModels.FormPF;
 

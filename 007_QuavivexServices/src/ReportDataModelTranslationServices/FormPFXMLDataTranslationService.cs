@@ -2,7 +2,6 @@ using System;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
 using Quavivex.DataModel.Enums;
-using Quavivex.DataModel.Utility;
 using Quavivex.ReportDataModels.FormPF;
 using System.Linq;
 using FilingType = Quavivex.DataModel.Dictionaries.FilingType;

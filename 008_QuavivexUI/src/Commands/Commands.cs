@@ -8,7 +8,6 @@ using System.Windows.Controls;
 
 using Quavivex.DataModel;
 using Quavivex.DataModel.Report;
-using Quavivex.DataModel.Report.ValidationMethods;
 using Quavivex.Services;
 using Quavivex.Services.ReportDataModelTranslationServices;
 using Quavivex.UI.MVVM;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Linq.Expressions;
 using Quavivex.UI.MVVM;
-using Quavivex.UI.MVVM.Services;
 using Quavivex.DataMappers.ViewModelMappers;
 
 namespace Quavivex.UI.ViewModels

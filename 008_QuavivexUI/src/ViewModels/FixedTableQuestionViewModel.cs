@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Linq.Expressions;
-using Quavivex.DataModel.IOC;
 using Quavivex.DataMappers.ViewModelMappers;
 using Quavivex.UI.Enums;
 

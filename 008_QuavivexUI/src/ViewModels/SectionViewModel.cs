@@ -5,7 +5,6 @@ using System.Windows;
 using Quavivex.DataMappers;
 using Quavivex.UI.MVVM;
 using Quavivex.UI.QuestionValidators;
-using Quavivex.UI.ViewModels.CallbackTriggers;
 
 namespace Quavivex.UI.ViewModels
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Quavivex.DataModel.Reports.Report;
 using Quavivex.UI.Extensions;
 using Quavivex.UI.ViewModels;
 

@@ -1,8 +1,7 @@
 using System;
 
-namespace Quavivex.DataModelOld.Dictionaries
+namespace Quavivex.DataModel.Dictionaries
 {
-    [Serializable]
     public partial class Market : DataModelDictionaryBase
     {
         public static readonly Market OTC = new Market() { Name = "OTC", Id = 1 };

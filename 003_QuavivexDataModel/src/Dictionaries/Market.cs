@@ -1,25 +1,17 @@
 /*
  * Extends the base dictionary entry with a venue code and OTC flag, and resolves entries by id
- * against the static Markets array, which must be filled before any lookup. Equality and hashing
+ * against the static Markets array. Equality and hashing
  * compare MIC, Name and IsOTC but not Id.
  */
 using System;
 using System.Linq;
-using Quavivex.DataModelOld.Core.Interfaces;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 
-namespace Quavivex.DataModelOld.Dictionaries
+namespace Quavivex.DataModel.Dictionaries
 {
     [Serializable]
-    public class Market : DataModelDictionaryBase
+    public partial class Market : DataModelDictionaryBase
     {
-        /// <summary>
-        /// Shared array that both lookups search; if it is still null, the first lookup throws.
-        /// </summary>
-        public static Market[] Markets;
-
         public string MIC { get; set; }
 
         public override void Initialize(int id)

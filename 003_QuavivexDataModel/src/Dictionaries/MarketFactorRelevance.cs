@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace Quavivex.DataModelOld.Dictionaries
+namespace Quavivex.DataModel.Dictionaries
 {
     /// <summary>
     ///     Содержит значения для поля DS_MARKET_FACTOR.RLVNC_CD (подобно RK_MARKET_FACTOR_RELEVANCE - для реликт модели), а
