@@ -11,6 +11,9 @@ namespace Quavivex.ReportDataModels.FormPF {
         NA,
         
         /// <remarks/>
+        AA,
+        
+        /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("111100")]
         Item111100,
         

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Linq;
 using System.Xml.Serialization;
 
-namespace Quavivex.Services
+namespace Quavivex.ReportDataModels.FormPF
 {
     public static class Utility
     {
