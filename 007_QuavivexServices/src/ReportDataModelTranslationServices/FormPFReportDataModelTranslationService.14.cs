@@ -110,18 +110,18 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
               // Each borrowing kind always contributes four measures, one per creditor type, even
               // when some of them total zero. Secured goes first, then unsecured, so the list
               // holds 4 or 8 entries in that order.
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.PCSCD));
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.PCSCB));
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.PCSCNU));
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.PCSCO));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item4));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item6));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item5));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.SecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item7));
             }
 
             if (liquidityFund.Financing.UnsecuredBorrowing != null && liquidityFund.Financing.UnsecuredBorrowing.Any())
             {
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.USU));
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.USNB));
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.NFIU));
-              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.NFIOCU));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item0));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item2));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item1));
+              measures.Add(GetFinancingInfoMeasure(liquidityFund.Financing.UnsecuredBorrowing, LiquidityFinancingMaturityTypeCodeType.Item3));
             }
 
             itemC.FinancingBorrowingList = measures.ToArray();
@@ -154,8 +154,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
     /// <summary>
     /// Maps a maturity type code to the creditor amount it reads. Secured and unsecured codes share
-    /// columns: PCSCD and USU read the US financial institution amount, PCSCB and USNB other US
-    /// creditors, PCSCNU and NFIU non-US financial institutions, PCSCO and NFIOCU other non-US
+    /// columns: Item4 and Item0 read the US financial institution amount, Item6 and Item2 other US
+    /// creditors, Item5 and Item1 non-US financial institutions, Item7 and Item3 other non-US
     /// creditors.
     /// </summary>
     private static ulong GetLiquidityPeriodFinancingValue(LiquidityPeriodThresholdBorrowing borrowing, LiquidityFinancingMaturityTypeCodeType financingMaturityTypeCode)
@@ -168,17 +168,17 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
       switch (financingMaturityTypeCode)
       {
-        case LiquidityFinancingMaturityTypeCodeType.NFIU:
-        case LiquidityFinancingMaturityTypeCodeType.PCSCNU:
+        case LiquidityFinancingMaturityTypeCodeType.Item1:
+        case LiquidityFinancingMaturityTypeCodeType.Item5:
           return borrowing.NonUSFinancialInstitutionAmountByTerm;
-        case LiquidityFinancingMaturityTypeCodeType.NFIOCU:
-        case LiquidityFinancingMaturityTypeCodeType.PCSCO:
+        case LiquidityFinancingMaturityTypeCodeType.Item3:
+        case LiquidityFinancingMaturityTypeCodeType.Item7:
           return borrowing.OtherNonUSCreditorsAmountByTerm;
-        case LiquidityFinancingMaturityTypeCodeType.USNB:
-        case LiquidityFinancingMaturityTypeCodeType.PCSCB:
+        case LiquidityFinancingMaturityTypeCodeType.Item2:
+        case LiquidityFinancingMaturityTypeCodeType.Item6:
           return borrowing.OtherUSCreditorsAmountByTerm;
-        case LiquidityFinancingMaturityTypeCodeType.USU:
-        case LiquidityFinancingMaturityTypeCodeType.PCSCD:
+        case LiquidityFinancingMaturityTypeCodeType.Item0:
+        case LiquidityFinancingMaturityTypeCodeType.Item4:
           return borrowing.USFinancialInstitutionAmountByTerm;
         // Any code not listed above reports zero, so a new code added to the enum must also be
         // mapped here.

@@ -162,7 +162,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // Net and regulatory assets are copied as they stand; only the fund type is converted.
             return new PFXMLFilingPFSection1aItemBFilersAssetsByFundTypeFilersAssetsFundData
             {
-                FundType = (AssetFundsFundTypeType)(fund.FundType != null ? (AssetFundsFundTypeType)Enum.Parse(typeof(AssetFundsFundTypeType), fund.FundType.FormPFId) : default(AssetFundsFundTypeType)),
+                FundType = (PFSectionitemBFundTypeType)(fund.FundType != null ? (PFSectionitemBFundTypeType)Enum.Parse(typeof(PFSectionitemBFundTypeType), fund.FundType.FormPFId) : default(PFSectionitemBFundTypeType)),
                 NetAssetsFunds = fund.NetAssetsUnderManagement,
                 RegulatoryAssetsFunds = fund.RegulatoryAssetsUnderManagement
             };

@@ -32,8 +32,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 // value, and also Y itself, sets quarter 4. Both Specified flags are then true
                 // even for an annual filing.
                 targetFormPFFiling.ReportingPeriodType = Dictionaries.ReportingPeriodType.Y.Equals(formPFFiling.ReportingPeriodType) 
-                    ? PFXMLFilingReportingPeriodType.Ann 
-                    : PFXMLFilingReportingPeriodType.Quar;
+                    ? PFXMLFilingReportingPeriodType.A 
+                    : PFXMLFilingReportingPeriodType.Q;
                 if (Dictionaries.ReportingPeriodType.Q1.Equals(formPFFiling.ReportingPeriodType))
                 {
                     targetFormPFFiling.ReportingPeriodQuarter =

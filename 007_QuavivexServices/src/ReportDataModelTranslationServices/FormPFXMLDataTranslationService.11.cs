@@ -220,7 +220,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     var investorRedemptionsAndLiquidityProfileMap = new Dictionary<string, object>
                         {
                             {"SidePocketArrangementRatio", i.SidePocketArrangementPercent == 0 ? (decimal?)null : (decimal)i.SidePocketArrangementPercent},
-                            {"HaveAdditionalAssetsBeenPlacesInASidePocketThisPeriod", i.AdditionalAssetsInSidePocketCode == AdditionalAssetsInSidePocketCodeType.Unknown ? (bool?)null : i.AdditionalAssetsInSidePocketCode == AdditionalAssetsInSidePocketCodeType.Yes},
+                            {"HaveAdditionalAssetsBeenPlacesInASidePocketThisPeriod", i.AdditionalAssetsInSidePocketCode == AdditionalAssetsInSidePocketCodeType.NA ? (bool?)null : i.AdditionalAssetsInSidePocketCode == AdditionalAssetsInSidePocketCodeType.Y},
                             {"FundProvidesWithdrawalRights", i.ProvideWithdrawalRightsFlag},
                             {"WithdrawalSuspensionMaybeSubjectedNAVRatio", i.WithdrawalSuspensionMaybeSubjectedPercentSpecified ? i.WithdrawalSuspensionMaybeSubjectedPercent : (byte?)null},
                             {"WithdrawalMaterialRestrictionMaybeSubjectedNAVRatio", i.WithdrawalMaterialRestrictionMaybeSubjectedPercentSpecified ? i.WithdrawalMaterialRestrictionMaybeSubjectedPercent : (byte?)null},

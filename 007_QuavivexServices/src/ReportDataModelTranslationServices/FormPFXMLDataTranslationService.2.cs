@@ -53,7 +53,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                                     {
                                         // Only the first entry of each identifier kind is used.
                                         // Later duplicates of the same kind are ignored.
-                                        var nfaIdObject = signature.LinkedRelatedPersonList.FirstOrDefault(x => x.ItemElementName == ReportDataModels.FormPF.ItemChoiceType.NFAFirmIdentifier);
+                                        var nfaIdObject = signature.LinkedRelatedPersonList.FirstOrDefault(x => x.ItemElementName == ReportDataModels.FormPF.ItemChoiceType.NFAFirmID);
                                         if (nfaIdObject != null)
                                         {
                                             firmInfo = new DataModel.FirmInfo()
@@ -74,7 +74,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                                             // type throws InvalidCastException at runtime.
                                             firmInfo.CRDNumber = (uint)crdIdObject.Item;
                                         }
-                                        var nameObject = signature.LinkedRelatedPersonList.FirstOrDefault(x => x.ItemElementName == ReportDataModels.FormPF.ItemChoiceType.FirmLegalName);
+                                        var nameObject = signature.LinkedRelatedPersonList.FirstOrDefault(x => x.ItemElementName == ReportDataModels.FormPF.ItemChoiceType.LegalName);
                                         if (nameObject != null)
                                         {
                                             if (firmInfo == null)
@@ -149,19 +149,19 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 // later attach data to the right kind of fund.
                 switch (fund.FundType)
                 {
-                    case ReportDataModels.FormPF.FundTypeType.HedgeFundType:
+                    case ReportDataModels.FormPF.FundTypeType.HEDGE:
                         mappedFund = new DataModel.HedgeFund
                         {
                             FundType = DataModel.Dictionaries.FundType.HedgeFund
                         };
                         break;
-                    case ReportDataModels.FormPF.FundTypeType.LiquidityFundType:
+                    case ReportDataModels.FormPF.FundTypeType.LIQUIDITY:
                         mappedFund = new DataModel.LiquidityFund
                         {
                             FundType = DataModel.Dictionaries.FundType.LiquidityFund
                         };
                         break;
-                    case ReportDataModels.FormPF.FundTypeType.PrivateEquityFundType:
+                    case ReportDataModels.FormPF.FundTypeType.PRIVATE:
                         mappedFund = new DataModel.PrivateEquityFund
                         {
                             FundType = DataModel.Dictionaries.FundType.PrivateEquityFund

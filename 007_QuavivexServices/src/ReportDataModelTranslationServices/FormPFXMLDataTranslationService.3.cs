@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Quavivex.ReportDataModels;
+using Utility = Quavivex.ReportDataModels.FormPF.Utility;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {
@@ -119,8 +120,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 				if (fundInfo != null)
 				{
 					// The value is null when the strategy type is not specified, and true only
-					// when it equals N.
-					fund.IsMultiStrategy = fundInfo.StrategyTypeSMSpecified ? fundInfo.StrategyTypeSM.Equals(FormPF.TradingStrategyType.N) : (bool?)null;
+					// when it equals MULTI_STRATEGY.
+					fund.IsMultiStrategy = fundInfo.StrategyTypeSMSpecified ? fundInfo.StrategyTypeSM.Equals(FormPF.TradingStrategyType.MULTI_STRATEGY) : (bool?)null;
 					// The HFT allocation is null when the percent is not specified, or when no
 					// dictionary entry has a matching FormPFId.
 					fund.HFTStrategyAllocation = fundInfo.StrategyHighFrequencyTradingPercentSpecified ?

@@ -93,10 +93,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf5Percentage,MarketMoveMeasure.Increase5P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf5Percentage,MarketMoveMeasure.Decrease5P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf20Percentage,MarketMoveMeasure.Increase20P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf20Percentage,MarketMoveMeasure.Decrease20P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase5P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease5P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase20P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease20P),
                     }
                         };
 
@@ -126,10 +126,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf25BasisPoints,MarketMoveMeasure.Increase25BP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf25BasisPoints,MarketMoveMeasure.Decrease25BP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf75BasisPoints,MarketMoveMeasure.Increase75BP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf75BasisPoints,MarketMoveMeasure.Decrease75BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase25BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease25BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase75BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease75BP),
                     }
                         };
 
@@ -157,10 +157,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf50BasisPoints,MarketMoveMeasure.Increase50BP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf50BasisPoints,MarketMoveMeasure.Decrease50BP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf250BasisPoints,MarketMoveMeasure.Increase250BP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf250BasisPoints,MarketMoveMeasure.Decrease250BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase50BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease50BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase250BP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease250BP),
                     }
                         };
 
@@ -188,10 +188,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf5Percentage,MarketMoveMeasure.Increase5P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf5Percentage,MarketMoveMeasure.Decrease5P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf20Percentage,MarketMoveMeasure.Increase20P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf20Percentage,MarketMoveMeasure.Decrease20P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase5P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease5P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase20P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease20P),
                     }
                         };
 
@@ -217,10 +217,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf10Percentage,MarketMoveMeasure.Increase10P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf10Percentage,MarketMoveMeasure.Decrease10P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf40Percentage,MarketMoveMeasure.Increase40P),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf40Percentage,MarketMoveMeasure.Decrease40P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase10P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease10P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase40P),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease40P),
                     }
                         };
 
@@ -247,10 +247,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf4PercentagePoints,MarketMoveMeasure.Increase4PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf4PercentagePoints,MarketMoveMeasure.Decrease4PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf10PercentagePoints,MarketMoveMeasure.Increase10PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf10PercentagePoints,MarketMoveMeasure.Decrease10PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase4PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease4PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase10PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease10PP),
                     }
                         };
 
@@ -278,10 +278,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf1PercentagePoint,MarketMoveMeasure.Increase1PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf1PercentagePoint,MarketMoveMeasure.Decrease1PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf5PercentagePoints,MarketMoveMeasure.Increase5PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf5PercentagePoints,MarketMoveMeasure.Decrease5PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase1PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease1PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase5PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease5PP),
                     }
                         };
 
@@ -308,10 +308,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf1PercentagePoint,MarketMoveMeasure.Increase1PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf1PercentagePoint,MarketMoveMeasure.Decrease1PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.SensitivityAssumedIncreaseOf5PercentagePoints,MarketMoveMeasure.Increase5PP),
-                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.SensitivityAssumedDecreaseOf5PercentagePoints,MarketMoveMeasure.Decrease5PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase1PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease1PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.Item3,MarketMoveMeasure.Increase5PP),
+                        getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.Item4,MarketMoveMeasure.Decrease5PP),
                     }
                         };
 

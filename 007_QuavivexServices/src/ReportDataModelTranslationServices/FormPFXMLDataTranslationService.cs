@@ -94,7 +94,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 target.ReportingPeriodEndDate = null;
             }
-            else if (source.ReportingPeriodType.Equals(PFXMLFilingReportingPeriodType.Y))
+            else if (source.ReportingPeriodType.Equals(PFXMLFilingReportingPeriodType.A))
             {
                 target.ReportingPeriodType = ReportingPeriodType.Y;
             }
@@ -104,16 +104,16 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 // unchanged rather than failing.
                 switch (source.ReportingPeriodQuarter)
                 {
-                    case PFXMLFilingReportingPeriodQuarter.Q1:
+                    case PFXMLFilingReportingPeriodQuarter.Item1:
                         target.ReportingPeriodType = ReportingPeriodType.Q1;
                         break;
-                    case PFXMLFilingReportingPeriodQuarter.Q2:
+                    case PFXMLFilingReportingPeriodQuarter.Item2:
                         target.ReportingPeriodType = ReportingPeriodType.Q2;
                         break;
-                    case PFXMLFilingReportingPeriodQuarter.Q3:
+                    case PFXMLFilingReportingPeriodQuarter.Item3:
                         target.ReportingPeriodType = ReportingPeriodType.Q3;
                         break;
-                    case PFXMLFilingReportingPeriodQuarter.Q4:
+                    case PFXMLFilingReportingPeriodQuarter.Item4:
                         target.ReportingPeriodType = ReportingPeriodType.Q4;
                         break;
                 }
@@ -172,7 +172,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         ? new SECNumber
                         {
                             Number = person.SECNumber,
-                            SECNumberType = person.SECNumberType == SECNumberTypeType.H
+                            SECNumberType = person.SECNumberType == SECNumberTypeType.None
                                 ? Quavivex.DataModel.Enums.SECNumberType.PrivateFundIdentificationNumber
                                 : Quavivex.DataModel.Enums.SECNumberType.AuthorizedInvestmentAdvisorFileNumber
                         }
