@@ -8,9 +8,11 @@ namespace Quavivex.ReportDataModels.FormPF {
     public enum NAICSCodeType {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("NA")]
         NA,
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("AA")]
         AA,
         
         /// <remarks/>
