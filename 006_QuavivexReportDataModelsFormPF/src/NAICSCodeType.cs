@@ -8,7 +8,12 @@ namespace Quavivex.ReportDataModels.FormPF {
     public enum NAICSCodeType {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("NA")]
         NA,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("AA")]
+        AA,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("111100")]
