@@ -172,8 +172,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         {
                             Number = person.SECNumber,
                             SECNumberType = person.SECNumberType == SECNumberTypeType.None
-                                ? Quavivex.DataModel.Enums.SECNumberType.PrivateFundIdentificationNumber
-                                : Quavivex.DataModel.Enums.SECNumberType.AuthorizedInvestmentAdvisorFileNumber
+                                ? Quavivex.DataModel.Enums.SECNumberType.SECNumber801
+                                : Quavivex.DataModel.Enums.SECNumberType.SECNumber802
                         }
                         : null,
                     NFAFirmID = person.NFAFirmID,
