@@ -13,10 +13,11 @@ namespace Quavivex.DAO.Bootstrappers
     {
         public void Initialize()
         {
-            // The folder is resolved under the application base directory, so a relative config
-            // value lands beside the executable rather than in the working directory.
+            // The folder is resolved under the application base directory (which ends with a
+            // separator), so a relative config value lands beside the executable rather than in
+            // the working directory.
             var reportsDataPath = String.Format(
-                @"{0}\{1}",
+                "{0}{1}",
                 AppDomain.CurrentDomain.BaseDirectory,
                 ConfigurationManager.AppSettings["ReportsDataPath"]);
 
