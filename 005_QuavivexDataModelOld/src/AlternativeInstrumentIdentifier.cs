@@ -25,7 +25,7 @@ namespace Quavivex.DataModelOld
             }
         }
 
-        public Market Exchange { get; set; }
+        public Quavivex.DataModel.Dictionaries.Market Exchange { get; set; }
 
         public string ProductCode { get; set; }
 
@@ -48,7 +48,7 @@ namespace Quavivex.DataModelOld
 
                 var sb = new StringBuilder();
 
-                if (!DataModelDictionaryBase.IsNullOrEmpty(Exchange))
+                if (!Quavivex.DataModel.Dictionaries.DataModelDictionaryBase.IsNullOrEmpty(Exchange))
                 {
                     sb.Append(Exchange.MIC);
                     sb.Append(ProductCode);

@@ -1,5 +1,4 @@
 using Quavivex.DataModelOld.Dictionaries;
-using Quavivex.DataModelOld.Enums;
 
 namespace Quavivex.DataModelOld
 {

@@ -2,7 +2,6 @@ namespace Quavivex.DataModelOld
 {
     using System;
     using Quavivex.DataModelOld.Dictionaries;
-    using Quavivex.DataModelOld.Enums;
 
     [Serializable]
     public class MarketRiskProfile
