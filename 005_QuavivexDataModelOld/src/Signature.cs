@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Quavivex.DataModelOld
 {
@@ -47,6 +48,11 @@ namespace Quavivex.DataModelOld
         /// Form PF Structured Data Item: - 27.Adviser Signature and Contact Information (Item Details): Firms
         /// </summary>
         public FirmInfo[] Firms { get => _firms; set => _firms = value; }
+
+        /// <summary>
+        /// The first of the firms, under the name the new data model reads.
+        /// </summary>
+        public FirmInfo Firm { get => _firms?.FirstOrDefault(); }
 
         /// <summary>
         /// Form PF Structured Data Item: - 27.Adviser Signature and Contact Information (Item Details): IndividualName

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace Quavivex.DataModelOld.Dictionaries
 {
@@ -8,5 +9,17 @@ namespace Quavivex.DataModelOld.Dictionaries
     [Serializable]
     public class NAICIndustryClassification : Quavivex.DataModel.Dictionaries.NAICIndustryClassification
     {
+        /// <summary>
+        /// The older program wrote its own field layout, of which only Name and Id reach the
+        /// base classes here; the rest comes from the lookup table by Id.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            if (Code == null)
+            {
+                Initialize(Id);
+            }
+        }
     }
 }
