@@ -418,7 +418,7 @@ namespace Quavivex.Services {
             IsTrueIdentifyFieldName = tableHeader.Dictionary.IsTrueIdentifyFieldName,
           },
         Order = tableHeader.Order,
-        HeaderType = tableHeader.HeaderType,
+        HeaderType = (ReportDefinition.TableHeaderType)tableHeader.HeaderType,
         Value = tableHeader.Value,
         IsBold = tableHeader.IsBold,
         Question = question,
@@ -559,7 +559,7 @@ namespace Quavivex.Services {
     /// </summary>
     public static ReportDefinition.ReportDefinition DAOToDataModel(this DAO.ReportDefinition reportDefinition) {
       return new ReportDefinition.ReportDefinition {
-        ReportType = reportDefinition.ReportType,
+        ReportType = (ReportDefinition.ReportType)reportDefinition.ReportType,
         DataModelType = Type.GetType(reportDefinition.DataModelTypeName),
         VersionTypeId = reportDefinition.VersionTypeId
       };

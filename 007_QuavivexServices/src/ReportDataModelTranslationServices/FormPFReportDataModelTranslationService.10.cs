@@ -6,7 +6,6 @@ using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
 using Quavivex.DataModel.Report;
-using Quavivex.DataModelOld;
 using Quavivex.ReportDataModels.FormPF;
 using Quavivex.Services.ReportDataModelTranslationServices;
 using Newtonsoft.Json;

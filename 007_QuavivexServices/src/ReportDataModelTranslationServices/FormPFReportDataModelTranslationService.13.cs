@@ -8,10 +8,6 @@ using Quavivex.DataModel.Dictionaries;
 using Quavivex.DAO;
 using Quavivex.DataMappers;
 using Quavivex.DataModel.Report;
-using AccountParty = Quavivex.DataModel.Report.AccountParty;
-using ActModel = Quavivex.DataModel.Act;
-using FilerUserModel = Quavivex.DataModel.Report.FilerUser;
-using PaymentMethod = Quavivex.DataModel.Report.PaymentMethod;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -5,12 +5,13 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
   using System.Xml.Serialization;
 
   using Quavivex.DataModel;
+  using Dictionaries = Quavivex.DataModel.Dictionaries;
   using Quavivex.ReportDataModels.FormPF;
 
   /// <summary>
   /// Report data model translation service that handles Form PF forms.
   /// </summary>
-  public class FormPFReportDataModelTranslationService
+  public partial class FormPFReportDataModelTranslationService
   {
     #region Private Methods for Liquidity Fund
 

@@ -1,5 +1,6 @@
 using System;
 using Quavivex.DataModel.Dictionaries;
+using Dictionaries = Quavivex.DataModel.Dictionaries;
 using Quavivex.ReportDataModels.FormPF;
 using Quavivex.DataModel;
 

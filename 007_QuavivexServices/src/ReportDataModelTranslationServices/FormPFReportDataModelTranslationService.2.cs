@@ -280,26 +280,13 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 return;
             }
 
-            // Null fund entries are skipped. A null FundType, or a FormPFId outside
-            // PFSectionitemBFundTypeType, makes Enum.Parse throw. A missing Assets value is
-            // written as 0.00, but it is marked unspecified so it is not emitted.
+            // Null fund entries are skipped; each fund's net and regulatory assets are copied.
             targetFormPFFiling.PFSection1aItemBFilersAssetsByFundType =
                 new PFXMLFilingPFSection1aItemBFilersAssetsByFundType
                     {
                         AssetsFunds =
-                            formPFFiling.AssetsFunds.Where(fund => fund != null)
-                            .Select(
-                                fund =>
-                                new PFXMLFilingPFSection1aItemBFilersAssetsByFundTypeFilersAssetsFundData
-                                    {
-                                        Assets = fund.Assets ?? 0.00,
-                                        AssetsSpecified = fund.Assets != null,
-                                        FundID = fund.FundID,
-                                        FundType =
-                                            (PFSectionitemBFundTypeType)Enum.Parse(
-                                                typeof(PFSectionitemBFundTypeType),
-                                                fund.FundType.FormPFId)
-                                    }).ToArray()
+                            formPFFiling.AssetsFunds.Where(ConditionalMapSection1aItemBAdviserAssets)
+                            .Select(MapSection1aItemBAdviserAssets).ToArray()
                     };
         }
 

@@ -36,9 +36,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         // StrategyHighFrequencyTradingPercentSpecified is false in that case, so the value is not
         // emitted. When an allocation is present, its FormPFId is mapped to the enum member
         // carrying that XML attribute value.
-        newHedgeFund.StrategyHighFrequencyTradingPercent = hedgeFund.HFTStrategyAllocation.IsNullOrEmpty()
+        newHedgeFund.StrategyHighFrequencyTradingPercent = DataModelDictionaryBase.IsNullOrEmpty(hedgeFund.HFTStrategyAllocation)
                   ? HighFreqTradingStrategyType.NONE : Utility.GetXmlEnumAttributeValueFromEnum<HighFreqTradingStrategyType>(hedgeFund.HFTStrategyAllocation.FormPFId);
-        newHedgeFund.StrategyHighFrequencyTradingPercentSpecified = !hedgeFund.HFTStrategyAllocation.IsNullOrEmpty();
+        newHedgeFund.StrategyHighFrequencyTradingPercentSpecified = !DataModelDictionaryBase.IsNullOrEmpty(hedgeFund.HFTStrategyAllocation);
 
         // The entry is added to the list before its strategies, counterparties and trading
         // breakdowns are filled in. This works because the list holds a reference to the same

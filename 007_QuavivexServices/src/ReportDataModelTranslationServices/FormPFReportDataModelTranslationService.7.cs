@@ -2,10 +2,7 @@ using System.Linq;
 using System.Collections.Generic;
 using Quavivex.ReportDataModels.FormPF;
 using Quavivex.DataModel;
-using Quavivex.DataModelOld;
 using Dictionaries = Quavivex.DataModel.Dictionaries;
-using EnumValues = Quavivex.DataModel.DictionaryValues;
-using ServiceObjects = Quavivex.Services.ServiceObjects;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -8,7 +8,6 @@ using Newtonsoft.Json.Converters;
 using System.Data;
 using Quavivex.DataModel.Dictionaries;
 using System.Globalization;
-using System.Data.Objects.SqlClient;
 using System.Transactions;
 using Quavivex.DataModel.Report;
 
@@ -108,7 +107,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 currentSection2bItemBQ31ffHedgeLiquidity.FundID = fund.FundID;
 
                 //currencyCode
-                if (!fund.FundBaseCurrency.IsNullOrEmpty())
+                if (!DataModelDictionaryBase.IsNullOrEmpty(fund.FundBaseCurrency))
                 {
                     // FormPFId is formatted with the invariant culture and left-padded with zeros
                     // to three characters before it is matched against the XmlEnum attribute

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Quavivex.ReportDataModels;
+using FormPF = Quavivex.ReportDataModels.FormPF;
 using Utility = Quavivex.ReportDataModels.FormPF.Utility;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices

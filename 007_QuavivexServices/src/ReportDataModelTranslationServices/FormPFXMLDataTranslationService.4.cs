@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModelOld;
 using Quavivex.ReportDataModels.FormPF;
 
 #endregion

@@ -1,15 +1,12 @@
 namespace Quavivex.Services.ReportDataModelTranslationServices {
     using DMO = Quavivex.DataModel;
     using DMO_DICT = Quavivex.DataModel.Dictionaries;
-    using DMO_REP = Quavivex.DataModel.Reporting;
     using RDM = Quavivex.ReportDataModels;
-    using CGRID = Quavivex.Services.CounterpartyGridService;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using dao = Quavivex.DAO;
     using Quavivex.ReportDataModels.FormPF;
-    using Quavivex.Services.ReportDataModelTranslation;
     using Quavivex.DataModel;
     using Quavivex.DataModel.Dictionaries;
 

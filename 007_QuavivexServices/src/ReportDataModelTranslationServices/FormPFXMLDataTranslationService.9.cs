@@ -16,7 +16,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
     /// Populate method reads one section of the source and writes onto the funds already present in
     /// the target.
     /// </summary>
-    public class FormPFXMLDataTranslationService
+    public partial class FormPFXMLDataTranslationService
     {
         #region Hedge
         /// <summary>
