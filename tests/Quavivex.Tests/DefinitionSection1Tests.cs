@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using Quavivex.DataModel;
+using Quavivex.DataModel.Dictionaries;
+using Quavivex.DataModel.Report.ReportDefinition;
+using Quavivex.ReportDataModels.FormPF;
+using Quavivex.Services;
+using Quavivex.Services.ReportDataModelTranslationServices;
+using Xunit;
+
+namespace Quavivex.Tests
+{
+    /// <summary>
+    /// Section 1 of the embedded Form PF definition: it loads as the program starts it, its mappers
+    /// fit the FormPFFiling model, and answers written through them reach the exported XML.
+    /// </summary>
+    public class DefinitionSection1Tests
+    {
+        private static readonly ReportDefinition Definition =
+            new ReportDefinitionsService().GetReportDefinitionByType(new ReportDefinitionKey { ReportType = ReportType.FormPF });
+
+        private static Section Find(string name)
+        {
+            return DefinitionTestHelper.Find(Definition.RootSections, name);
+        }
+
+        [Fact]
+        public void DefinitionLoadsAndEveryMapperOfSection1FitsTheModel()
+        {
+            Assert.Equal(typeof(FormPFFiling), Definition.DataModelType);
+            Assert.True(Find("Funds").IsFundContainerSection);
+            Assert.Equal(FundType.HedgeFund, Find("Section 1c").FundType);
+
+            var filing = new FormPFFiling { Funds = new PrivateFund[] { new HedgeFund { FundType = FundType.HedgeFund } } };
+            DefinitionTestHelper.ResolveAll(Find("Section 1a"), filing);
+            DefinitionTestHelper.ResolveAll(Find("Section 1b"), filing);
+            DefinitionTestHelper.ResolveAll(Find("Section 1c"), filing);
+        }
+
+        [Fact]
+        public void AnswersThroughSection1MappersReachTheXml()
+        {
+            var filing = new FormPFFiling();
+            // Extensible table with a lookup cell: the fund list creates the fund as a hedge fund.
+            var funds = Find("Private funds");
+            DefinitionTestHelper.Answer(funds, 1, filing, "Alpha", 0, 0);
+            DefinitionTestHelper.Answer(funds, 1, filing, FundType.HedgeFund.Id.ToString(), 0, 1);
+            DefinitionTestHelper.Answer(funds, 1, filing, "805-0000000001", 0, 2);
+            // Simple value, single choice, date, and a cell reached through a translator.
+            DefinitionTestHelper.Answer(Find("Item A. Identifying information"), 1, filing, "NFA1", 3);
+            DefinitionTestHelper.Answer(Find("Item A. Fund identity"), 2, filing, YesNoQuestion.Yes.Id);
+            DefinitionTestHelper.Answer(Find("Signatures"), 2, filing, new DateTime(2025, 3, 31));
+            DefinitionTestHelper.Answer(Find("Related persons"), 1, filing, "801-12345", 0, 1);
+            // Fixed tables with lookup rows and with one property per row.
+            DefinitionTestHelper.Answer(Find("Item B. Assets under management"), 1, filing, "1000", 0, 0);
+            DefinitionTestHelper.Answer(Find("Borrowings"), 2, filing, "60", 0, 0);
+            DefinitionTestHelper.Answer(Find("Strategies"), 1, filing, "Pairs", 21, 2);
+            // Lookup choice of a hedge-fund-only question.
+            DefinitionTestHelper.Answer(Find("Section 1c"), 3013, filing, HFTStrategyAllocation.Percent10To25.Id);
+
+            var xml = FormPFReportDataModelTranslationService.GetPFXMLFiling(filing);
+
+            Assert.Equal("805-0000000001", xml.PFFunds.Single().FundID);
+            Assert.Equal("NFA1", xml.PFSection1aItemAIdentInfo.NFAFirmID);
+            Assert.Equal(new DateTime(2025, 3, 31), xml.PFSection1aItemASignatureFirmAndRelatedPersons.SignatureDate);
+            Assert.Equal(12345u, xml.PFSection1aItemARelatedPersons.Single().SECNumber);
+            Assert.True(xml.PFSection1bItemAFundsIdentInfo.Single().IsMasterFund);
+            Assert.Equal(1000ul, xml.PFSection1aItemBFilersAssetsByFundType.AssetsFunds.Single().RegulatoryAssetsFunds);
+            Assert.Equal((byte)60, xml.PFSection1bItemBFundsAssetsFinancingInvestors.Single().BorrowedFromUSFinancialInstitutionAmount);
+            var hedgeFund = xml.PFSection1cItemBHedgeFundsInfo.Single();
+            Assert.Equal("Pairs", hedgeFund.Strategies.Single().StrategyOtherDescription);
+            Assert.Equal(HighFreqTradingStrategyType.Item2, hedgeFund.StrategyHighFrequencyTradingPercent);
+        }
+    }
+}
