@@ -51,11 +51,12 @@ namespace Quavivex.Tests
         /// </summary>
         public static void ResolveAll(Section section, object root, int fund = 0)
         {
-            var model = Resolve(section, root, fund);
-            if (section.FundType != null && model is IFund && !section.FundType.Equals(((IFund)model).FundType))
+            var parent = section.Parent == null ? root : Resolve(section.Parent, root, fund);
+            if (section.FundType != null && parent is IFund && !section.FundType.Equals(((IFund)parent).FundType))
             {
                 return;
             }
+            var model = Resolve(section, root, fund);
             foreach (var question in section.ChildQuestions)
             {
                 var simpleValue = question as SimpleValueQuestion;
