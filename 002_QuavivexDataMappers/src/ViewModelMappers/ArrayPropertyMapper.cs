@@ -65,6 +65,9 @@ namespace Quavivex.DataMappers.ViewModelMappers
             {
                 if (dictionaryId != null)
                 {
+                    // A missing array gets its first element at 0, not at the Index left by an
+                    // earlier model, which would leave null slots before it.
+                    Index = 0;
                     if(verticalDictionaryId != null)
                     {
                         if(thisModel != null)
