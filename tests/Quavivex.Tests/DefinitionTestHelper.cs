@@ -101,7 +101,7 @@ namespace Quavivex.Tests
             else if (table != null)
             {
                 var cell = table.TableCells.Single(c => (c.Row == null || c.Row == row) && c.Column == column);
-                cell.Mapper.MapViewModelToModel(Row(table, model, root, row, column), root, value, row + 1, column);
+                cell.Mapper.MapViewModelToModel(Row(table, model, root, row, column), root, value, row + 1, column + 1);
                 if (table is ExtensibleTableQuestion)
                 {
                     // The view model reads the array once more after saving its rows.
