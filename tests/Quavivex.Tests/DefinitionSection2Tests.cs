@@ -95,5 +95,20 @@ namespace Quavivex.Tests
             var creditor = xml.PFSection2bItemDHedgeFundCreditorsList.Single().Creditors.Single();
             Assert.Equal(300000UL, creditor.AmountOwed);
         }
+
+        [Fact]
+        public void ASecondHedgeFundGetsItsOwnRowsInALookupRowTable()
+        {
+            var question30 = DefinitionTestHelper.Find(Definition().RootSections, "Question 30");
+            var filing = Filing();
+            filing.Funds = new[] { filing.Funds[0], new HedgeFund { FundID = "805-2", FundType = FundType.HedgeFund } };
+
+            DefinitionTestHelper.Answer(question30, 0, filing, "10", 0, 0, 0);
+            DefinitionTestHelper.Answer(question30, 0, filing, "20", 5, 0, 0);
+            DefinitionTestHelper.Answer(question30, 0, filing, "30", 0, 0, 1);
+
+            var exposures = FormPFReportDataModelTranslationService.GetPFXMLFiling(filing).PFSection2bItemBHedgeFundsExposureTradingPart1;
+            Assert.Equal("30", exposures.Single(e => e.FundID == "805-2").ListedEquityIssuedByFinancialInstitutions.Month1LV.Value);
+        }
     }
 }

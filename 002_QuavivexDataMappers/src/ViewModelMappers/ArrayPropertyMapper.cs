@@ -65,6 +65,12 @@ namespace Quavivex.DataMappers.ViewModelMappers
             {
                 if (dictionaryId != null)
                 {
+                    // An absent array starts at its first slot, whatever an earlier lookup (on
+                    // another fund, say) left in Index.
+                    if (thisModel == null)
+                    {
+                        Index = 0;
+                    }
                     if(verticalDictionaryId != null)
                     {
                         if(thisModel != null)
