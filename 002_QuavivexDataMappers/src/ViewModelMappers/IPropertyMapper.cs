@@ -19,6 +19,20 @@ namespace Quavivex.DataMappers.ViewModelMappers
         /// <param name="rootModel">The root of the model the IPropertyMapper is about</param>
         /// <returns>The value from the model</returns>
         object MapModelToViewModel(object model, object rootModel, int? row, int? column, bool createIfEmpty = true, int? dictionaryId = null, string propertyType = null, int? ranking = null, int? verticalDictionaryId = null, string verticalPropertyType = null, string IsTrueIdentifyFieldName = null);
+        /// <summary>
+        /// Maps the view model to the underlying model outside any table row or column
+        /// </summary>
+        void MapViewModelToModel(object model, object rootModel, object value)
+        {
+            MapViewModelToModel(model, rootModel, value, null, null);
+        }
+        /// <summary>
+        /// Maps the object to the underlying view model outside any table row or column
+        /// </summary>
+        object MapModelToViewModel(object model, object rootModel)
+        {
+            return MapModelToViewModel(model, rootModel, null, null);
+        }
     }
 
 }
