@@ -13,6 +13,7 @@ using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Markup;
 
+using Quavivex.UI.Extensions;
 using Quavivex.UI.ViewModels;
 
 namespace Quavivex.UI

@@ -37,6 +37,7 @@ namespace Quavivex.UI.Callbacks
                                  { "Question75", Question75 },
                                  { "Question76", Question76 },
                                  { "Question65", Question65 },
+                                 { "RebuildSectionsTree", RebuildSectionsTree },
                              };
         }
         private static object PrivateMasterListFundType(object sectionViewModelObject)
@@ -334,7 +335,8 @@ namespace Quavivex.UI.Callbacks
         }
 		
         /// <summary>
-        /// This is not in the callback dictionary, so GetCallback never returns it.
+        /// Rebuilds the tree when the report view model moves to or from the question, since only
+        /// then is the callback given the report rather than a section.
         /// </summary>
         private static object RebuildSectionsTree(object reportViewModelObject)
         {

@@ -8,6 +8,7 @@ using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
 using Quavivex.DataModel.Report.ReportDefinition;
 using Quavivex.Services;
+using Quavivex.UI.Extensions;
 
 namespace Quavivex.UI.ViewModels
 {
@@ -90,11 +91,12 @@ namespace Quavivex.UI.ViewModels
                     continue;
                 }
 
-                // Unset flags fall back to the parent section's values.
+                // The fund type is the fund's own; unset flags fall back to the parent section's
+                // values.
                 var newSubSection = new SectionViewModel
                 {
                     ParentSection = this,
-                    FundTypeId = FundTypeId ?? (ParentSection == null ? default(int?) : ParentSection.FundTypeId),
+                    FundTypeId = newSectionFunds[i].Type == null ? default(int?) : newSectionFunds[i].Type.Id,
                     FundInternalId = newSectionFunds[i].FundInternalId,
                     IsLargeFundAdvisorSection = IsLargeFundAdvisorSection ?? (ParentSection == null ? default(bool?) : ParentSection.IsLargeFundAdvisorSection),
                     SectionGroupName = SectionGroupName ?? (ParentSection == null ? null : ParentSection.SectionGroupName),
@@ -109,7 +111,7 @@ namespace Quavivex.UI.ViewModels
                 }
                 if (OriginalSubSections != null)
                 {
-                    newSubSection.SubSections = new System.Collections.ObjectModel.ObservableCollection<SectionViewModel>(OriginalSubSections.Select(s => s.ToViewModel((List<FundContainerSectionViewModel>)null, newSubSection)));
+                    newSubSection.SubSections = new System.Collections.ObjectModel.ObservableCollection<SectionViewModel>(OriginalSubSections.OfFundType(newSubSection.FundTypeId).Select(s => s.ToViewModel((List<FundContainerSectionViewModel>)null, newSubSection)));
                 }
 
                 newSubSection.BuildChildItems();

@@ -7,6 +7,7 @@ using Quavivex.DataModel.Dictionaries;
 using Quavivex.DataModel.Report.ReportDefinition;
 using Quavivex.Services;
 using Quavivex.UI.Commands;
+using Quavivex.UI.Extensions;
 using Quavivex.UI.Views;
 
 namespace Quavivex.UI.ViewModels

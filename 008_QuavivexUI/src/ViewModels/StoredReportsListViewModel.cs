@@ -8,6 +8,7 @@ using Quavivex.DataModel.Report;
 using Quavivex.DataModel.Report.ReportDefinition;
 using Quavivex.Services;
 using Quavivex.UI.Commands;
+using Quavivex.UI.Extensions;
 using Quavivex.UI.Views;
 using System.Windows;
 
