@@ -95,7 +95,7 @@ namespace Quavivex.UI
 
         private void HyperlinkClick(object sender, RoutedEventArgs e)
         {
-            Process.Start(((Hyperlink)sender).NavigateUri.ToString());
+            Process.Start(new ProcessStartInfo(((Hyperlink)sender).NavigateUri.ToString()) { UseShellExecute = true });
         }
 
         private void ClickSolroLia(object sender, RoutedEventArgs e)

@@ -122,7 +122,7 @@ namespace Quavivex.UI.Commands
                 CopyDataFromPreviousReport = false,
                 CopyDataFromPreviousReportEnabled = storedReportsListViewModel.StoredReports.Count != 0,
                 ReportTypeEnabled = true,
-                ReportType = ReportDefinition.ReportType.FormPF
+                ReportType = Quavivex.DataModel.Report.ReportDefinition.ReportType.FormPF
             };
 
             CreateReportDialog createReport = new CreateReportDialog()
@@ -466,7 +466,7 @@ namespace Quavivex.UI.Commands
                 CopyDataFromPreviousReport = false,
                 ReportTypeEnabled = true,
                 DataModelType = typeof (FormPFFiling),
-                ReportType = ReportDefinition.ReportType.FormPF,
+                ReportType = Quavivex.DataModel.Report.ReportDefinition.ReportType.FormPF,
                 FilingType = formPFFiling.FilingType
             };
 

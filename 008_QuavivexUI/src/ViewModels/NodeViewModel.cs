@@ -69,7 +69,7 @@ namespace Quavivex.UI.ViewModels
                 // edited question Incomplete.
                 var error = IsValid(false);
 
-                return String.IsNullOrEmpty(error) ? QuestionStatus.Completed : QuestionStatus.Incomplete;
+                return String.IsNullOrEmpty(error) ? QuestionStatus.Valid : QuestionStatus.NotValid;
             }
         }
 

@@ -306,10 +306,10 @@ namespace Quavivex.UI.ViewModels
             // When there are no fund sheets, only the general sheet is written.
             if (fundSheets == null)
             {
-                ExcelFileManager.SaveExcel(fileName, Quavivex.DataModel.Report.ReportDefinition.ReportType.SEC_FORMPF, generalSheet, null, null);
+                ExcelFileManager.SaveExcel(fileName, Quavivex.DataModel.Report.ReportDefinition.ReportType.FormPF, generalSheet, null, null);
                 return;
             }
-            ExcelFileManager.SaveExcel(fileName, Quavivex.DataModel.Report.ReportDefinition.ReportType.SEC_FORMPF, generalSheet, fundSheets,
+            ExcelFileManager.SaveExcel(fileName, Quavivex.DataModel.Report.ReportDefinition.ReportType.FormPF, generalSheet, fundSheets,
                 formPFFiling.Funds.Where(f => f != null).Select(f => f.FundName).ToArray());
         }
 

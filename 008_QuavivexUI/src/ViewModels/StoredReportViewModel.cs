@@ -67,9 +67,9 @@ namespace Quavivex.UI.ViewModels
 			}
 		}
 
-		private ReportDefinition.ReportType _reportType;
+		private ReportType _reportType;
 
-		public ReportDefinition.ReportType ReportType
+		public ReportType ReportType
 		{
 			get
 			{
@@ -99,7 +99,7 @@ namespace Quavivex.UI.ViewModels
 				// already loaded.
 				switch (_reportType)
 				{
-					case ReportDefinition.ReportType.FormPF:
+					case ReportType.FormPF:
 						FilingTypes = new ObservableCollection<FilingType>(FilingType.FormPFFilingTypes.ToList());
 						ReportingPeriodTypes = new ObservableCollection<ReportingPeriodType>(ReportingPeriodType.FormPFReportingPeriods.ToList());
 						VersionType = null;
@@ -125,7 +125,7 @@ namespace Quavivex.UI.ViewModels
 				// Any report type other than FormPF never enables OK.
 				switch (ReportType)
 				{
-					case ReportDefinition.ReportType.FormPF:
+					case ReportType.FormPF:
 						// Final and Transition filings need no reporting period; every other
 						// filing type needs one. Without the explicit parentheses, && binds
 						// tighter than ||.
@@ -507,7 +507,7 @@ namespace Quavivex.UI.ViewModels
 		{
 			// FormPF questions are hidden only for FormPF reports whose filing type is Final or
 			// Transition; every other case shows them.
-			if (ReportType == ReportDefinition.ReportType.FormPF && FilingType != null)
+			if (ReportType == ReportType.FormPF && FilingType != null)
 			{
 				if (FilingType.Equals(FilingType.Final) || FilingType.Equals(FilingType.Transition))
 				{

@@ -206,7 +206,7 @@ namespace Quavivex.UI.ViewModels
 			}
 			ReportDefinitionKey reportDefinitioKey = null;
 			// For other report types the key stays null and is passed on as null.
-			if (storedReport.ReportType == ReportDefinition.ReportType.FormPF)
+			if (storedReport.ReportType == ReportType.FormPF)
 			{
 				reportDefinitioKey = new ReportDefinitionKey
 				{

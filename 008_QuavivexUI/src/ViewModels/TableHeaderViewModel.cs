@@ -51,9 +51,8 @@ namespace Quavivex.UI.ViewModels
         {
             get
             {
-                // Compares against the combined flags exactly, so only a type equal to both flags
-                // together matches.
-                if ((QuestionType.MoneyTable | QuestionType.PercentageTable) == Question.Type)
+                // A fixed table keeps column 0 for its row headers, as its cells do.
+                if (QuestionType.FixedTable == Question.Type)
                 {
                     if (HeaderType != TableHeaderType.Column)
                     {
@@ -65,14 +64,15 @@ namespace Quavivex.UI.ViewModels
                     return 1 + Order;
                 }
                 
-                if ((QuestionType.Bioreference | QuestionType.ValuationModel) == Question.Type)
+                if (QuestionType.ExtensibleTable == Question.Type)
                 {
                     if (HeaderType != TableHeaderType.Column)
                     {
                         return 0;
                     }
                 
-                    // For these types column headers are not shifted; Order 2 stays column 2.
+                    // An extensible table has no row headers, so column headers are not shifted;
+                    // Order 2 stays column 2.
                     return Order;
                 }
                 return 0;
