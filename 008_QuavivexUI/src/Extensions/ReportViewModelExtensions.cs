@@ -102,10 +102,11 @@ namespace Quavivex.UI.Extensions
         }
 
         /// <summary>
-        /// Builds the view model of a definition section. Unset flags fall back to the parent's,
-        /// so a section inside a fund's subtree keeps that fund's type. A fund-container section
-        /// gets no children here: it is added to fundContainerSections, and RebuildChildItems
-        /// builds one sub-section per fund from its original questions and sub-sections.
+        /// Builds the view model of a definition section. An unset fund type and large-adviser
+        /// flag fall back to the parent's, so a section inside a fund's subtree keeps that fund's
+        /// type and is hidden together with its parent. A fund-container section gets no children
+        /// here: it is added to fundContainerSections, and RebuildChildItems builds one sub-section
+        /// per fund from its original questions and sub-sections.
         /// </summary>
         public static SectionViewModel ToViewModel(this Section section, List<FundContainerSectionViewModel> fundContainerSections, SectionViewModel parent)
         {
