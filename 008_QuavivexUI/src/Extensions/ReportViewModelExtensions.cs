@@ -1,6 +1,5 @@
 namespace Quavivex.UI.Extensions
 {
-    using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Globalization;
@@ -340,17 +339,6 @@ namespace Quavivex.UI.Extensions
                 {
                     subSection.SetReportDataModel(reportDataModel);
                 }
-            }
-        }
-
-        /// <summary>
-        /// Removes every item that matches, as List.RemoveAll does.
-        /// </summary>
-        public static void RemoveAll<T>(this Collection<T> collection, Func<T, bool> match)
-        {
-            foreach (var item in collection.Where(match).ToList())
-            {
-                collection.Remove(item);
             }
         }
     }
