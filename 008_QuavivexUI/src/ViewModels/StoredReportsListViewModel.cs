@@ -8,6 +8,7 @@ using Quavivex.DataModel.Report;
 using Quavivex.DataModel.Report.ReportDefinition;
 using Quavivex.Services;
 using Quavivex.UI.Commands;
+using Quavivex.UI.Extensions;
 using Quavivex.UI.Views;
 using System.Windows;
 
@@ -206,7 +207,7 @@ namespace Quavivex.UI.ViewModels
 			}
 			ReportDefinitionKey reportDefinitioKey = null;
 			// For other report types the key stays null and is passed on as null.
-			if (storedReport.ReportType == ReportDefinition.ReportType.FormPF)
+			if (storedReport.ReportType == ReportType.FormPF)
 			{
 				reportDefinitioKey = new ReportDefinitionKey
 				{
