@@ -60,15 +60,6 @@ namespace Quavivex.Services
         public void AddNewReport(Report report)
         {
             var reportDao = report.ToEntity();
-            if (report.CopyDataFromPreviousReport)
-            {
-                // When copying from a previous report, the newest other report of the same type is
-                // added instead of the new entity; if none exists, null is added to the list.
-                reportDao = _reports.Where(r => r.ReportTypeId == (int)report.ReportDefinition.ReportType
-                && r.UId != report.UId)
-                .OrderByDescending(r => r.CreatedDate)
-                .FirstOrDefault();
-            }
 
             // Adding never checks for an existing entry with the same UId, so repeated calls
             // create duplicates.
@@ -79,19 +70,9 @@ namespace Quavivex.Services
 
         public void UpdateReport(Report report)
         {
-            // The copy branch below can replace the matched entry with a different report, whose
-            // fields are then overwritten, including its UId.
             var reportDao = _reports.FirstOrDefault(r => r.UId.Equals(report.UId));
-            if (report.CopyDataFromPreviousReport)
-            {
-                reportDao = _reports.Where(r => r.ReportTypeId == (int)report.ReportDefinition.ReportType
-                && r.UId != report.UId)
-                .OrderByDescending(r => r.CreatedDate)
-                .FirstOrDefault();
-            }
 
-            // No existing entry (or no earlier report to copy from) falls back to adding the
-            // report as new.
+            // No existing entry falls back to adding the report as new.
             if (reportDao == null)
             {
                 AddNewReport(report);
