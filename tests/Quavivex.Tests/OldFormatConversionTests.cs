@@ -19,6 +19,7 @@ namespace Quavivex.Tests
     /// <summary>
     /// Job 15: old Report-*.dat files become .quavivex files at start.
     /// </summary>
+    [Collection(ReportDataCollection.Name)]
     public class OldFormatConversionTests
     {
         /// <summary>
@@ -62,28 +63,6 @@ namespace Quavivex.Tests
             }
         }
 
-        /// <summary>
-        /// The settings ReportService reads, pointing at a fresh folder under the base directory.
-        /// </summary>
-        private class TestBootstrapper : IXmlBootstrapper
-        {
-            public readonly string DataPath = "OldReports-" + Guid.NewGuid().ToString("N") + Path.DirectorySeparatorChar;
-
-            public void Initialize() => Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + DataPath);
-
-            public StreamReader[] GetXmlReportDefinitionReaders() => new XmlBootstrapper().GetXmlReportDefinitionReaders();
-
-            public string GetXmlReportsFileName() => "Reports.xml";
-
-            public string GetXmlReportDataModelFileName() => "ReportDataModel.xml";
-
-            public StreamWriter GetXmlReportsWriter() => new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + DataPath + GetXmlReportsFileName());
-
-            public string GetReportDataPath() => DataPath;
-
-            public string GetFormPFGuidelinesUrl() => new Uri(AppDomain.CurrentDomain.BaseDirectory + DataPath + "no-faq.html").AbsoluteUri;
-        }
-
         private static void WriteOldFile(string path, object graph)
         {
             var surrogates = new SurrogateSelector();
@@ -97,29 +76,28 @@ namespace Quavivex.Tests
         }
 
         /// <summary>
-        /// A report folder holding the list of the given reports, as the older program left it.
+        /// The program's report folder holding the list of the given reports, as the older program
+        /// left it.
         /// </summary>
-        private static TestBootstrapper ReportFolder(params string[] uIds)
+        private static string ReportFolder(params string[] uIds)
         {
-            var settings = new TestBootstrapper();
-            settings.Initialize();
+            var folder = ReportServiceTests.FreshDataFolder();
             var reports = new List<ReportDao>();
             foreach (var uId in uIds)
             {
                 reports.Add(new ReportDao { UId = uId, ReportTypeId = 0 });
             }
-            using (var writer = settings.GetXmlReportsWriter())
+            using (var writer = new StreamWriter(folder + new XmlBootstrapper().GetXmlReportsFileName()))
             {
                 new XmlSerializer(typeof(List<ReportDao>)).Serialize(writer, reports);
             }
-            return settings;
+            return folder;
         }
 
         [Fact]
         public void OldReportConvertsAtStartAndReadsAsFormPFFiling()
         {
-            var settings = ReportFolder("a1");
-            var folder = AppDomain.CurrentDomain.BaseDirectory + settings.DataPath;
+            var folder = ReportFolder("a1");
             var hedgeFund = new Old.HedgeFund
             {
                 FundName = "Hedge One",
@@ -143,8 +121,8 @@ namespace Quavivex.Tests
                 Funds = new Old.PrivateFund[] { hedgeFund, equityFund },
             });
 
-            new ReportService(new ReportDefinitionsService(settings), settings).ConvertReportsToNewFormat();
-            var filing = Assert.IsType<FormPFFiling>(new ReportService(new ReportDefinitionsService(settings), settings).GetReportData("a1"));
+            new ReportService(new ReportDefinitionsService()).ConvertReportsToNewFormat();
+            var filing = Assert.IsType<FormPFFiling>(new ReportService(new ReportDefinitionsService()).GetReportData("a1"));
 
             Assert.Equal("Filer LLC", filing.FirmInfo.LegalName);
             Assert.Equal(1234u, filing.FirmInfo.CRDNumber);
@@ -163,13 +141,12 @@ namespace Quavivex.Tests
         [Fact]
         public void DatWithQuavivexBesideIsLeftAloneAndEmptyDatYieldsNoFile()
         {
-            var settings = ReportFolder("b1", "b2");
-            var folder = AppDomain.CurrentDomain.BaseDirectory + settings.DataPath;
+            var folder = ReportFolder("b1", "b2");
             WriteOldFile(folder + "Report-b1.dat", new Old.FormPFFiling());
             File.WriteAllText(folder + "Report-b1.quavivex", "{}");
             File.WriteAllText(folder + "Report-b2.dat", string.Empty);
 
-            new ReportService(new ReportDefinitionsService(settings), settings).ConvertReportsToNewFormat();
+            new ReportService(new ReportDefinitionsService()).ConvertReportsToNewFormat();
 
             Assert.Equal("{}", File.ReadAllText(folder + "Report-b1.quavivex"));
             Assert.False(File.Exists(folder + "Report-b2.quavivex"));
