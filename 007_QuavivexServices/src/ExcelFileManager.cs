@@ -1,4 +1,4 @@
-using Quavivex.DataModel.Report;
+using Quavivex.DataModel.Report.ReportDefinition;
 using OfficeOpenXml;
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace Quavivex.Services
         /// </summary>
         public static void SaveExcel(
             string fullPath, 
-            ReportDefinition.ReportType reportType,
+            ReportType reportType,
             ExcelPackage report,
             IEnumerable<ExcelPackage> funds = null,
             string[] fundNames = null)

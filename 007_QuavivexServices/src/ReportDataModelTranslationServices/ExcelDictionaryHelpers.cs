@@ -12,7 +12,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// Returns null for an empty or whitespace-only cell, so blank input never counts as a
         /// value.
         /// </summary>
-        internal static string GetCellValue(ExcelRange cell)
+        internal static string GetCellValue(this ExcelRange cell)
         {
             string cellResult = null;
             if (cell.Value != null && !string.IsNullOrWhiteSpace(cell.Value.ToString()))
@@ -26,7 +26,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// Returns null for a null item. Otherwise it returns the label in ValueStyle, or the
         /// code's text, with an empty string when the code is null.
         /// </summary>
-        internal static string GetResult<T, K>(T DictionaryItem,
+        internal static string GetResult<T, K>(this T DictionaryItem,
             Func<T, K> Getvalue, DictionaryStyleEnum style)
             where T : DataModelDictionaryBase
         {
@@ -80,9 +80,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 dictionaryWorksheet.Cells[2 + index, col].Value = getId.Invoke(dictionary[index - 1]);
                 dictionaryWorksheet.Cells[2 + index, col + 1].Value = dictionary[index - 1].Name;
             }
-            // The named range covers the code column in IDStyle and the label column in
+            // The named range covers the code column in KeyStyle and the label column in
             // ValueStyle. GetKeyByName depends on this layout.
-            if (style == DictionaryStyleEnum.IDStyle)
+            if (style == DictionaryStyleEnum.KeyStyle)
                 workbook.Names.Add(rangeName,
                     dictionaryWorksheet.Cells[GetAddressForRange(2, col, dictionary)]);
             if (style == DictionaryStyleEnum.ValueStyle)
@@ -108,7 +108,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// Matching ignores case. In ValueStyle the hit is a label, and the code is read from the
         /// column to its left.
         /// </summary>
-        internal static string GetKeyByName(ExcelPackage excelPackage, string dicName, string value, DictionaryStyleEnum style)
+        internal static string GetKeyByName(this ExcelPackage excelPackage, string dicName, string value, DictionaryStyleEnum style)
         {
             if (string.IsNullOrEmpty(value))
                 return null;
@@ -123,7 +123,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     var tmp = dicWorksheet.Cells[row, start.Column].Value == null ? null : dicWorksheet.Cells[row, start.Column].Value.ToString();
                     if (tmp != null && tmp.ToLowerInvariant() == value.ToLowerInvariant())
                     {
-                        if (style== DictionaryStyleEnum.IDStyle)
+                        if (style== DictionaryStyleEnum.KeyStyle)
                         {
                             return tmp;
                         }
@@ -134,7 +134,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             return null;
         }
 
-        internal static DictionaryStyleEnum GetStyle(ExcelPackage excelPackage)
+        internal static DictionaryStyleEnum GetStyle(this ExcelPackage excelPackage)
         {
             var nameStyle = "DictionaryStyle";
             // A missing, empty or unparsable style falls back to ValueStyle, so workbooks without

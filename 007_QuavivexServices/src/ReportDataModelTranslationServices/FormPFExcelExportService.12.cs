@@ -7,7 +7,6 @@ using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using OfficeOpenXml.DataValidation.Contracts;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModelOld;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -5,7 +5,6 @@ using Quavivex.DataModel.Report;
 using Quavivex.DataModel;
 using OfficeOpenXml;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModelOld;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

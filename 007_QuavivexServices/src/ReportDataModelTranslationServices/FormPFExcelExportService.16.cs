@@ -4,7 +4,6 @@ using Quavivex.DataModel.Dictionaries;
 using Quavivex.ReportDataModels;
 using Quavivex.ReportDataModels.FormPF;
 using OfficeOpenXml;
-using System.Drawing;
 using System.Linq;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices

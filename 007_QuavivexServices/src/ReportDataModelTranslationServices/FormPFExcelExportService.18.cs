@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
-using Quavivex.DataModel.Enums;
 using Quavivex.DataModel.Report;
 using Quavivex.ReportDataModels;
 using Newtonsoft.Json;

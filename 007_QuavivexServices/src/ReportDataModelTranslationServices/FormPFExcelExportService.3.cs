@@ -3,7 +3,6 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
     using System.Linq;
 
     using Quavivex.DataModel;
-    using Quavivex.DataModel.SEC;
     using Quavivex.ReportDataModels;
 
     using OfficeOpenXml;

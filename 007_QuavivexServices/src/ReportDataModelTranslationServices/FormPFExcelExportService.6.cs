@@ -1,9 +1,5 @@
 using Quavivex.DataModel;
 using OfficeOpenXml;
-using FundState = Quavivex.DataModel.FundState;
-using MarketValueCategory = Quavivex.DataModel.MarketValueCategory;
-using TransactionType = Quavivex.DataModel.TransactionType;
-using TransactionWithCounterparty2 = Quavivex.DataModel.TransactionWithCounterparty2;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {

@@ -50,9 +50,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             rowNumber += 2;
 
             //A Net Fund Exposures by Asset Class and Location: Trading-Related Hedge Fund Exposures - Odd grid with weird rows
-            formPfFiling.SubAssetClassAggregateHedgeFundExposures = Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart1(package, currentWorksheet, ref rowNumber));
-            formPfFiling.SubAssetClassAggregateHedgeFundExposures = Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart2(package, currentWorksheet, ref rowNumber));
-            formPfFiling.SubAssetClassAggregateHedgeFundExposures = Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart3(package, currentWorksheet, ref rowNumber));
+            formPfFiling.SubAssetClassAggregateHedgeFundExposures = FormPFXMLDataTranslationService.Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart1(package, currentWorksheet, ref rowNumber));
+            formPfFiling.SubAssetClassAggregateHedgeFundExposures = FormPFXMLDataTranslationService.Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart2(package, currentWorksheet, ref rowNumber));
+            formPfFiling.SubAssetClassAggregateHedgeFundExposures = FormPFXMLDataTranslationService.Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart3(package, currentWorksheet, ref rowNumber));
              #endregion
 
             #region 2b AssetClassesAggregateHedgeFundTurnover,

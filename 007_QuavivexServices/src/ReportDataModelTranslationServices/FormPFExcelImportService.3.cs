@@ -17,7 +17,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         {
             int row = 0;
             int questionNumber = 5;
-            ExcelStyle style = package.GetStyle();
+            DictionaryStyleEnum style = package.GetStyle();
 
             var worksheet = package.Workbook.Worksheets["Section2(b)"];
             if (worksheet == null) return;
@@ -60,9 +60,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             row = worksheetParser[++questionNumber].Row + 1;
             // All three parts share row by reference and must run in this order; each part starts
             // where the previous one stopped.
-            fund.SubAssetClassIndividualHedgeFundExposures = fund.SubAssetClassIndividualHedgeFundExposures.Append<SubAssetClassExposure>(GetExposureTradingPart1(package, worksheet, ref row));
-            fund.SubAssetClassIndividualHedgeFundExposures = fund.SubAssetClassIndividualHedgeFundExposures.Append<SubAssetClassExposure>(GetExposureTradingPart2(package, worksheet, ref row));
-            fund.SubAssetClassIndividualHedgeFundExposures = fund.SubAssetClassIndividualHedgeFundExposures.Append<SubAssetClassExposure>(GetExposureTradingPart3(package, worksheet, ref row));
+            fund.SubAssetClassIndividualHedgeFundExposures = FormPFXMLDataTranslationService.Append(fund.SubAssetClassIndividualHedgeFundExposures, GetExposureTradingPart1(package, worksheet, ref row));
+            fund.SubAssetClassIndividualHedgeFundExposures = FormPFXMLDataTranslationService.Append(fund.SubAssetClassIndividualHedgeFundExposures, GetExposureTradingPart2(package, worksheet, ref row));
+            fund.SubAssetClassIndividualHedgeFundExposures = FormPFXMLDataTranslationService.Append(fund.SubAssetClassIndividualHedgeFundExposures, GetExposureTradingPart3(package, worksheet, ref row));
 
             #endregion
 
