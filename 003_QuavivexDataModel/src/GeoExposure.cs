@@ -33,6 +33,16 @@ namespace Quavivex.DataModel
         public decimal? AggregatedValueRatio { get;  set; }
 
         #endregion
+
+        /// <summary>
+        /// Builds the exposure of one region or country from a sheet row (cell texts by column
+        /// number, the percentage in column 3); null when the row holds no percentage.
+        /// </summary>
+        public static GeoExposure RowSearchLogic(string[] cells, object regionOrCountry)
+        {
+            decimal percentNAV;
+            return decimal.TryParse(cells[3], out percentNAV) ? new GeoExposure { Region = regionOrCountry as Region, Country = regionOrCountry as Country, PercentNAV = percentNAV } : null;
+        }
     }
 
     #endregion

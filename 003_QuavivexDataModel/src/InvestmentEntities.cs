@@ -120,6 +120,25 @@ namespace Quavivex.DataModel
 
         public decimal? StrategyNAVPercent { get; set; }
         public decimal? StrategyCapitalPercent { get; set; }
+
+        /// <summary>
+        /// Builds the allocation of one strategy from a sheet row (cell texts by column number: NAV
+        /// percent in 3, capital percent in 5, the Other strategy's description in 7); null when
+        /// the row holds neither percentage.
+        /// </summary>
+        public static StrategyAllocation RowSearchLogic(string[] cells, object strategy)
+        {
+            decimal navPercent, capitalPercent;
+            var hasNAV = decimal.TryParse(cells[3], out navPercent);
+            var hasCapital = decimal.TryParse(cells[5], out capitalPercent);
+            if (!hasNAV && !hasCapital)
+            {
+                return null;
+            }
+            var rowStrategy = new Strategy { OtherStrategyDescription = cells[7] };
+            rowStrategy.Initialize(((Strategy)strategy).Id);
+            return new StrategyAllocation { Strategy = rowStrategy, StrategyNAVPercent = hasNAV ? navPercent : (decimal?)null, StrategyCapitalPercent = hasCapital ? capitalPercent : (decimal?)null };
+        }
     }
 
     [Serializable]

@@ -12,5 +12,9 @@ namespace Quavivex.DataModel
         public Region Region { get; set; }
  
         public byte Value { get; set; }
+        public bool FundsRaisedFromInvestors { get; set; }
+        public bool FundSeekingCapital { get; set; }
+        public bool PortfolioCompanyDomicile { get; set; }
+        public bool PortfolioCompanyInvestments { get; set; }
     }
 }

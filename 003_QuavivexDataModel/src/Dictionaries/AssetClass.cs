@@ -569,6 +569,16 @@ ConvertibleBondsNotIssuedByFinancialInstitutionsInvestmentGrade,ConvertibleBonds
         }
 
         /// <summary>
+        /// Builds the turnover of one asset class from a sheet row (cell texts by column number,
+        /// the three months in columns 3, 5 and 7); null when the row holds no month.
+        /// </summary>
+        public static AssetClassTurnover RowNumberAssetClassTurnover(string[] cells, object assetClass)
+        {
+            var months = new[] { cells[3], cells[5], cells[7] }.Select(cell => ulong.TryParse(cell, out var month) ? month : (ulong?)null).ToList();
+            return months.All(month => month == null) ? null : new AssetClassTurnover { AssetClass = (AssetClass)assetClass, MonthlyTurnover = new MonthlyValue<ulong?>(months) };
+        }
+
+        /// <summary>
         /// Fills this instance from the catalogue entry with the given Id instead of returning that
         /// entry. Because Parent is copied as the same reference, the filled instance equals the
         /// catalogue entry under Equals.

@@ -2,6 +2,9 @@ using Quavivex.DataModel.Dictionaries;
 using OfficeOpenXml;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
 {
@@ -132,6 +135,20 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Finds the lookup item of type T whose FormPFId is the key the dictionary sheet gives for
+        /// the cell text, searching every public static T[] list of T; null when none matches.
+        /// </summary>
+        internal static T GetValueFromAssetKey<T>(this ExcelPackage excelPackage, string dicName, string value)
+            where T : DataModelDictionaryBase
+        {
+            var key = excelPackage.GetKeyByName(dicName, value, excelPackage.GetStyle());
+            return typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static)
+                .Where(field => field.FieldType == typeof(T[]))
+                .SelectMany(field => (T[])field.GetValue(null))
+                .FirstOrDefault(item => key != null && key == Convert.ToString(typeof(T).GetProperty("FormPFId").GetValue(item), CultureInfo.InvariantCulture));
         }
 
         internal static DictionaryStyleEnum GetStyle(this ExcelPackage excelPackage)

@@ -195,45 +195,45 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .SetStyleName(_rightAlignmentQuestionStyle);
             // The Where filter is lazy, so it is evaluated again in each SingleOrDefault inside
             // the lambda. That means five passes over the list per instrument row. Each row is
-            // selected only by its Instrument value.
+            // selected only by its product type.
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.US_TREASURY_SECURITIES)
+                .Where(IsSovereignBondsUSTreasury)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Agency securities")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.AGENCY_SECURITIES)
+                .Where(IsSovereignBondsAgencySecurities)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("GSE bonds")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.GSE_BONDS)
+                .Where(IsSovereignBondsGSEBonds)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Sovereign bonds issued by G10 countries other than the U.S.")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.FOREIGN_GOVERMENT_G10)
+                .Where(IsSovereignBondsNonUSG10Countries)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Other sovereign bonds (including supranational bonds)")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.OTHER_SOVEREIGN_BONDS)
+                .Where(IsSovereignBondsOther)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("U.S. state and local bonds")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.US_STATE_AND_LOCALBONDS)
+                .Where(IsSovereignBondsLocal)
                 : null);
 
             // The financial-institution groups repeat the same row pattern as the bonds group: a
@@ -247,78 +247,78 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.UNSECURED_COMMERCIAL_PAPERS)
+                .Where(IsInstrumentsUSUnsecured)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("ABCP")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.ABCP)
+                .Where(IsInstrumentsUSABCP)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("ABS and structured products other than ABCP")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.ABS_AND_STRUCTURED_PRODUCTS)
+                .Where(IsInstrumentsUSABS)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Certificates of deposit")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.CERTIFICATES_OF_DEPOSIT)
+                .Where(IsInstrumentsUSCD)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Floating rate notes")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.FLOATING_RATE_NOTES)
+                .Where(IsInstrumentsUSFloating)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Repos:Where assets purchased are U.S. treasury securities or agency securities")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.REPO_WHERE_ASSETS_ARE_US_TREASURY_SEC_OR_AGENCY_SEC)
+                .Where(IsInstrumentsUSReposUSTreasury)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Repos:Where assets purchased are corporate bonds that are investment grade")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.REPO_WHERE_ASSETS_ARE_CORP_BOND_OR_INVESTMENT_GRADE)
+                .Where(IsInstrumentsUSReposBonds)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Repos:Where other assets are purchased")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.REPO_WHERE_ASSETS_ARE_OTHER)
+                .Where(IsInstrumentsUSReposOther)
                 : null);
 
-            // Rows with the same label in different groups are told apart only by their Instrument
-            // value. For example, unsecured commercial paper appears under several groups, each
-            // with its own enum member.
+            // Rows with the same label in different groups are told apart only by their product
+            // type. For example, unsecured commercial paper appears under several groups, each
+            // with its own product type.
             cellRange[string.Format("B{0}:G{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .MergeCells()
-                .SetValue("Instruments issued by companies organized outside the U.S. (other than non-U.S. financial institutions)")
+                .SetValue("Instruments issued by companies organized in the U.S. (other than U.S. financial institutions)")
                 .SetStyleName(_subQuestionStyle);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Unsecured commercial paper")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                  ? reportingFund.ProductExposuresByMaturities
-                 .Where(x => x.Instrument == Instrument.UNSECURED_COMMERCIAL_PAPERS_CMPS)
+                 .Where(IsInstrumentsOtherUnsecured)
                  : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Corporate bonds (other than unsecured commercial paper), loans, ABS, structured products and repos, combined")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.CORP_BONDS_OTHER_THAN_UNSECURED_CPS_LOAN_ABS_STRUCTURED_PROD_AND_REPOS_COMBINED)
+                .Where(IsInstrumentsOtherBonds)
                 : null);
 
             cellRange[string.Format("B{0}:G{0}", ++formPFWorkSheetExcel.RowNumber)]
@@ -330,56 +330,56 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.UNSECURED_COMMERCIAL_PAPERS_NON_US)
+                .Where(IsInstrumentsNonUnsecured)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("ABCP")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.ABCP_NON_US)
+                .Where(IsInstrumentsNonABCP)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("ABS and structured products other than ABCP")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.ABS_AND_STRUCTURED_PRODUCTS_NON_US)
+                .Where(IsInstrumentsNonABS)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Certificates of deposit")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.CERTIFICATES_OF_DEPOSIT_NON_US)
+                .Where(IsInstrumentsNonCD)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Floating rate notes")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.FLOATING_RATE_NOTES_US)
+                .Where(IsInstrumentsNonFloating)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Repos:Where assets purchased are U.S. treasury securities or agency securities")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.REPO_WHERE_ASSETS_ARE_US_TREASURY_OR_AGENCY_US)
+                .Where(IsInstrumentsNonReposUSTreasury)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Repos:Where assets purchased are corporate bonds that are investment grade")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.REPO_WHERE_ASSETS_ARE_CORP_BOND_US)
+                .Where(IsInstrumentsNonReposBonds)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Repos:Where other assets are purchased")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.REPO_WHERE_ASSETS_ARE_OTHER_US)
+                .Where(IsInstrumentsNonReposOther)
                 : null);
 
 
@@ -395,14 +395,14 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.UNSECURED_COMMERCIAL_PAPERS_BOC)
+                .Where(IsInstrumentsOutUnsecured)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Corporate bonds (other than unsecured commercial paper), loans, ABS, structured products and repos, combined")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.CORP_BOND_OTHER_THAN_UNSECURED_CPS_LOAN_ABS_STRUCTURED_PROD_AND_REPOS)
+                .Where(IsInstrumentsOutBonds)
                 : null);
 
             // The closing group covers fund investments and cash, using the same pattern of label
@@ -416,21 +416,21 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.INVESTMENTS_IN_MONEY_MARKET_FUNDS)
+                .Where(IsOtherInstrumentsMoneyMarket)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Investments in liquidity funds")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.INVESTMENTS_IN_LIQUIDITY_FUNDS)
+                .Where(IsOtherInstrumentsLiquidity)
                 : null);
             cellRange[string.Format("B{0}", ++formPFWorkSheetExcel.RowNumber)]
                 .SetValue("Cash and cash equivalents (other than instruments covered by another category above)")
                 .SetStyleName(_rightAlignmentQuestionStyle);
             processPeriodsThreshold(hasProductExposuresByMaturities
                 ? reportingFund.ProductExposuresByMaturities
-                .Where(x => x.Instrument == Instrument.CASH_AND_CASH_EQUIVALENTS)
+                .Where(IsOtherInstrumentsCash)
                 : null);
 
 

@@ -190,7 +190,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // range HFTStrategyAllocation.
             excel.Worksheet.Cells[string.Format("E{0}:G{0}", excel.RowNumber)]
                 .MergeCells()
-                .SetValue(fund.HFTStrategyAllocation == null ? "" : HFTStrategyAllocation.AllAllocations.SingleOrDefault(x => x.FormPFId == fund.HFTStrategyAllocation.FormPFId).GetResult(x => x.Percent, excel.DictionaryStyle))
+                .SetValue(fund.HFTStrategyAllocation == null ? "" : HFTStrategyAllocation.AllAllocations.SingleOrDefault(x => x.FormPFId == fund.HFTStrategyAllocation.FormPFId).GetResult(x => x.FormPFId, excel.DictionaryStyle))
                 .HorizontalAlignmentCenter()
                 .DataValidation.AddListDataValidation().Setup("=HFTStrategyAllocation");
 

@@ -55,7 +55,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // The dropdown draws its choices from a workbook name "Boolean", which must exist. The
             // preset value is found by matching the fund's IsQualifying key.
             excel.Worksheet.Cells[string.Format("C{0}:I{0}", excel.RowNumber)].MergeCells()
-                .SetValue(ExcelDictionaryHelpers.GetResult(BooleanType.BooleanTypes.FirstOrDefault(x => x.Key == fund.IsQualifying), x => x.FormPFId), excel.DictionaryStyle)
+                .SetValue(ExcelDictionaryHelpers.GetResult(BooleanType.BooleanTypes.FirstOrDefault(x => x.Key == fund.IsQualifying), x => x.FormPFId, excel.DictionaryStyle))
                 .HorizontalAlignmentCenter()
                 .DataValidation.AddListDataValidation().Setup("=Boolean");
 

@@ -42,7 +42,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // value leaves the existing setting.
             if (stringResult != null)
             {
-                formPfFiling.IsSingleHedgeFundAdvisor = BooleanType.BooleanTypes.FirstOrDefault(item => item.Key == stringResult).Key;
+                formPfFiling.IsSingleHedgeFundAdvisor = BooleanType.BooleanTypes.FirstOrDefault(item => item.FormPFId == stringResult).Key;
             }
             // The exposure grid starts two rows below the flag. The three part readers take row by
             // ref, so each continues where the previous one stopped and their order must not
@@ -50,9 +50,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             rowNumber += 2;
 
             //A Net Fund Exposures by Asset Class and Location: Trading-Related Hedge Fund Exposures - Odd grid with weird rows
-            formPfFiling.SubAssetClassAggregateHedgeFundExposures = FormPFXMLDataTranslationService.Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart1(package, currentWorksheet, ref rowNumber));
-            formPfFiling.SubAssetClassAggregateHedgeFundExposures = FormPFXMLDataTranslationService.Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart2(package, currentWorksheet, ref rowNumber));
-            formPfFiling.SubAssetClassAggregateHedgeFundExposures = FormPFXMLDataTranslationService.Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart3(package, currentWorksheet, ref rowNumber));
+            formPfFiling.SubAssetClassAggregateHedgeFundExposures = Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart1(package, currentWorksheet, ref rowNumber));
+            formPfFiling.SubAssetClassAggregateHedgeFundExposures = Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart2(package, currentWorksheet, ref rowNumber));
+            formPfFiling.SubAssetClassAggregateHedgeFundExposures = Append(formPfFiling.SubAssetClassAggregateHedgeFundExposures, GetExposureTradingPart3(package, currentWorksheet, ref rowNumber));
              #endregion
 
             #region 2b AssetClassesAggregateHedgeFundTurnover,
@@ -61,16 +61,16 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             data = ExcelDictionaryHelpers.GetCellValue(currentWorksheet.Cells["A" + rowNumber]); //Find starting point
             rowNumber += 2;
 
-            // The lambda captures rowNumber, and it advances only when a complete turnover row is
-            // read, so a missing asset class does not consume a row.
+            // The lambda captures rowNumber and advances it past every asset class row, read or
+            // blank, since the sheet has one row per asset class.
             Action<AssetClass> addRowToListIfComplete = new Action<AssetClass>((item) =>
             {
                     var row = GetSharedRow(currentWorksheet, rowNumber, AssetClass.RowNumberAssetClassTurnover, enumName: "AssetClass", enumValue: item, enumKeyName: "AssetClass");
                     if (row is AssetClassTurnover)
                     {
                         assetClassTurnoverList.Add((AssetClassTurnover)row);
-                        rowNumber++;
                     }
+                    rowNumber++;
             });
 
             addRowToListIfComplete(AssetClass.ListedEquity);
@@ -112,8 +112,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if(row is GeoExposure)
                 {
                     geoExposuresList.Add((GeoExposure) row);
-                    rowNumber++;
                 }
+                rowNumber++;
             });
             geoExposuresRow(Region.Africa);
             geoExposuresRow(Region.AsiaAndPacificNotMiddleEast);
@@ -129,16 +129,16 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             rowNumber += 2;
 
             
-            // Country rows are checked with the container logic rather than
-            // GeoExposure.RowSearchLogic; only results that are GeoExposure are kept.
+            // Country rows are read with the same row logic as regions; only results that are
+            // GeoExposure are kept.
             Action<Country> countriesList = new Action<Country>(item =>
             {
-                var row = GetSharedRow(currentWorksheet, rowNumber, checkRowType: FormPFContainer.FormPFContainerLogic, enumName: "Country", enumValue: item, enumKeyName: "Country");
+                var row = GetSharedRow(currentWorksheet, rowNumber, checkRowType: (p, i) => GeoExposure.RowSearchLogic(p, i), enumName: "Country", enumValue: item, enumKeyName: "Country");
                 if (row is GeoExposure)
                 {
                     geoExposuresList.Add((GeoExposure)row);
-                    rowNumber++;
                 }
+                rowNumber++;
             });
             countriesList(Country.Brazil);
             countriesList(Country.ChinaAndHongKong);
@@ -198,25 +198,24 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "StrategyType", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 5]), style);
             // The FirstOrDefault check guards the First call below, which would throw if the
             // looked-up key were not a known strategy type.
-            if (stringResult != null && StrategyType.StrategyTypes.FirstOrDefault(item => item.Key == stringResult) != null)
+            if (stringResult != null && StrategyType.StrategyTypes.FirstOrDefault(item => item.FormPFId == stringResult) != null)
             {
-                fund.IsMultiStrategy = StrategyType.StrategyTypes.First(item => item.Key == stringResult).Key;
+                fund.IsMultiStrategy = StrategyType.StrategyTypes.First(item => item.FormPFId == stringResult).Key;
             }
 
-            // The +1 skips the table header. Strategies are then read in this fixed order, and row
-            // advances only when a row matches. A missing strategy does not consume a row, so the
-            // next strategy is tried at the same row.
+            // The +1 skips the table header. Strategies are then read in this fixed order, one row
+            // each, whether or not the row holds values.
             row = cellNumberAddresses[++checkStep].Row + 1; // Fund Primary Strategy
             Action<List<StrategyAllocation>, Strategy> addRowToListIfComplete = new Action<List<StrategyAllocation>, Strategy>
                 ((list, item) =>
                 {
                     
-                    var rowResult = GetSharedRow(package, row, (p, i) => StrategyAllocation.RowSearchLogic(p, i), enumName: "Strategy", enumValue: item, enumKeyName: "Strategy");
+                    var rowResult = GetSharedRow(worksheet, row, (p, i) => StrategyAllocation.RowSearchLogic(p, i), enumName: "Strategy", enumValue: item, enumKeyName: "Strategy");
                     if (rowResult is StrategyAllocation)
                     {
                         list.Add((StrategyAllocation)rowResult);
-                        row++;
                     }
+                    row++;
                 });
             var listResult = new List<StrategyAllocation>();
             addRowToListIfComplete(listResult, Strategy.EquityMarketNeutral);
@@ -253,7 +252,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "HFTStrategyAllocation" , ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 5]), style);
             // If the key is null or unknown, FirstOrDefault sets the allocation to null,
             // overwriting any earlier value.
-            fund.HFTStrategyAllocation  = HFTStrategyAllocation.AllAllocations.FirstOrDefault(item => item.Key == stringResult);
+            fund.HFTStrategyAllocation  = HFTStrategyAllocation.AllAllocations.FirstOrDefault(item => item.FormPFId == stringResult);
 
 
             // An existing counterparty array is reused so GetCounterparty fills it in place;

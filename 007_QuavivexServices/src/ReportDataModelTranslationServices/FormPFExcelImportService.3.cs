@@ -50,7 +50,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 // If the mapped key matches no BooleanTypes entry, FirstOrDefault returns null and
                 // .Key throws.
-                fund.IsQualifying = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult).Key;
+                fund.IsQualifying = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult).Key;
             }
 
             #endregion
@@ -60,9 +60,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             row = worksheetParser[++questionNumber].Row + 1;
             // All three parts share row by reference and must run in this order; each part starts
             // where the previous one stopped.
-            fund.SubAssetClassIndividualHedgeFundExposures = FormPFXMLDataTranslationService.Append(fund.SubAssetClassIndividualHedgeFundExposures, GetExposureTradingPart1(package, worksheet, ref row));
-            fund.SubAssetClassIndividualHedgeFundExposures = FormPFXMLDataTranslationService.Append(fund.SubAssetClassIndividualHedgeFundExposures, GetExposureTradingPart2(package, worksheet, ref row));
-            fund.SubAssetClassIndividualHedgeFundExposures = FormPFXMLDataTranslationService.Append(fund.SubAssetClassIndividualHedgeFundExposures, GetExposureTradingPart3(package, worksheet, ref row));
+            fund.SubAssetClassIndividualHedgeFundExposures = fund.SubAssetClassIndividualHedgeFundExposures.Append<SubAssetClassExposure>(GetExposureTradingPart1(package, worksheet, ref row));
+            fund.SubAssetClassIndividualHedgeFundExposures = fund.SubAssetClassIndividualHedgeFundExposures.Append<SubAssetClassExposure>(GetExposureTradingPart2(package, worksheet, ref row));
+            fund.SubAssetClassIndividualHedgeFundExposures = fund.SubAssetClassIndividualHedgeFundExposures.Append<SubAssetClassExposure>(GetExposureTradingPart3(package, worksheet, ref row));
 
             #endregion
 
@@ -73,7 +73,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             stringResult = package.GetKeyByName("Currency", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3]), style);
             if (int.TryParse(stringResult, out intResult))
             {
-                fund.FundBaseCurrency = Currency.FormPFAllCurrencies.FirstOrDefault(x => x.Key == intResult);
+                fund.FundBaseCurrency = Currency.FormPFAllCurrencies.FirstOrDefault(x => x.FormPFId == intResult);
             }
             if (fund.FundBaseCurrency != null)
             {
@@ -208,7 +208,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             stringResult = package.GetKeyByName("Boolean", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3]), style);
             if (!string.IsNullOrEmpty(stringResult))
             {
-                fund.ClearTransactionsThroughCCP = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult).Key;
+                fund.ClearTransactionsThroughCCP = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult).Key;
             }
 
             #endregion
@@ -219,7 +219,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             Dictionary<string, object> objectDictionary = new Dictionary<string, object>();
             stringResult = package.GetKeyByName("Boolean", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
             // Unrecognised or blank answers become null rather than throwing.
-            objectDictionary["IsVarCalculatedRegularly"] = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult) != null ? Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.First(x => x.XmlKeyValue == stringResult).Key : (bool?)null;
+            objectDictionary["IsVarCalculatedRegularly"] = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult) != null ? Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.First(x => x.FormPFId == stringResult).Key : (bool?)null;
             // Skips one row between the regularity answer and the confidence interval.
             row++;
             objectDictionary["ConfidenceIntervalPercent"] = (byte.TryParse(worksheet.Cells[++row, 3].GetCellValue(), out byte parseResult3) ? parseResult3 : (byte?)null);
@@ -227,13 +227,13 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             stringResult = package.GetKeyByName("VARWeightingMethod", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
 
-            objectDictionary["VARWeightingMethod"] = Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.FirstOrDefault(x => x.XmlKeyValue == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.First(x => x.XmlKeyValue == stringResult) : null;
+            objectDictionary["VARWeightingMethod"] = Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.FirstOrDefault(x => x.FormPFId == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.First(x => x.FormPFId == stringResult) : null;
             objectDictionary["VARWeightingMethodOtherDescription"] = (string)worksheet.Cells[++row, 3].GetCellValue();
             objectDictionary["WeightingFactor"] = decimal.TryParse(worksheet.Cells[++row, 3].GetCellValue(), out decimal parseResult6) ? parseResult6 : (decimal?)null;
 
             stringResult = package.GetKeyByName("VARCalculationMethod", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
 
-            objectDictionary["VARCalculationMethod"] = Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.FirstOrDefault(x => x.XmlKeyValue == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.First(x => x.XmlKeyValue == stringResult) : null;
+            objectDictionary["VARCalculationMethod"] = Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.FirstOrDefault(x => x.FormPFId == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.First(x => x.FormPFId == stringResult) : null;
             objectDictionary["VARCalculationMethodOtherDescription"] = (string)worksheet.Cells[++row, 3].GetCellValue();
             objectDictionary["HistoricalLookbackPeriodYears"] = decimal.TryParse(worksheet.Cells[++row, 3].GetCellValue(), out decimal parseResult7) ? parseResult7 : (decimal?)null;
             // Skips the row between the lookback period and the three monthly VaR ratios.
@@ -289,7 +289,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             while (worksheetParser[questionNumber + 1].Row - 1 > row)
             {
                 stringResult = package.GetKeyByName("RiskMetric", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 2]), style);
-                var riskMetric = Quavivex.DataModel.Dictionaries.RiskMetric.FormPFNotVARRiskMeasures.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+                var riskMetric = Quavivex.DataModel.Dictionaries.RiskMetric.FormPFNotVARRiskMeasures.FirstOrDefault(x => x.FormPFId == stringResult);
                 if (riskMetric != null)
                 {
                     // The dictionary entry itself is mutated, so the other-text is written onto a
@@ -807,7 +807,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             while (worksheetParser[questionNumber + 1].Row - 2 > row)
             {
                 stringResult = package.GetKeyByName("MajorFinancialInstitution", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 2]), style);
-                var tempMajorFinancialInstitutionsCreditorsDollarAmount = Quavivex.DataModel.Dictionaries.MajorFinancialInstitution.AllInstitutionsWithNA.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+                var tempMajorFinancialInstitutionsCreditorsDollarAmount = Quavivex.DataModel.Dictionaries.MajorFinancialInstitution.AllInstitutionsWithNA.FirstOrDefault(x => x.FormPFId == stringResult);
 
                 if (tempMajorFinancialInstitutionsCreditorsDollarAmount != null)
                 {
@@ -840,7 +840,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             }
             stringResult = package.GetKeyByName("YesNoNAQuestion", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
-            var qestionItem = Quavivex.DataModel.Dictionaries.YesNoNAQuestion.Answers.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+            var qestionItem = Quavivex.DataModel.Dictionaries.YesNoNAQuestion.Answers.FirstOrDefault(x => x.Id.ToString() == stringResult);
             if (qestionItem != null)
             {
                 if (fund.InvestorRedemptionsAndLiquidityProfile == null)
@@ -853,7 +853,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             row = worksheetParser[++questionNumber].Row;
             stringResult = package.GetKeyByName("Boolean", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
-            var tempBoolResult = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+            var tempBoolResult = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult);
             if (tempBoolResult != null)
             {
                 if (fund.InvestorRedemptionsAndLiquidityProfile == null)

@@ -86,7 +86,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if (stringResult != null)
                 {
                     fund.IsAmortizedCostMethodUsed =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
             row = parseResult[++rowAddress].Row;
@@ -97,7 +97,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if (stringResult != null)
                 {
                     fund.IsPennyRoundingMethodUsed =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
             row = parseResult[++rowAddress].Row;
@@ -108,7 +108,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if (stringResult != null)
                 {
                     fund.DoesFundComplyWithRule2a7RiskCondition =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
             // The compliance answers that follow have no anchor of their own. They are read from
@@ -123,7 +123,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if (stringResult != null)
                 {
                     fund.DoesFundComplyWithRule2a7DiversificationCondition =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
 
@@ -134,7 +134,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if (stringResult != null)
                 {
                     fund.DoesFundComplyWithComplyRule2a7CreditQualityCondition =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
 
@@ -145,7 +145,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if (stringResult != null)
                 {
                     fund.DoesFundComplyWithComplyRule2a7LiquidityCondition =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
 
@@ -156,7 +156,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 if (stringResult != null)
                 {
                     fund.DoesFundComplyWithComplyRule2a7MaturityCondition =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
             // Question 55 starts two rows below its anchor. Each sub-item sits on its own row,
@@ -188,13 +188,12 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // The first product row of question 56 is three rows below its anchor.
             row = parseResult[++rowAddress].Row;
             row += 3;
-            // The lambda captures row, so when ImportProductExposure changes row through ref, the
-            // change is visible here. The following row++ and row += 2 steps depend on where that
-            // call leaves row.
+            // The lambda captures row; ImportProductExposure leaves it on the product row, so the
+            // following row++ and row += 2 steps move between the product rows.
             Action<LiquidityExposureProductType> productExoposureQuestionImporter =
                 (LiquidityExposureProductType type) =>
                     {
-                        productExposuresByMaturities.Add(
+                        productExposuresByMaturities.AddRange(
                             ImportProductExposure(package, worksheet, ref row, type)
                             );
                     };
@@ -285,18 +284,18 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     fund.Financing = new LiquidityFundFinancing
                     {
                         BorrowedTotalAmountGreaterThan5PercentNAV =
-                            BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key
+                            BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key
                     };
                 }
             }
             // Skips the question text and moves to the first borrowing row.
             row += 3; //skip question text
-            // Reads the seven period rows in fixed order, from one day or less up to more than 365
-            // days. Each ImportLiquidityBorrowing call advances the captured row by ref, which is
-            // why the same lambda can be called twice.
+            // Reads the five maturity bands, from one day or less up to more than 397 days, of the
+            // four creditor rows below the table heading, then moves the captured row onto the
+            // last creditor row, which is why the same lambda can be called twice.
             Func<LiquidityPeriodThresholdBorrowing[]> unsecuredBorrowingImporter = () =>
                                                                                        {
-                                                                                           return
+                                                                                           var borrowing =
                                                                                                new[]
                                                                                                    {
                                                                                                        ImportLiquidityBorrowing
@@ -317,24 +316,16 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                                                                                                        ImportLiquidityBorrowing
                                                                                                            (worksheet,
                                                                                                             LiquidityPeriodThreshold
-                                                                                                                .Period31To90Days,
+                                                                                                                .Period31To397Days,
                                                                                                             ref row),
                                                                                                        ImportLiquidityBorrowing
                                                                                                            (worksheet,
                                                                                                             LiquidityPeriodThreshold
-                                                                                                                .Period91To180Days,
-                                                                                                            ref row),
-                                                                                                       ImportLiquidityBorrowing
-                                                                                                           (worksheet,
-                                                                                                            LiquidityPeriodThreshold
-                                                                                                                .Period181To365Days,
-                                                                                                            ref row),
-                                                                                                       ImportLiquidityBorrowing
-                                                                                                           (worksheet,
-                                                                                                            LiquidityPeriodThreshold
-                                                                                                                .PeriodMoreThan365Days,
+                                                                                                                .PeriodMoreThan397Days,
                                                                                                             ref row),
                                                                                                    };
+                                                                                           row += 4;
+                                                                                           return borrowing;
                                                                                        };
             var unsecuredBorrowing = unsecuredBorrowingImporter();
             // The secured table follows the unsecured one after one empty line. Calling the lambda
@@ -358,7 +349,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 {
                     fund.Financing = fund.Financing == null ? new LiquidityFundFinancing() : fund.Financing;
                     fund.Financing.HasCommittedLiquidityFacilities =
-                        BooleanType.BooleanTypes.FirstOrDefault(q => q.Value == stringResult).Key;
+                        BooleanType.BooleanTypes.FirstOrDefault(q => q.FormPFId == stringResult).Key;
                 }
             }
             // The committed facility amount is on the row below the facility answer.

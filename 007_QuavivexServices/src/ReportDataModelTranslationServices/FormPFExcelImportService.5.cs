@@ -188,7 +188,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "MajorFinancialInstitution", stringData1, style);
                     // Indexing [0] throws if the looked-up key has no matching institution, so an
                     // unrecognised creditor name stops the import.
-                    var creditorList = MajorFinancialInstitution.AllInstitutionsWithNA.Where(x => x.Key == stringResult).ToList();
+                    var creditorList = MajorFinancialInstitution.AllInstitutionsWithNA.Where(x => x.FormPFId == stringResult).ToList();
                     fund1.Creditor =  creditorList[0];
                 }
 
@@ -271,7 +271,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 {
                     tmpBVal = true;
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "NAICItemsWithNA", data, style);
-                    var tmpNAICList = NAICIndustryClassification.NAICItemsWithNA.Where(x => x.Key == stringResult).ToList();
+                    var tmpNAICList = NAICIndustryClassification.NAICItemsWithNA.Where(x => x.Code == stringResult).ToList();
                     // Both here and for country and state below, a name with no matching
                     // dictionary key makes [0] throw.
                     fundPFIPC.NAICIndustry =  tmpNAICList[0];
@@ -315,7 +315,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 {
                     tmpBVal = true;
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "Countries", data, style);
-                    var countryList = Country.FormPFAllCountries.Where(x => x.Key == stringResult).ToList();
+                    var countryList = Country.FormPFAllCountries.Where(x => x.ISO2Code == stringResult).ToList();
                     fundPFIPC.Country = countryList[0];
                 }
 
@@ -324,7 +324,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 {
                     tmpBVal = true;
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "States", data, style);
-                    var stateList = USState.States.Where(x => x.Key == stringResult).ToList();
+                    var stateList = USState.States.Where(x => x.Code == stringResult).ToList();
                     fundPFIPC.State =  stateList[0];
                 }
 
@@ -393,7 +393,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "NAICItemsWithNA", data, style);
                     // FirstOrDefault leaves the classification null for an unknown name instead of
                     // throwing, unlike the lookups in the earlier tables.
-                    fundPIIInvestmentIndustries.NAICIndustryClassification =  NAICIndustryClassification.NAICItemsWithNA.FirstOrDefault(x => x.Key == stringResult);
+                    fundPIIInvestmentIndustries.NAICIndustryClassification =  NAICIndustryClassification.NAICItemsWithNA.FirstOrDefault(x => x.Code == stringResult);
                     tmpBVal = true;
                 }
                 data = ExcelDictionaryHelpers.GetCellValue(currentWorksheet.Cells[String.Format("F{0}", rowNumber)]);

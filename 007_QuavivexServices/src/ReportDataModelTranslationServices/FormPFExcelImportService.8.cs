@@ -202,7 +202,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// Returns the original array unchanged when range is null or empty; otherwise a new array
         /// is built, so a null array with a non-empty range gives just the range.
         /// </summary>
-        private static T[] Append<T>(T[] array, T[] range)
+        private static T[] Append<T>(this T[] array, T[] range)
         {
             if (range == null || !range.Any())
                 return array;

@@ -137,7 +137,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 stringValue = ExcelDictionaryHelpers.GetKeyByName(package, nameof(FilingType), data, style);
                 // FirstOrDefault leaves FilingType null when the key from the dictionary sheet
                 // matches no known filing type.
-                formPfFiling.FilingType = FilingType.FormPFFilingTypes.FirstOrDefault(e => e.Key == stringValue);
+                formPfFiling.FilingType = FilingType.FormPFFilingTypes.FirstOrDefault(e => e.FormPFId == stringValue);
 
             }
 
@@ -158,7 +158,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             if (!string.IsNullOrEmpty(data))
             {
                 stringValue = ExcelDictionaryHelpers.GetKeyByName(package, nameof(ReportingPeriodType), data, style);
-                formPfFiling.ReportingPeriodType = ReportingPeriodType.FormPFReportingPeriods.FirstOrDefault(e => e.Key == stringValue); ;
+                formPfFiling.ReportingPeriodType = ReportingPeriodType.FormPFReportingPeriods.FirstOrDefault(e => e.FormPFId == stringValue); ;
             }
 
             //Section 3
@@ -447,28 +447,28 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             rowNumber = rowNumber + 2;
             var assetsFundList = new List<AssetsFund>();
             // The action captures rowNumber and advances it by one per call. Each call reads
-            // column F as total assets and column H as investor assets.
+            // column E as regulatory assets and column H as net assets under management.
             Action<FundType> actionWorkDescription = (fundTypeBooleanValue) =>
             {
-                // Totals start at 0, so a blank cell yields 0. A non-numeric cell yields null
-                // instead.
+                // Totals start at 0, so a blank or non-numeric cell yields 0.
                 AssetsFund tempAssetsFunds = new AssetsFund
                 {
                     FundType = fundTypeBooleanValue,
-                    TotalAssetsInFund = 0,
-                    TotalInvestorAssets = 0
+                    RegulatoryAssetsUnderManagement = 0,
+                    NetAssetsUnderManagement = 0
                 };
-                data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"F{rowNumber}"]);
-                decimal tempdecimal;
+                data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"E{rowNumber}"]);
+                ulong tempRegulatory;
                 if (!string.IsNullOrEmpty(data))
                 {
-                    tempAssetsFunds.TotalAssetsInFund = decimal.TryParse(data, out tempdecimal) ? (decimal?)tempdecimal : null;
+                    tempAssetsFunds.RegulatoryAssetsUnderManagement = ulong.TryParse(data, out tempRegulatory) ? tempRegulatory : 0;
                 }
 
                 data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"H{rowNumber}"]);
+                long tempNet;
                 if (!string.IsNullOrEmpty(data))
                 {
-                    tempAssetsFunds.TotalInvestorAssets = decimal.TryParse(data, out tempdecimal) ? (decimal?)tempdecimal : null;
+                    tempAssetsFunds.NetAssetsUnderManagement = long.TryParse(data, out tempNet) ? tempNet : 0;
                 }
                 ++rowNumber;
                 assetsFundList.Add(tempAssetsFunds);

@@ -135,7 +135,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// original array instance unchanged, and a null array is treated as empty. For example,
         /// {a} plus {b, c} gives {a, b, c}, while {a} plus null gives the same {a} instance.
         /// </summary>
-        internal static T[] Append<T>(T[] array, T[] range)
+        private static T[] Append<T>(T[] array, T[] range)
         {
             if (range == null || !range.Any())
                 return array;
