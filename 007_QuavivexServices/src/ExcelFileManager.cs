@@ -33,7 +33,7 @@ namespace Quavivex.Services
                 // Output is "FormPF.<name with spaces as underscores><ext>" in the same folder,
                 // defaulting to .xlsx when the path has no extension, e.g. "C:\out\Q1 report"
                 // gives "C:\out\FormPF.Q1_report.xlsx".
-                var fileInfoForm = new FileInfo($"{fileDirectory}\\{"FormPF"}.{Path.GetFileNameWithoutExtension(fileName).Replace(' ', '_')}{(string.IsNullOrEmpty(Path.GetExtension(fileName)) ? ".xlsx" : Path.GetExtension(fileName))}");
+                var fileInfoForm = new FileInfo($"{fileDirectory}{Path.DirectorySeparatorChar}{"FormPF"}.{Path.GetFileNameWithoutExtension(fileName).Replace(' ', '_')}{(string.IsNullOrEmpty(Path.GetExtension(fileName)) ? ".xlsx" : Path.GetExtension(fileName))}");
                 report.File = fileInfoForm;
                 report.Save();
                 report.Dispose();
@@ -47,7 +47,7 @@ namespace Quavivex.Services
                         // Funds are numbered from 1 and suffixed with the matching fund name cut
                         // to 30 characters, or the number again when no usable name exists, e.g.
                         // "Fund2.Q1_report.Alpha_Fund.xlsx" or "Fund2.Q1_report.2.xlsx".
-                        var fileInfoFunds = new FileInfo($"{fileDirectory}\\{$"Fund{i + 1}"}.{Path.GetFileNameWithoutExtension(fileName).Replace(' ', '_')}.{(fundNames != null && fundNames.Any() && i < fundNames.Length && !string.IsNullOrEmpty(fundNames[i]) ? Truncate(fundNames[i], 30).Replace(' ', '_') : (i + 1).ToString(CultureInfo.InvariantCulture))}{(string.IsNullOrEmpty(Path.GetExtension(fileName)) ? ".xlsx" : Path.GetExtension(fileName))}");
+                        var fileInfoFunds = new FileInfo($"{fileDirectory}{Path.DirectorySeparatorChar}{$"Fund{i + 1}"}.{Path.GetFileNameWithoutExtension(fileName).Replace(' ', '_')}.{(fundNames != null && fundNames.Any() && i < fundNames.Length && !string.IsNullOrEmpty(fundNames[i]) ? Truncate(fundNames[i], 30).Replace(' ', '_') : (i + 1).ToString(CultureInfo.InvariantCulture))}{(string.IsNullOrEmpty(Path.GetExtension(fileName)) ? ".xlsx" : Path.GetExtension(fileName))}");
                         fundsArray[i].File = fileInfoFunds;
                         fundsArray[i].Save();
                         fundsArray[i].Dispose();

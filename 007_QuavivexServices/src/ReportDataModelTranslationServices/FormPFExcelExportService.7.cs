@@ -57,7 +57,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // must exist in the workbook for the dropdown to work.
             excel.Worksheet.Cells[string.Format("E{0}:G{0}", excel.RowNumber)]
                 .MergeCells()
-                .SetValue(StrategyType.StrategyTypes.SingleOrDefault(x => x.Key == fund.IsMultiStrategy).GetResult(x => x.Name, excel.DictionaryStyle))
+                .SetValue(StrategyType.StrategyTypes.SingleOrDefault(x => x.Key == fund.IsMultiStrategy).GetResult(x => x.FormPFId, excel.DictionaryStyle))
                 .HorizontalAlignmentCenter()
                 .DataValidation.AddListDataValidation().Setup("=StrategyType");
             excel.Worksheet.Cells[string.Format("A{0}", ++excel.RowNumber)].SetValue(++excel.QuestionNumber).SetStyleName(_questionNumberStyle);

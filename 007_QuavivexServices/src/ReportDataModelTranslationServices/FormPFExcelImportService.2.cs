@@ -203,9 +203,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 fund.IsMultiStrategy = StrategyType.StrategyTypes.First(item => item.FormPFId == stringResult).Key;
             }
 
-            // The +1 skips the table header. Strategies are then read in this fixed order, one row
-            // each, whether or not the row holds values.
-            row = cellNumberAddresses[++checkStep].Row + 1; // Fund Primary Strategy
+            // The +2 skips the question and the table header. Strategies are then read in this fixed
+            // order, one row each, whether or not the row holds values.
+            row = cellNumberAddresses[++checkStep].Row + 2; // Fund Primary Strategy
             Action<List<StrategyAllocation>, Strategy> addRowToListIfComplete = new Action<List<StrategyAllocation>, Strategy>
                 ((list, item) =>
                 {

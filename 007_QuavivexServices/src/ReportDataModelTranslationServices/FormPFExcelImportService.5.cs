@@ -431,31 +431,34 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 var investmentList = new InvestmentRegions();
                 investmentList.Region = region;
-                // Columns F, H, J and L must hold real booleans. A non-null value of another type,
-                // such as the text "TRUE", makes the cast throw.
-                if (currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value)
+                // The percentage sits in column C; columns F, H, J and L are ticked with booleans.
+                byte value;
+                var hasValue = byte.TryParse(ExcelDictionaryHelpers.GetCellValue(currentWorksheet.Cells[String.Format("C{0}", rowNumber)]), out value);
+                investmentList.Value = value;
+                // Columns F, H, J and L count only when they hold the boolean true.
+                if (Equals(currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundsRaisedFromInvestors = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundSeekingCapital = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyDomicile = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyInvestments = true;
                 }
                 rowNumber++;
 
-                // Regions with no ticked column are left out of the list.
-                if (investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
+                // Regions with neither a percentage nor a ticked column are left out of the list.
+                if (hasValue || investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
                 {
                     investmentRegionsList.Add(investmentList);
                 }
@@ -486,28 +489,32 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 var investmentList = new InvestmentCountries();
                 investmentList.Country = country;
-                if (currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value)
+                // The percentage sits in column C; columns F, H, J and L are ticked with booleans.
+                byte value;
+                var hasValue = byte.TryParse(ExcelDictionaryHelpers.GetCellValue(currentWorksheet.Cells[String.Format("C{0}", rowNumber)]), out value);
+                investmentList.Value = value;
+                if (Equals(currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundsRaisedFromInvestors = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundSeekingCapital = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyDomicile = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyInvestments = true;
                 }
                 rowNumber++;
 
-                if (investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
+                if (hasValue || investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
                 {
                     investmentCountriesList.Add(investmentList);
                 }
