@@ -227,6 +227,11 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                             // land below (e) and be overwritten by what follows.
                             int row = excel.RowNumber - 4 + i;
                             var counterparty = exposureCounterparties[i];
+                            // The import fills five slots and leaves unanswered ones null.
+                            if (counterparty == null)
+                            {
+                                continue;
+                            }
                             if (counterparty.Entity != null)
                             {
                                 excel.Worksheet.Cells[string.Format("C{0}", row)]

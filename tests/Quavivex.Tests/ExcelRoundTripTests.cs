@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using OfficeOpenXml;
+using Quavivex.DataModel;
+using Quavivex.DataModel.Dictionaries;
+using Quavivex.DataModel.Report.ReportDefinition;
+using Quavivex.Services;
+using Quavivex.Services.ReportDataModelTranslationServices;
+using Xunit;
+
+namespace Quavivex.Tests
+{
+    /// <summary>
+    /// Job 13 and 14: the filing of the XML round trip goes out as workbooks through SaveExcel and
+    /// comes back through LoadFormPFGeneral, LoadFormPFFunds and FormPFImportService.
+    /// </summary>
+    public class ExcelRoundTripTests
+    {
+        /// <summary>
+        /// Values the workbooks do not carry: the related person's type and SEC number prefix, a
+        /// fund's own CFTC and prior ADV flags, and the qualifying flag outside the hedge fund.
+        /// </summary>
+        static readonly string[] NotInWorkbooks = { "RelatedPersonType", "SECNumberType", "SECNumberString", "FundInternalId", "CFTCFund", "PriorADVFund" };
+
+        static FormPFFiling Filing()
+        {
+            var filing = TestFilings.Build();
+            filing.IsSingleHedgeFundAdvisor = false;
+            filing.AssetClassesAggregateHedgeFundTurnover = new[] { new AssetClassTurnover { AssetClass = AssetClass.CorporateBonds, MonthlyTurnover = new MonthlyValue<ulong?>(new List<ulong?> { 10, 20, 30 }) } };
+            filing.GeoAggregateHedgeFundExposures = new[] { new GeoExposure { Region = Region.Africa, PercentNAV = 12.5m }, new GeoExposure { Country = Country.Brazil, PercentNAV = 3m } };
+            var hedge = (HedgeFund)filing.Funds[0];
+            hedge.IsMultiStrategy = true;
+            hedge.FundBaseCurrency = Currency.FormPFAllCurrencies[1];
+            hedge.StrategyAllocations = new[] { new StrategyAllocation { Strategy = Strategy.MacroCommodity, StrategyNAVPercent = 60, StrategyCapitalPercent = 55 } };
+            hedge.HFTStrategyAllocation = HFTStrategyAllocation.Percent10To25;
+            hedge.LargestNAVPercentExposureCounterparties = new[] { new Counterparty { Entity = new Entity { Name = "Bank A" }, AffiliatedInstitution = MajorFinancialInstitution.AllInstitutionsWithNA[1], CounterpartyExposureNAVRatio = 4.5m, CollateralCash = 100, CollateralSecurities = 200, CollateralPosted = 300 } };
+            hedge.LargestDollarExposureCounterparties = new[] { null, new Counterparty { Entity = new Entity { Name = "Bank B" }, AffiliatedInstitution = MajorFinancialInstitution.AllInstitutionsWithNA[2], CounterpartyExposureCurrencyValue = 900 } };
+            hedge.CounterpartyToFundCollateralMaybeRehypothecatedPercent = 20;
+            hedge.ClearTransactionsThroughCCP = true;
+            var liquidity = (LiquidityFund)filing.Funds[1];
+            liquidity.IsQualifying = false;
+            liquidity.ProductExposuresByMaturities = new[] { new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.InstrumentsNonABCP, Period = LiquidityPeriodThreshold.Period2To7Days, Value = 250 } };
+            liquidity.Financing = new LiquidityFundFinancing { BorrowedTotalAmountGreaterThan5PercentNAV = true, UnsecuredBorrowing = new[] { new LiquidityPeriodThresholdBorrowing { Period = LiquidityPeriodThreshold.Period8To30Days, USFinancialInstitutionAmountByTerm = 1, NonUSFinancialInstitutionAmountByTerm = 2, OtherUSCreditorsAmountByTerm = 3, OtherNonUSCreditorsAmountByTerm = 4 } }, SecuredBorrowing = new[] { new LiquidityPeriodThresholdBorrowing { Period = LiquidityPeriodThreshold.PeriodMoreThan397Days, OtherNonUSCreditorsAmountByTerm = 8 } }, HasCommittedLiquidityFacilities = true, CommittedLiquidityFacilitiesAmount = 5000 };
+            var equity = (PrivateEquityFund)filing.Funds[2];
+            equity.IsQualifying = false;
+            equity.IsObligatedToPortfolioCompany = true;
+            equity.ObligatedTotalValue = 700;
+            equity.PortfolioCompanyDebtToEquityRatioAverage = 1.5m;
+            equity.PortfolioCompanyHadDefaultFlag = true;
+            equity.InvestmentIndustries = new[] { new InvestmentIndustries { NAICIndustryClassification = NAICIndustryClassification.NAICItemsWithNA[3], Value = 25 } };
+            equity.InvestmentRegions = new[] { new InvestmentRegions { Region = Region.Africa, Value = 30 } };
+            equity.InvestmentCountries = new[] { new InvestmentCountries { Country = Country.Japan, Value = 15 } };
+            equity.PortfolioCompanyInvestedAmount = 123456;
+            return filing;
+        }
+
+        static FormPFFiling ExportAndImport(FormPFFiling filing, DictionaryStyleEnum style, string folder)
+        {
+            ExcelFileManager.SaveExcel(Path.Combine(folder, "Q2 report.xlsx"), ReportType.FormPF,
+                FormPFExcelExportService.FormPFGeneralSectionExcelExport(filing, style),
+                FormPFExcelExportService.FormPFFundsExcelExport(filing, style),
+                filing.Funds.Select(fund => fund.FundName).ToArray());
+            return FormPFExcelImportService.FormPFImportService(ExcelFileManager.LoadFormPFGeneral(folder), ExcelFileManager.LoadFormPFFunds(folder));
+        }
+
+        static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "quavivex-" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        /// <summary>
+        /// JSON of a part of the filing without the values the workbooks do not carry, without
+        /// empty array slots, and with an empty array read as none.
+        /// </summary>
+        static JToken Normalized(object part)
+        {
+            var token = (JContainer)JToken.FromObject(part);
+            foreach (var property in token.Descendants().OfType<JProperty>().Where(property => NotInWorkbooks.Contains(property.Name)).ToList())
+            {
+                property.Remove();
+            }
+            foreach (var slot in token.Descendants().OfType<JValue>().Where(value => value.Type == JTokenType.Null && value.Parent is JArray).ToList())
+            {
+                slot.Remove();
+            }
+            foreach (var array in token.Descendants().OfType<JArray>().Where(array => !array.HasValues && array.Parent is JProperty).ToList())
+            {
+                array.Replace(JValue.CreateNull());
+            }
+            return token;
+        }
+
+        static void AssertRoundTrip(DictionaryStyleEnum style, Func<FormPFFiling, object> part)
+        {
+            var filing = Filing();
+            var imported = ExportAndImport(filing, style, NewFolder());
+            // The workbooks are read in folder order; the funds are matched back by name.
+            imported.Funds = filing.Funds.Select(fund => imported.Funds.Single(back => back.FundName == fund.FundName)).ToArray();
+            Assert.Equal(Normalized(part(filing)).ToString(), Normalized(part(imported)).ToString());
+        }
+
+        [Theory]
+        [InlineData(DictionaryStyleEnum.KeyStyle)]
+        [InlineData(DictionaryStyleEnum.ValueStyle)]
+        public void GeneralWorkbookComesBack(DictionaryStyleEnum style)
+        {
+            // Section 2a writes a row for every fund type; those the filing lacks come back as 0.
+            AssertRoundTrip(style, filing => new { Filing = new FormPFFiling { FilingType = filing.FilingType, ReportingPeriodEndDate = filing.ReportingPeriodEndDate, ReportingPeriodType = filing.ReportingPeriodType, FirmInfo = filing.FirmInfo, RelatedPersons = filing.RelatedPersons, MainSignature = filing.MainSignature, RelatedPersonSignatures = filing.RelatedPersonSignatures, QuestionComments = filing.QuestionComments, IsSingleHedgeFundAdvisor = filing.IsSingleHedgeFundAdvisor, SubAssetClassAggregateHedgeFundExposures = filing.SubAssetClassAggregateHedgeFundExposures, AssetClassesAggregateHedgeFundTurnover = filing.AssetClassesAggregateHedgeFundTurnover, GeoAggregateHedgeFundExposures = filing.GeoAggregateHedgeFundExposures }, Assets = filing.AssetsFunds.Where(assets => assets.RegulatoryAssetsUnderManagement != 0 || assets.NetAssetsUnderManagement != 0) });
+        }
+
+        [Theory]
+        [InlineData(DictionaryStyleEnum.KeyStyle)]
+        [InlineData(DictionaryStyleEnum.ValueStyle)]
+        public void HedgeFundWorkbookComesBack(DictionaryStyleEnum style)
+        {
+            AssertRoundTrip(style, filing => filing.Funds[0]);
+        }
+
+        [Theory]
+        [InlineData(DictionaryStyleEnum.KeyStyle)]
+        [InlineData(DictionaryStyleEnum.ValueStyle)]
+        public void LiquidityFundWorkbookComesBack(DictionaryStyleEnum style)
+        {
+            AssertRoundTrip(style, filing => filing.Funds[1]);
+        }
+
+        [Theory]
+        [InlineData(DictionaryStyleEnum.KeyStyle)]
+        [InlineData(DictionaryStyleEnum.ValueStyle)]
+        public void PrivateEquityFundWorkbookComesBack(DictionaryStyleEnum style)
+        {
+            AssertRoundTrip(style, filing => filing.Funds[2]);
+        }
+
+        [Fact]
+        public void FolderWithoutGeneralWorkbookIsRefused()
+        {
+            var folder = NewFolder();
+            ExcelFileManager.SaveExcel(Path.Combine(folder, "funds only.xlsx"), ReportType.FormPF, null, FormPFExcelExportService.FormPFFundsExcelExport(Filing()));
+            Assert.Empty(Directory.GetFiles(folder));
+            File.WriteAllBytes(Path.Combine(folder, "Fund1.xlsx"), FormPFExcelExportService.FormPFFundsExcelExport(Filing()).First().GetAsByteArray());
+            Assert.Null(ExcelFileManager.LoadFormPFGeneral(folder));
+            Assert.Single(ExcelFileManager.LoadFormPFFunds(folder));
+        }
+
+        [Theory]
+        [InlineData(DictionaryStyleEnum.KeyStyle, "PF-AMEND")]
+        [InlineData(DictionaryStyleEnum.ValueStyle, "Amendment Filing")]
+        public void DictionarySheetTurnsCellTextIntoItsCode(DictionaryStyleEnum style, string cellText)
+        {
+            var package = new ExcelPackage();
+            package.Workbook.Worksheets.Add("Dictionary").GenerateFormPFDictionaries(package.Workbook, style);
+            Assert.Equal(style, package.GetStyle());
+            Assert.Equal(cellText, FilingType.Amendment.GetResult(x => x.FormPFId, style));
+            Assert.Equal("PF-AMEND", package.GetKeyByName("FilingType", cellText.ToUpperInvariant(), style));
+            Assert.Equal("JP", package.GetKeyByName("Countries", Country.Japan.GetResult(x => x.ISO2Code, style), style));
+            Assert.Null(package.GetKeyByName("FilingType", "no such filing", style));
+            Assert.Equal(MarketFactorRelevance.RelevantFormallyTested, package.GetValueFromAssetKey<MarketFactorRelevance>("MarketFactorRelevance", MarketFactorRelevance.RelevantFormallyTested.GetResult(x => x.FormPFId, style)));
+        }
+    }
+}
