@@ -249,9 +249,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 fund.MarketRiskProfile = new MarketRiskProfile()
                 {
                     IsVarCalculatedRegularly = objectDictionary["IsVarCalculatedRegularly"] as bool? ?? false,
-                    VarRiskMeasure = (!objectDictionary.Keys.Any(x => (x == "ConfidenceIntervalPercent" || x == "TimeHorizonDays" || x == "VARWeightingMethod" || x == "VARWeightingMethodOtherDescription" || x == "WeightingFactor" || x == "VARCalculationMethod" || x == "VARCalculationMethodOtherDescription" || x == "HistoricalLookbackPeriodYears" || x.StartsWith("VARMonthlyNAVRatio")))) ? null : new RiskMeasure()
+                    VarRiskMeasure = new RiskMeasure()
                     {
-                        VARCalculationConfigurations = new VARCalculationConfiguration()
+                        RiskMetric = Quavivex.DataModel.Dictionaries.RiskMetric.VAR,
+                        VARCalculationConfigurations = (!objectDictionary.Any(x => (x.Key == "ConfidenceIntervalPercent" || x.Key == "TimeHorizonDays" || x.Key == "VARWeightingMethod" || x.Key == "VARWeightingMethodOtherDescription" || x.Key == "WeightingFactor" || x.Key == "VARCalculationMethod" || x.Key == "VARCalculationMethodOtherDescription" || x.Key == "HistoricalLookbackPeriodYears" || x.Key.StartsWith("VARMonthlyNAVRatio")) && x.Value != null)) ? null : new VARCalculationConfiguration()
                         {
                             ConfidenceIntervalPercent = (byte)(objectDictionary["ConfidenceIntervalPercent"] ?? (byte)0),
                             TimeHorizonDays = (decimal)(objectDictionary["TimeHorizonDays"] ?? new decimal(0)),
