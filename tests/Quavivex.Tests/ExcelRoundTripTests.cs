@@ -30,6 +30,7 @@ namespace Quavivex.Tests
             var filing = TestFilings.Build();
             filing.IsSingleHedgeFundAdvisor = false;
             filing.AssetClassesAggregateHedgeFundTurnover = new[] { new AssetClassTurnover { AssetClass = AssetClass.CorporateBonds, MonthlyTurnover = new MonthlyValue<ulong?>(new List<ulong?> { 10, 20, 30 }) } };
+            filing.SubAssetClassAggregateHedgeFundExposures = new[] { new SubAssetClassExposure { SubAssetClass = AssetClass.ListedEquityIssuedByFinancialInstitutions, MonthlyLongValueMeasure = Monthly<decimal?>(1, 2, 3), MonthlyShortValueMeasure = Monthly<decimal?>(4, 5, 6) } };
             filing.GeoAggregateHedgeFundExposures = new[] { new GeoExposure { Region = Region.Africa, PercentNAV = 12.5m }, new GeoExposure { Country = Country.Brazil, PercentNAV = 3m } };
             var hedge = (HedgeFund)filing.Funds[0];
             hedge.IsMultiStrategy = true;
@@ -39,9 +40,23 @@ namespace Quavivex.Tests
             hedge.LargestNAVPercentExposureCounterparties = new[] { new Counterparty { Entity = new Entity { Name = "Bank A" }, AffiliatedInstitution = MajorFinancialInstitution.AllInstitutionsWithNA[1], CounterpartyExposureNAVRatio = 4.5m, CollateralCash = 100, CollateralSecurities = 200, CollateralPosted = 300 } };
             hedge.LargestDollarExposureCounterparties = new[] { null, new Counterparty { Entity = new Entity { Name = "Bank B" }, AffiliatedInstitution = MajorFinancialInstitution.AllInstitutionsWithNA[2], CounterpartyExposureCurrencyValue = 900 } };
             hedge.CounterpartyToFundCollateralMaybeRehypothecatedPercent = 20;
+            hedge.SubAssetClassIndividualHedgeFundExposures = new[] { new SubAssetClassExposure { SubAssetClass = AssetClass.ListedEquityIssuedByFinancialInstitutions, MonthlyLongValueMeasure = Monthly<decimal?>(1, 2, 3), MonthlyShortValueMeasure = Monthly<decimal?>(4, 5, 6) } };
+            hedge.UnencumberedCashMonthlyValue = Monthly<long?>(7, 8, 9);
+            hedge.TotalOpenPositions = Monthly<ulong?>(11, 12, 13);
+            hedge.LargestPositionExposuresFirstMonth = new[] { new PositionExposure { NAVRatio = 6.5m, AssetClass = AssetClass.FormPFFundExposureAssetClasses[0] } };
+            hedge.AggregateValueOfDerivativePositions = Monthly<decimal?>(21, 22, 23);
+            hedge.MarketRiskProfile = new MarketRiskProfile { IsVarCalculatedRegularly = true, RiskMetrics = new[] { new RiskMetricValue { RiskMetric = RiskMetric.FormPFNotVARRiskMeasures[0] } } };
+            hedge.MarketRiskProfile.VarRiskMeasure.VARCalculationConfigurations = new VARCalculationConfiguration { ConfidenceIntervalPercent = 99, TimeHorizonDays = 10, VARWeightingMethod = VARWeightingMethod.Methods[0], VARCalculationMethod = VARCalculationMethod.HistoricalSimulation, HistoricalLookbackPeriodYears = 3, VARMonthlyNAVRatio = Monthly<decimal?>(1.1m, 1.2m, 1.3m) };
+            hedge.MarketRiskProfile.EquityPricesSensitivity.MarketFactorRelevance = MarketFactorRelevance.RelevantFormallyTested;
+            hedge.MarketRiskProfile.EquityPricesSensitivity.ChangesInMarketFactor = new[] { MarketMoveMeasure.Increase5P, MarketMoveMeasure.Decrease5P, MarketMoveMeasure.Increase20P, MarketMoveMeasure.Decrease20P }.Select(move => new ChangesInMarketFactor { MarketMoveMeasure = move, EffectOnLongComponentOfPortfolioPercentNAV = move.MoveValue, EffectOnShortComponentOfPortfolioPercentNAV = -move.MoveValue }).ToArray();
+            hedge.HedgeFundFinancing = new HedgeFundFinancing { TotalFinancingAmountAvailable = 5000 };
+            hedge.InvestorRedemptionsAndLiquidityProfile = new InvestorRedemptionsAndLiquidityProfile { FundProvidesWithdrawalRights = true, WithdrawalSuspensionMaybeSubjectedNAVRatio = 15 };
             hedge.ClearTransactionsThroughCCP = true;
             var liquidity = (LiquidityFund)filing.Funds[1];
             liquidity.IsQualifying = false;
+            liquidity.NAV = Monthly(100L, 200L, 300L);
+            liquidity.WAM = Monthly(30m, 31m, 32m);
+            liquidity.InvestorsInformation = new LiquidityFundInvestors { NumberOfOutstandingShares = 4000, TopBeneficiarOwnerEquityPercent = 12 };
             liquidity.ProductExposuresByMaturities = new[] { new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.InstrumentsNonABCP, Period = LiquidityPeriodThreshold.Period2To7Days, Value = 250 } };
             liquidity.Financing = new LiquidityFundFinancing { BorrowedTotalAmountGreaterThan5PercentNAV = true, UnsecuredBorrowing = new[] { new LiquidityPeriodThresholdBorrowing { Period = LiquidityPeriodThreshold.Period8To30Days, USFinancialInstitutionAmountByTerm = 1, NonUSFinancialInstitutionAmountByTerm = 2, OtherUSCreditorsAmountByTerm = 3, OtherNonUSCreditorsAmountByTerm = 4 } }, SecuredBorrowing = new[] { new LiquidityPeriodThresholdBorrowing { Period = LiquidityPeriodThreshold.PeriodMoreThan397Days, OtherNonUSCreditorsAmountByTerm = 8 } }, HasCommittedLiquidityFacilities = true, CommittedLiquidityFacilitiesAmount = 5000 };
             var equity = (PrivateEquityFund)filing.Funds[2];
@@ -55,6 +70,11 @@ namespace Quavivex.Tests
             equity.InvestmentCountries = new[] { new InvestmentCountries { Country = Country.Japan, Value = 15 } };
             equity.PortfolioCompanyInvestedAmount = 123456;
             return filing;
+        }
+
+        static MonthlyValue<T> Monthly<T>(T first, T second, T third)
+        {
+            return new MonthlyValue<T>(new List<T> { first, second, third });
         }
 
         static FormPFFiling ExportAndImport(FormPFFiling filing, DictionaryStyleEnum style, string folder)
@@ -99,6 +119,7 @@ namespace Quavivex.Tests
             var imported = ExportAndImport(filing, style, NewFolder());
             // The workbooks are read in folder order; the funds are matched back by name.
             imported.Funds = filing.Funds.Select(fund => imported.Funds.Single(back => back.FundName == fund.FundName)).ToArray();
+            File.WriteAllText("/tmp/xdump/a.json", Normalized(part(filing)).ToString()); File.WriteAllText("/tmp/xdump/b.json", Normalized(part(imported)).ToString());
             Assert.Equal(Normalized(part(filing)).ToString(), Normalized(part(imported)).ToString());
         }
 

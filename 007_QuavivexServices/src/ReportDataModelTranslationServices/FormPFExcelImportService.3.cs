@@ -317,19 +317,20 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             #region 92-101
 
-            // Reads column 2 of whatever row holds at call time, so each sensitivity block must
-            // call it only after row points at that factor's header row.
+            // Reads column 3 of whatever row holds at call time, so each sensitivity block must
+            // call it only after row points at that factor's relevance row.
             Func<MarketFactorRelevance> MarketFactorRelevanceReader = () =>
                 {
-                    return package.GetValueFromAssetKey<MarketFactorRelevance>("MarketFactorRelevance", worksheet.Cells[row, 2].GetCellValue());
+                    return package.GetValueFromAssetKey<MarketFactorRelevance>("MarketFactorRelevance", worksheet.Cells[row, 3].GetCellValue());
                 };
 
-            row = worksheetParser[++questionNumber].Row + 1;
+            // The first factor's heading follows the question; its relevance row comes next.
+            row = worksheetParser[++questionNumber].Row + 2;
 
             #region Equity price changes
-            // Each factor occupies six rows: the relevance row, one skipped row, then four move
-            // rows at row+2..row+5 with the long effect in column 3 and the short effect in column
-            // 7.
+            // Each factor occupies seven rows: its heading, the relevance row, one skipped row, then
+            // four move rows at row+2..row+5 with the long effect in column 3 and the short effect
+            // in column 7.
             MarketFactorRelevance marketFactorRelevance = MarketFactorRelevanceReader();
             if (marketFactorRelevance != null)
             {
@@ -337,6 +338,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 // unless the VaR block created it.
                 fund.MarketRiskProfile.EquityPricesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.EquityPrices,
                     MarketFactorRelevance = marketFactorRelevance,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -367,10 +369,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            // Advances past the six-row block whether or not the factor was read, keeping the next
+            // Advances past the seven-row block whether or not the factor was read, keeping the next
             // factor aligned; the last factor skips this because row is reassigned from the parser
             // next.
-            row += 6;
+            row += 7;
             #endregion
 
             #region Risk-free interest rate (basis points) changes
@@ -379,6 +381,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.RiskFreeInterestRatesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.RiskFreeInterestRates,
                     MarketFactorRelevance = marketFactorRelevance2,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -409,7 +412,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Credit spreads (basis points) changes
@@ -418,6 +421,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.CreditSpreadsSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.CreditSpreads,
                     MarketFactorRelevance = marketFactorRelevance3,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -448,7 +452,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Currency rates changes
@@ -457,6 +461,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.CurrencyRatesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.CurrencyRates,
                     MarketFactorRelevance = marketFactorRelevance4,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -487,7 +492,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Commodity prices changes
@@ -496,6 +501,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.CommodityPricesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.CommodityPrices,
                     MarketFactorRelevance = marketFactorRelevance5,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -526,7 +532,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Option implied volatility changes
@@ -535,6 +541,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.OptionImpliedVolatilitySensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.OptionImpliedVolatility,
                     MarketFactorRelevance = marketFactorRelevance6,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -565,7 +572,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Default rates (ABS) changes
@@ -574,6 +581,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.DefaultRatesABSSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.DefaultRatesABS,
                     MarketFactorRelevance = marketFactorRelevance7,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -604,7 +612,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Default rates (Corporate Bonds & CDS) Change
@@ -613,6 +621,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.DefaultRatesCorporateBondsAndCDSSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.DefaultRatesCorporateBondsAndCDS,
                     MarketFactorRelevance = marketFactorRelevance8,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
