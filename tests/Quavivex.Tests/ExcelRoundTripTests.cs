@@ -49,14 +49,24 @@ namespace Quavivex.Tests
             hedge.MarketRiskProfile.VarRiskMeasure.VARCalculationConfigurations = new VARCalculationConfiguration { ConfidenceIntervalPercent = 99, TimeHorizonDays = 10, VARWeightingMethod = VARWeightingMethod.Methods[0], VARCalculationMethod = VARCalculationMethod.HistoricalSimulation, HistoricalLookbackPeriodYears = 3, VARMonthlyNAVRatio = Monthly<decimal?>(1.1m, 1.2m, 1.3m) };
             hedge.MarketRiskProfile.EquityPricesSensitivity.MarketFactorRelevance = MarketFactorRelevance.RelevantFormallyTested;
             hedge.MarketRiskProfile.EquityPricesSensitivity.ChangesInMarketFactor = new[] { MarketMoveMeasure.Increase5P, MarketMoveMeasure.Decrease5P, MarketMoveMeasure.Increase20P, MarketMoveMeasure.Decrease20P }.Select(move => new ChangesInMarketFactor { MarketMoveMeasure = move, EffectOnLongComponentOfPortfolioPercentNAV = move.MoveValue, EffectOnShortComponentOfPortfolioPercentNAV = -move.MoveValue }).ToArray();
-            hedge.HedgeFundFinancing = new HedgeFundFinancing { TotalFinancingAmountAvailable = 5000 };
-            hedge.InvestorRedemptionsAndLiquidityProfile = new InvestorRedemptionsAndLiquidityProfile { FundProvidesWithdrawalRights = true, WithdrawalSuspensionMaybeSubjectedNAVRatio = 15 };
+            hedge.HedgeFundFinancing = new HedgeFundFinancing { TotalFinancingAmountAvailable = 5000, UnsecuredBorrowingAmount = Monthly<ulong?>(31, 32, 33), SecuredBorrowingReverseRepoCashCollateralAmount = Monthly<long?>(41, 42, 43), TotalFinancingAmountInLiquidityPeriod = new[] { new LiquidityPeriodThresholdDecimalValue { Period = LiquidityPeriodThreshold.Period8To30Days, Value = 25 } }, MajorFinancialInstitutionsCreditorsDollarAmount = new[] { new MajorFinancialInstitutionsCreditorsDollarAmount { MajorFinancialInstitution = MajorFinancialInstitution.AllInstitutionsWithNA[3], DollarAmount = 77 } } };
+            hedge.InvestorRedemptionsAndLiquidityProfile = new InvestorRedemptionsAndLiquidityProfile { FundProvidesWithdrawalRights = true, WithdrawalSuspensionMaybeSubjectedNAVRatio = 15, SidePocketArrangementRatio = 2.5m, HaveAdditionalAssetsBeenPlacesInASidePocketThisPeriod = false, InvestorLiquidityNAVRatio = new[] { new LiquidityPeriodThresholdDecimalValue { Period = LiquidityPeriodThreshold.Period31To90Days, Value = 35 } } };
+            hedge.PortfolioLiquidityLevelAttributions = new[] { new LiquidityLevelAttribution { LiquidityPeriodThreshold = LiquidityPeriodThreshold.Period2To7Days, PortfolioPercentLiquidatableWithinPeriod = 45 } };
+            hedge.TradingAndClearingMechanismAttribution = new TradingAndClearingMechanismAttribution { SecuritiesTradedOTCRatio = 30, DerivativesTradedExchangeRatio = 70 };
+            hedge.NetValueOfCollateralPostedByFundForDerivativePositionsNotCCPClearedInCash = Monthly<decimal?>(51, 52, 53);
             hedge.ClearTransactionsThroughCCP = true;
             var liquidity = (LiquidityFund)filing.Funds[1];
             liquidity.IsQualifying = false;
             liquidity.NAV = Monthly(100L, 200L, 300L);
             liquidity.WAM = Monthly(30m, 31m, 32m);
-            liquidity.InvestorsInformation = new LiquidityFundInvestors { NumberOfOutstandingShares = 4000, TopBeneficiarOwnerEquityPercent = 12 };
+            liquidity.InvestorsInformation = new LiquidityFundInvestors { NumberOfOutstandingShares = 4000, TopBeneficiarOwnerEquityPercent = 12, EquityPercentPurchasedUsingSecuritiesLendingCollateral = 3, WithdrawalSuspensionIsSubjectedNAVRatio = 4, InvestorLiquidity = new[] { new LiquidityPeriodThresholdDecimalValue { Period = LiquidityPeriodThreshold.Period2To7Days, Value = 60 } } };
+            liquidity.IsAmortizedCostMethodUsed = true;
+            liquidity.DoesFundComplyWithRule2a7RiskCondition = true;
+            liquidity.DoesFundComplyWithRule2a7DiversificationCondition = false;
+            liquidity.NAVPerShare = Monthly(1m, 1.01m, 0.99m);
+            liquidity.SevenDaysGrossYield = Monthly(0.5m, 0.6m, 0.7m);
+            liquidity.DailyLiquidAssetsDollarValue = Monthly(5L, 6L, 7L);
+            liquidity.LargestPositionExposuresSecondMonth = new[] { new PositionExposure { NAVRatio = 8.5m, AssetClass = AssetClass.FormPFFundExposureAssetClasses[2] } };
             liquidity.ProductExposuresByMaturities = new[] { new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.InstrumentsNonABCP, Period = LiquidityPeriodThreshold.Period2To7Days, Value = 250 } };
             liquidity.Financing = new LiquidityFundFinancing { BorrowedTotalAmountGreaterThan5PercentNAV = true, UnsecuredBorrowing = new[] { new LiquidityPeriodThresholdBorrowing { Period = LiquidityPeriodThreshold.Period8To30Days, USFinancialInstitutionAmountByTerm = 1, NonUSFinancialInstitutionAmountByTerm = 2, OtherUSCreditorsAmountByTerm = 3, OtherNonUSCreditorsAmountByTerm = 4 } }, SecuredBorrowing = new[] { new LiquidityPeriodThresholdBorrowing { Period = LiquidityPeriodThreshold.PeriodMoreThan397Days, OtherNonUSCreditorsAmountByTerm = 8 } }, HasCommittedLiquidityFacilities = true, CommittedLiquidityFacilitiesAmount = 5000 };
             var equity = (PrivateEquityFund)filing.Funds[2];
@@ -65,6 +75,11 @@ namespace Quavivex.Tests
             equity.ObligatedTotalValue = 700;
             equity.PortfolioCompanyDebtToEquityRatioAverage = 1.5m;
             equity.PortfolioCompanyHadDefaultFlag = true;
+            equity.PortfolioCompanyAggregateBorrowingsPIKPercent = 9;
+            equity.PortfolioCompanyHasBridgeLoans = true;
+            equity.FinancingLoans = new[] { new PrivateEquityFinancingLoan { Creditor = MajorFinancialInstitution.AllInstitutionsWithNA[4], DrawnAmount = 100, UndrawnAmount = 50 } };
+            equity.DoesControlFinancialIndustryPortfolioCompanies = true;
+            equity.FinancingCompanies = new[] { new PrivateEquityFinancingCompany { LegalName = "Portfolio Bank", NAICIndustry = NAICIndustryClassification.NAICItemsWithNA[5], LEI = "LEI-PB", PortfolioCompanyDebtToEquityRatio = 2.5m, PortfolioCompanyGrossAssetValue = 9000, PortfolioCompanyGrossAssetValueInvestedPercent = 40, Country = Country.UnitedStates, State = USState.States[1], City = "Albany", Street1Address = "1 Main St", PortfolioCompanyBeneficiallyOwned = 51 } };
             equity.InvestmentIndustries = new[] { new InvestmentIndustries { NAICIndustryClassification = NAICIndustryClassification.NAICItemsWithNA[3], Value = 25 } };
             equity.InvestmentRegions = new[] { new InvestmentRegions { Region = Region.Africa, Value = 30 } };
             equity.InvestmentCountries = new[] { new InvestmentCountries { Country = Country.Japan, Value = 15 } };
@@ -119,7 +134,6 @@ namespace Quavivex.Tests
             var imported = ExportAndImport(filing, style, NewFolder());
             // The workbooks are read in folder order; the funds are matched back by name.
             imported.Funds = filing.Funds.Select(fund => imported.Funds.Single(back => back.FundName == fund.FundName)).ToArray();
-            File.WriteAllText("/tmp/xdump/a.json", Normalized(part(filing)).ToString()); File.WriteAllText("/tmp/xdump/b.json", Normalized(part(imported)).ToString());
             Assert.Equal(Normalized(part(filing)).ToString(), Normalized(part(imported)).ToString());
         }
 
