@@ -1,5 +1,6 @@
 /*
- * Pairs a Country with a byte Value, so the value ranges from 0 to 255.
+ * Pairs a Country with a byte Value, so the value ranges from 0 to 255, and the four flags the
+ * Excel import reads beside it.
  */
 using System;
 using Quavivex.DataModel.Dictionaries;
