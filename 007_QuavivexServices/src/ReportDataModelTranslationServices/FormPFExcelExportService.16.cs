@@ -4,7 +4,6 @@ using Quavivex.DataModel.Dictionaries;
 using Quavivex.ReportDataModels;
 using Quavivex.ReportDataModels.FormPF;
 using OfficeOpenXml;
-using System.Drawing;
 using System.Linq;
 
 namespace Quavivex.Services.ReportDataModelTranslationServices
@@ -39,7 +38,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // yes/no values. The matching BooleanType's FormPFId is written as the initial value,
             // so the cell holds a value the list will accept.
             formPFWorkSheetExcel.Worksheet.DataValidations.AddListValidation(string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)).Setup("Boolean");
-            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.ToBoolean == fund.PortfolioCompanyObligatedToSatisfyBorrowings).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle).HorizontalAlignmentCenter();
+            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.Key == fund.IsObligatedToPortfolioCompany).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle).HorizontalAlignmentCenter();
             // Sub-question (b) has no question number cell, so it shares number 66 with (a).
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("B{0}:E{0}", ++formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(@"(b)  If you responded “yes” to Question 66(a) above, report the total dollar value of all such guarantees and other obligations").SetStyleName(_questionStyle).HeightScale(2).WrapCellsText();
             // The value is written as text through ToString, not as a number.
@@ -82,12 +81,12 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("B{0}:E{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(@"During the reporting period, did the reporting fund or any of its controlled portfolio companies experience an event of default under any of its indentures, loan agreements or other instruments evidencing obligations for borrowed money?").SetStyleName(_questionStyle).HeightScale(2).WrapCellsText();
             // Here the validation covers only F, but the merged answer area is F to I.
             formPFWorkSheetExcel.Worksheet.DataValidations.AddListValidation(string.Format("F{0}", formPFWorkSheetExcel.RowNumber)).Setup("Boolean");
-            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.ToBoolean == fund.AnyBreaches).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle).HorizontalAlignmentCenter();
+            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.Key == fund.PortfolioCompanyHadDefaultFlag).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle).HorizontalAlignmentCenter();
 
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("A{0}", ++formPFWorkSheetExcel.RowNumber)].SetValue(++formPFWorkSheetExcel.QuestionNumber).SetStyleName(_questionNumberStyle);
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("B{0}:E{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(@"(a)  Does any controlled portfolio company of the reporting fund have in place one or more bridge loans or commitments (subject to customary conditions) for a bridge loan?").SetStyleName(_questionStyle).HeightScale(2).WrapCellsText();
             formPFWorkSheetExcel.Worksheet.DataValidations.AddListValidation(string.Format("F{0}", formPFWorkSheetExcel.RowNumber)).Setup("Boolean");
-            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.ToBoolean == fund.PortfolioCompanyHasBridgeLoans).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle).HorizontalAlignmentCenter();
+            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.Key == fund.PortfolioCompanyHasBridgeLoans).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle).HorizontalAlignmentCenter();
             // This line is a sub-question of 75, so it takes a row without a question number.
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("B{0}:I{0}", ++formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(@"If you responded “yes” to Question 75(a), identify each person that has provided all or part of any bridge loan or commitment to the relevant controlled portfolio company.").SetStyleName(_questionStyle);
             // Column headers for the bridge loan creditor table. Each pair of columns is merged to
@@ -132,7 +131,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("A{0}", ++formPFWorkSheetExcel.RowNumber)].SetValue("76").SetStyleName(_questionNumberStyle);
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("B{0}:E{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(@"(a)  Is any of the reporting fund’s controlled portfolio companies a financial industry portfolio company?").SetStyleName(_questionStyle);
             formPFWorkSheetExcel.Worksheet.DataValidations.AddListValidation(string.Format("F{0}", formPFWorkSheetExcel.RowNumber)).Setup("Boolean");
-            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.ToBoolean == fund.DoesControlFinancialIndustryPortfolioCompanies).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle);
+            formPFWorkSheetExcel.Worksheet.Cells[string.Format("F{0}:I{0}", formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(BooleanType.BooleanTypes.FirstOrDefault(x => x.Key == fund.DoesControlFinancialIndustryPortfolioCompanies).GetResult(x => x.FormPFId, formPFWorkSheetExcel.DictionaryStyle)).SetStyleName(_questionStyle);
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("B{0}:I{0}", ++formPFWorkSheetExcel.RowNumber)].MergeCells().SetValue(@"(b)  If you responded “yes” to Question 76(a), then for each of the reporting fund’s controlled portfolio companies that constitutes a financial industry portfolio company, provide the following information.").SetStyleName(_questionStyle);
 
             // This is a 1-based ordinal shown beside each financial industry company block. It

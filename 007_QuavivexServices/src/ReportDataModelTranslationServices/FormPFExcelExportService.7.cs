@@ -57,7 +57,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // must exist in the workbook for the dropdown to work.
             excel.Worksheet.Cells[string.Format("E{0}:G{0}", excel.RowNumber)]
                 .MergeCells()
-                .SetValue(StrategyType.StrategyTypes.SingleOrDefault(x => x.Key == fund.IsMultiStrategy).GetResult(x => x.Name, excel.DictionaryStyle))
+                .SetValue(StrategyType.StrategyTypes.SingleOrDefault(x => x.Key == fund.IsMultiStrategy).GetResult(x => x.FormPFId, excel.DictionaryStyle))
                 .HorizontalAlignmentCenter()
                 .DataValidation.AddListDataValidation().Setup("=StrategyType");
             excel.Worksheet.Cells[string.Format("A{0}", ++excel.RowNumber)].SetValue(++excel.QuestionNumber).SetStyleName(_questionNumberStyle);
@@ -190,7 +190,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // range HFTStrategyAllocation.
             excel.Worksheet.Cells[string.Format("E{0}:G{0}", excel.RowNumber)]
                 .MergeCells()
-                .SetValue(fund.HFTStrategyAllocation == null ? "" : HFTStrategyAllocation.AllAllocations.SingleOrDefault(x => x.FormPFId == fund.HFTStrategyAllocation.FormPFId).GetResult(x => x.Percent, excel.DictionaryStyle))
+                .SetValue(fund.HFTStrategyAllocation == null ? "" : HFTStrategyAllocation.AllAllocations.SingleOrDefault(x => x.FormPFId == fund.HFTStrategyAllocation.FormPFId).GetResult(x => x.FormPFId, excel.DictionaryStyle))
                 .HorizontalAlignmentCenter()
                 .DataValidation.AddListDataValidation().Setup("=HFTStrategyAllocation");
 
@@ -227,6 +227,11 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                             // land below (e) and be overwritten by what follows.
                             int row = excel.RowNumber - 4 + i;
                             var counterparty = exposureCounterparties[i];
+                            // The import fills five slots and leaves unanswered ones null.
+                            if (counterparty == null)
+                            {
+                                continue;
+                            }
                             if (counterparty.Entity != null)
                             {
                                 excel.Worksheet.Cells[string.Format("C{0}", row)]

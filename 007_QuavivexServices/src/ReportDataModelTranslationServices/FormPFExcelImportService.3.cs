@@ -17,7 +17,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         {
             int row = 0;
             int questionNumber = 5;
-            ExcelStyle style = package.GetStyle();
+            DictionaryStyleEnum style = package.GetStyle();
 
             var worksheet = package.Workbook.Worksheets["Section2(b)"];
             if (worksheet == null) return;
@@ -50,7 +50,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 // If the mapped key matches no BooleanTypes entry, FirstOrDefault returns null and
                 // .Key throws.
-                fund.IsQualifying = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult).Key;
+                fund.IsQualifying = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult).Key;
             }
 
             #endregion
@@ -73,7 +73,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             stringResult = package.GetKeyByName("Currency", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3]), style);
             if (int.TryParse(stringResult, out intResult))
             {
-                fund.FundBaseCurrency = Currency.FormPFAllCurrencies.FirstOrDefault(x => x.Key == intResult);
+                fund.FundBaseCurrency = Currency.FormPFAllCurrencies.FirstOrDefault(x => x.FormPFId == intResult);
             }
             if (fund.FundBaseCurrency != null)
             {
@@ -208,7 +208,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             stringResult = package.GetKeyByName("Boolean", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3]), style);
             if (!string.IsNullOrEmpty(stringResult))
             {
-                fund.ClearTransactionsThroughCCP = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult).Key;
+                fund.ClearTransactionsThroughCCP = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult).Key;
             }
 
             #endregion
@@ -219,7 +219,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             Dictionary<string, object> objectDictionary = new Dictionary<string, object>();
             stringResult = package.GetKeyByName("Boolean", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
             // Unrecognised or blank answers become null rather than throwing.
-            objectDictionary["IsVarCalculatedRegularly"] = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult) != null ? Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.First(x => x.XmlKeyValue == stringResult).Key : (bool?)null;
+            objectDictionary["IsVarCalculatedRegularly"] = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult) != null ? Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.First(x => x.FormPFId == stringResult).Key : (bool?)null;
             // Skips one row between the regularity answer and the confidence interval.
             row++;
             objectDictionary["ConfidenceIntervalPercent"] = (byte.TryParse(worksheet.Cells[++row, 3].GetCellValue(), out byte parseResult3) ? parseResult3 : (byte?)null);
@@ -227,13 +227,13 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             stringResult = package.GetKeyByName("VARWeightingMethod", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
 
-            objectDictionary["VARWeightingMethod"] = Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.FirstOrDefault(x => x.XmlKeyValue == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.First(x => x.XmlKeyValue == stringResult) : null;
+            objectDictionary["VARWeightingMethod"] = Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.FirstOrDefault(x => x.FormPFId == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARWeightingMethod.Methods.First(x => x.FormPFId == stringResult) : null;
             objectDictionary["VARWeightingMethodOtherDescription"] = (string)worksheet.Cells[++row, 3].GetCellValue();
             objectDictionary["WeightingFactor"] = decimal.TryParse(worksheet.Cells[++row, 3].GetCellValue(), out decimal parseResult6) ? parseResult6 : (decimal?)null;
 
             stringResult = package.GetKeyByName("VARCalculationMethod", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
 
-            objectDictionary["VARCalculationMethod"] = Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.FirstOrDefault(x => x.XmlKeyValue == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.First(x => x.XmlKeyValue == stringResult) : null;
+            objectDictionary["VARCalculationMethod"] = Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.FirstOrDefault(x => x.FormPFId == stringResult) != null ? Quavivex.DataModel.Dictionaries.VARCalculationMethod.AllVARCalculationMethods.First(x => x.FormPFId == stringResult) : null;
             objectDictionary["VARCalculationMethodOtherDescription"] = (string)worksheet.Cells[++row, 3].GetCellValue();
             objectDictionary["HistoricalLookbackPeriodYears"] = decimal.TryParse(worksheet.Cells[++row, 3].GetCellValue(), out decimal parseResult7) ? parseResult7 : (decimal?)null;
             // Skips the row between the lookback period and the three monthly VaR ratios.
@@ -249,9 +249,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 fund.MarketRiskProfile = new MarketRiskProfile()
                 {
                     IsVarCalculatedRegularly = objectDictionary["IsVarCalculatedRegularly"] as bool? ?? false,
-                    VarRiskMeasure = (!objectDictionary.Keys.Any(x => (x == "ConfidenceIntervalPercent" || x == "TimeHorizonDays" || x == "VARWeightingMethod" || x == "VARWeightingMethodOtherDescription" || x == "WeightingFactor" || x == "VARCalculationMethod" || x == "VARCalculationMethodOtherDescription" || x == "HistoricalLookbackPeriodYears" || x.StartsWith("VARMonthlyNAVRatio")))) ? null : new RiskMeasure()
+                    VarRiskMeasure = new RiskMeasure()
                     {
-                        VARCalculationConfigurations = new VARCalculationConfiguration()
+                        RiskMetric = Quavivex.DataModel.Dictionaries.RiskMetric.VAR,
+                        VARCalculationConfigurations = (!objectDictionary.Any(x => (x.Key == "ConfidenceIntervalPercent" || x.Key == "TimeHorizonDays" || x.Key == "VARWeightingMethod" || x.Key == "VARWeightingMethodOtherDescription" || x.Key == "WeightingFactor" || x.Key == "VARCalculationMethod" || x.Key == "VARCalculationMethodOtherDescription" || x.Key == "HistoricalLookbackPeriodYears" || x.Key.StartsWith("VARMonthlyNAVRatio")) && x.Value != null)) ? null : new VARCalculationConfiguration()
                         {
                             ConfidenceIntervalPercent = (byte)(objectDictionary["ConfidenceIntervalPercent"] ?? (byte)0),
                             TimeHorizonDays = (decimal)(objectDictionary["TimeHorizonDays"] ?? new decimal(0)),
@@ -289,7 +290,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             while (worksheetParser[questionNumber + 1].Row - 1 > row)
             {
                 stringResult = package.GetKeyByName("RiskMetric", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 2]), style);
-                var riskMetric = Quavivex.DataModel.Dictionaries.RiskMetric.FormPFNotVARRiskMeasures.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+                var riskMetric = Quavivex.DataModel.Dictionaries.RiskMetric.FormPFNotVARRiskMeasures.FirstOrDefault(x => x.FormPFId == stringResult);
                 if (riskMetric != null)
                 {
                     // The dictionary entry itself is mutated, so the other-text is written onto a
@@ -316,19 +317,20 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             #region 92-101
 
-            // Reads column 2 of whatever row holds at call time, so each sensitivity block must
-            // call it only after row points at that factor's header row.
+            // Reads column 3 of whatever row holds at call time, so each sensitivity block must
+            // call it only after row points at that factor's relevance row.
             Func<MarketFactorRelevance> MarketFactorRelevanceReader = () =>
                 {
-                    return package.GetValueFromAssetKey<MarketFactorRelevance>("MarketFactorRelevance", worksheet.Cells[row, 2].GetCellValue());
+                    return package.GetValueFromAssetKey<MarketFactorRelevance>("MarketFactorRelevance", worksheet.Cells[row, 3].GetCellValue());
                 };
 
-            row = worksheetParser[++questionNumber].Row + 1;
+            // The first factor's heading follows the question; its relevance row comes next.
+            row = worksheetParser[++questionNumber].Row + 2;
 
             #region Equity price changes
-            // Each factor occupies six rows: the relevance row, one skipped row, then four move
-            // rows at row+2..row+5 with the long effect in column 3 and the short effect in column
-            // 7.
+            // Each factor occupies seven rows: its heading, the relevance row, one skipped row, then
+            // four move rows at row+2..row+5 with the long effect in column 3 and the short effect
+            // in column 7.
             MarketFactorRelevance marketFactorRelevance = MarketFactorRelevanceReader();
             if (marketFactorRelevance != null)
             {
@@ -336,6 +338,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 // unless the VaR block created it.
                 fund.MarketRiskProfile.EquityPricesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.EquityPrices,
                     MarketFactorRelevance = marketFactorRelevance,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -366,10 +369,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            // Advances past the six-row block whether or not the factor was read, keeping the next
+            // Advances past the seven-row block whether or not the factor was read, keeping the next
             // factor aligned; the last factor skips this because row is reassigned from the parser
             // next.
-            row += 6;
+            row += 7;
             #endregion
 
             #region Risk-free interest rate (basis points) changes
@@ -378,6 +381,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.RiskFreeInterestRatesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.RiskFreeInterestRates,
                     MarketFactorRelevance = marketFactorRelevance2,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -408,7 +412,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Credit spreads (basis points) changes
@@ -417,6 +421,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.CreditSpreadsSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.CreditSpreads,
                     MarketFactorRelevance = marketFactorRelevance3,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -447,7 +452,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Currency rates changes
@@ -456,6 +461,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.CurrencyRatesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.CurrencyRates,
                     MarketFactorRelevance = marketFactorRelevance4,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -486,7 +492,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Commodity prices changes
@@ -495,6 +501,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.CommodityPricesSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.CommodityPrices,
                     MarketFactorRelevance = marketFactorRelevance5,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -525,7 +532,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Option implied volatility changes
@@ -534,6 +541,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.OptionImpliedVolatilitySensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.OptionImpliedVolatility,
                     MarketFactorRelevance = marketFactorRelevance6,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -564,7 +572,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Default rates (ABS) changes
@@ -573,6 +581,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.DefaultRatesABSSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.DefaultRatesABS,
                     MarketFactorRelevance = marketFactorRelevance7,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -603,7 +612,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     }
                 };
             }
-            row += 6;
+            row += 7;
             #endregion
 
             #region Default rates (Corporate Bonds & CDS) Change
@@ -612,6 +621,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 fund.MarketRiskProfile.DefaultRatesCorporateBondsAndCDSSensitivity = new MarketFactorSensitivity()
                 {
+                    MarketFactor = MarketFactor.DefaultRatesCorporateBondsAndCDS,
                     MarketFactorRelevance = marketFactorRelevance8,
                     ChangesInMarketFactor = new ChangesInMarketFactor[4]
                     {
@@ -807,7 +817,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             while (worksheetParser[questionNumber + 1].Row - 2 > row)
             {
                 stringResult = package.GetKeyByName("MajorFinancialInstitution", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 2]), style);
-                var tempMajorFinancialInstitutionsCreditorsDollarAmount = Quavivex.DataModel.Dictionaries.MajorFinancialInstitution.AllInstitutionsWithNA.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+                var tempMajorFinancialInstitutionsCreditorsDollarAmount = Quavivex.DataModel.Dictionaries.MajorFinancialInstitution.AllInstitutionsWithNA.FirstOrDefault(x => x.FormPFId == stringResult);
 
                 if (tempMajorFinancialInstitutionsCreditorsDollarAmount != null)
                 {
@@ -840,7 +850,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             }
             stringResult = package.GetKeyByName("YesNoNAQuestion", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
-            var qestionItem = Quavivex.DataModel.Dictionaries.YesNoNAQuestion.Answers.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+            var qestionItem = Quavivex.DataModel.Dictionaries.YesNoNAQuestion.Answers.FirstOrDefault(x => x.Id.ToString() == stringResult);
             if (qestionItem != null)
             {
                 if (fund.InvestorRedemptionsAndLiquidityProfile == null)
@@ -853,7 +863,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             row = worksheetParser[++questionNumber].Row;
             stringResult = package.GetKeyByName("Boolean", ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[++row, 3]), style);
-            var tempBoolResult = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.XmlKeyValue == stringResult);
+            var tempBoolResult = Quavivex.DataModel.Dictionaries.BooleanType.BooleanTypes.FirstOrDefault(x => x.FormPFId == stringResult);
             if (tempBoolResult != null)
             {
                 if (fund.InvestorRedemptionsAndLiquidityProfile == null)

@@ -188,7 +188,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "MajorFinancialInstitution", stringData1, style);
                     // Indexing [0] throws if the looked-up key has no matching institution, so an
                     // unrecognised creditor name stops the import.
-                    var creditorList = MajorFinancialInstitution.AllInstitutionsWithNA.Where(x => x.Key == stringResult).ToList();
+                    var creditorList = MajorFinancialInstitution.AllInstitutionsWithNA.Where(x => x.FormPFId == stringResult).ToList();
                     fund1.Creditor =  creditorList[0];
                 }
 
@@ -271,7 +271,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 {
                     tmpBVal = true;
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "NAICItemsWithNA", data, style);
-                    var tmpNAICList = NAICIndustryClassification.NAICItemsWithNA.Where(x => x.Key == stringResult).ToList();
+                    var tmpNAICList = NAICIndustryClassification.NAICItemsWithNA.Where(x => x.Code == stringResult).ToList();
                     // Both here and for country and state below, a name with no matching
                     // dictionary key makes [0] throw.
                     fundPFIPC.NAICIndustry =  tmpNAICList[0];
@@ -315,7 +315,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 {
                     tmpBVal = true;
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "Countries", data, style);
-                    var countryList = Country.FormPFAllCountries.Where(x => x.Key == stringResult).ToList();
+                    var countryList = Country.FormPFAllCountries.Where(x => x.ISO2Code == stringResult).ToList();
                     fundPFIPC.Country = countryList[0];
                 }
 
@@ -324,7 +324,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 {
                     tmpBVal = true;
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "States", data, style);
-                    var stateList = USState.States.Where(x => x.Key == stringResult).ToList();
+                    var stateList = USState.States.Where(x => x.Code == stringResult).ToList();
                     fundPFIPC.State =  stateList[0];
                 }
 
@@ -393,7 +393,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     stringResult = ExcelDictionaryHelpers.GetKeyByName(package, "NAICItemsWithNA", data, style);
                     // FirstOrDefault leaves the classification null for an unknown name instead of
                     // throwing, unlike the lookups in the earlier tables.
-                    fundPIIInvestmentIndustries.NAICIndustryClassification =  NAICIndustryClassification.NAICItemsWithNA.FirstOrDefault(x => x.Key == stringResult);
+                    fundPIIInvestmentIndustries.NAICIndustryClassification =  NAICIndustryClassification.NAICItemsWithNA.FirstOrDefault(x => x.Code == stringResult);
                     tmpBVal = true;
                 }
                 data = ExcelDictionaryHelpers.GetCellValue(currentWorksheet.Cells[String.Format("F{0}", rowNumber)]);
@@ -431,31 +431,34 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 var investmentList = new InvestmentRegions();
                 investmentList.Region = region;
-                // Columns F, H, J and L must hold real booleans. A non-null value of another type,
-                // such as the text "TRUE", makes the cast throw.
-                if (currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value)
+                // The percentage sits in column C; columns F, H, J and L are ticked with booleans.
+                byte value;
+                var hasValue = byte.TryParse(ExcelDictionaryHelpers.GetCellValue(currentWorksheet.Cells[String.Format("C{0}", rowNumber)]), out value);
+                investmentList.Value = value;
+                // Columns F, H, J and L count only when they hold the boolean true.
+                if (Equals(currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundsRaisedFromInvestors = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundSeekingCapital = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyDomicile = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyInvestments = true;
                 }
                 rowNumber++;
 
-                // Regions with no ticked column are left out of the list.
-                if (investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
+                // Regions with neither a percentage nor a ticked column are left out of the list.
+                if (hasValue || investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
                 {
                     investmentRegionsList.Add(investmentList);
                 }
@@ -486,28 +489,32 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             {
                 var investmentList = new InvestmentCountries();
                 investmentList.Country = country;
-                if (currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value)
+                // The percentage sits in column C; columns F, H, J and L are ticked with booleans.
+                byte value;
+                var hasValue = byte.TryParse(ExcelDictionaryHelpers.GetCellValue(currentWorksheet.Cells[String.Format("C{0}", rowNumber)]), out value);
+                investmentList.Value = value;
+                if (Equals(currentWorksheet.Cells[String.Format("F{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundsRaisedFromInvestors = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("H{0}", rowNumber)].Value, true))
                 {
                     investmentList.FundSeekingCapital = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("J{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyDomicile = true;
                 }
 
-                if (currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value != null && (bool)currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value)
+                if (Equals(currentWorksheet.Cells[String.Format("L{0}", rowNumber)].Value, true))
                 {
                     investmentList.PortfolioCompanyInvestments = true;
                 }
                 rowNumber++;
 
-                if (investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
+                if (hasValue || investmentList.FundsRaisedFromInvestors == true || investmentList.FundSeekingCapital == true || investmentList.PortfolioCompanyDomicile == true || investmentList.PortfolioCompanyInvestments == true)
                 {
                     investmentCountriesList.Add(investmentList);
                 }
