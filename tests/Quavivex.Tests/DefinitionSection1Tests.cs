@@ -28,7 +28,7 @@ namespace Quavivex.Tests
         public void DefinitionLoadsAndEveryMapperOfSection1FitsTheModel()
         {
             Assert.Equal(typeof(FormPFFiling), Definition.DataModelType);
-            Assert.True(Find("Funds").IsFundContainerSection);
+            Assert.True(Find("Section 1b").IsFundContainerSection);
             Assert.Equal(FundType.HedgeFund, Find("Section 1c").FundType);
 
             var filing = new FormPFFiling { Funds = new PrivateFund[] { new HedgeFund { FundType = FundType.HedgeFund } } };
