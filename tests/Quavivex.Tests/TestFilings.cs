@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
 using SECNumberType = Quavivex.DataModel.Enums.SECNumberType;
@@ -99,6 +100,94 @@ namespace Quavivex.Tests
         static HedgeFund BuildHedgeFund()
         {
             var fund = Fund(new HedgeFund(), HedgeFundId, FundType.HedgeFund, "Hedge Alpha");
+            fund.IsMultiStrategy = true;
+            fund.HFTStrategyAllocation = HFTStrategyAllocation.Percent10To25;
+            fund.StrategyAllocations = new[]
+            {
+                new StrategyAllocation { Strategy = Strategy.EquityLongShort, IsPrimaryFundStrategy = true, StrategyNAVPercent = 60m, StrategyCapitalPercent = 55m },
+                new StrategyAllocation { Strategy = Strategy.MacroGlobalMacro, StrategyNAVPercent = 40m, StrategyCapitalPercent = 45m }
+            };
+            fund.LargestNAVPercentExposureCounterparties = new[] { Counterparty(1, "Percent Bank", MajorFinancialInstitution.Barclays) };
+            fund.LargestDollarExposureCounterparties = new[] { Counterparty(1, "Dollar Bank", MajorFinancialInstitution.BNPParibas) };
+            fund.LargestDollarExposureCounterparties[0].CounterpartyExposureCurrencyValue = 7000000;
+            fund.LargestNAVPercentExposureCounterparties[0].CounterpartyExposureNAVRatio = 12.5m;
+            fund.TradingAndClearingMechanismAttribution = new TradingAndClearingMechanismAttribution
+            {
+                SecuritiesTradedOTCRatio = 30m, SecuritiesTradedExchangeRatio = 70m, DerivativesTradedOTCRatio = 45m, DerivativesTradedExchangeRatio = 55m,
+                DerivativesTradedCCPClearedRatio = 25m, DerivativesTradedBilaterallyClearedRatio = 75m, RepoTradedCCPClearedRatio = 10m,
+                RepoTradedBilaterallyClearedRatio = 80m, RepoTradedTriPartyRepoRatio = 10m, OtherTransactionPercent = 5m
+            };
+            fund.SubAssetClassIndividualHedgeFundExposures = new[]
+            {
+                new SubAssetClassExposure { SubAssetClass = AssetClass.ListedEquityOtherListedEquity, MonthlyLongValueMeasure = Monthly<decimal?>(100m, 110m, 120m), MonthlyShortValueMeasure = Monthly<decimal?>(10m, null, 30m) },
+                new SubAssetClassExposure { SubAssetClass = AssetClass.CorporateBondsNotIssuedByFinancialInstitutionsOtherThanConvertibleBondsInvestmentGrade, MonthlyLongValueMeasure = Monthly<decimal?>(200m, 210m, 220m), MonthlyShortValueMeasure = Monthly<decimal?>(20m, 21m, 22m) },
+                new SubAssetClassExposure { SubAssetClass = AssetClass.CorporateBondsNotIssuedByFinancialInstitutionsOtherThanConvertibleBondsInvestmentGrade, MonthlyLongValueMeasure = Monthly<decimal?>(4.5m, 4.25m, 4m), MonthlyShortValueMeasure = Monthly<decimal?>(-1.5m, 2m, 3m), IsExposureMeasure = true, ExposureMeasure = ExposureMeasure.BondDuration },
+                new SubAssetClassExposure { SubAssetClass = AssetClass.CashEquivalentsMoneyMarketFunds, MonthlyLongValueMeasure = Monthly<decimal?>(5m, 6m, 7m), MonthlyShortValueMeasure = Monthly<decimal?>(0m, 0m, 0m) }
+            };
+            fund.FundBaseCurrency = Currency.UnitedStatesDollar;
+            fund.PortfolioLiquidityLevelAttributions = Periods(40m, 10m, 20m, 10m, 10m, 5m, 5m).Select(p => new LiquidityLevelAttribution { LiquidityPeriodThreshold = p.Period, PortfolioPercentLiquidatableWithinPeriod = p.Value }).ToArray();
+            fund.UnencumberedCashMonthlyValue = Monthly<long?>(1000, 2000, 3000);
+            fund.TotalOpenPositions = Monthly<ulong?>(11, 12, 13);
+            fund.LargestPositionExposures = Monthly(
+                new[] { new PositionExposure { AssetClass = AssetClass.ListedEquityOtherListedEquity, NAVRatio = 6.5m } },
+                new[] { new PositionExposure { AssetClass = AssetClass.CashEquivalentsMoneyMarketFunds, NAVRatio = 7.5m } },
+                new[] { new PositionExposure { AssetClass = AssetClass.ListedEquityOtherListedEquity, NAVRatio = 8.5m } });
+            fund.CounterpartyToFundCollateralMaybeRehypothecatedPercent = 11;
+            fund.CounterpartyCollateralHasFundRehypothecatedPercent = 12;
+            fund.FundToCounterpartyCollateralMaybeRehypothecatedPercent = 13;
+            fund.ClearTransactionsThroughCCP = true;
+            fund.MarketRiskProfile = new MarketRiskProfile
+            {
+                IsVarCalculatedRegularly = true,
+                VarRiskMeasure = new RiskMeasure
+                {
+                    VARCalculationConfigurations = new VARCalculationConfiguration
+                    {
+                        ConfidenceIntervalPercent = 99, TimeHorizonDays = 10m, VARWeightingMethod = VARWeightingMethod.Exponential, WeightingFactor = 0.94m,
+                        VARCalculationMethod = VARCalculationMethod.HistoricalSimulation, HistoricalLookbackPeriodYears = 3m,
+                        VARMonthlyNAVRatio = Monthly<decimal?>(1.1m, 1.2m, 1.3m)
+                    }
+                },
+                RiskMetrics = new[] { new RiskMetricValue { RiskMetric = RiskMetric.CS01 } },
+                EquityPricesSensitivity = Sensitivity(MarketFactor.EquityPrices, MarketMoveMeasure.Increase5P, MarketMoveMeasure.Decrease5P, MarketMoveMeasure.Increase20P, MarketMoveMeasure.Decrease20P),
+                RiskFreeInterestRatesSensitivity = Sensitivity(MarketFactor.RiskFreeInterestRates, MarketMoveMeasure.Increase25BP, MarketMoveMeasure.Decrease25BP, MarketMoveMeasure.Increase75BP, MarketMoveMeasure.Decrease75BP),
+                CreditSpreadsSensitivity = Sensitivity(MarketFactor.CreditSpreads),
+                CurrencyRatesSensitivity = Sensitivity(MarketFactor.CurrencyRates),
+                CommodityPricesSensitivity = Sensitivity(MarketFactor.CommodityPrices),
+                OptionImpliedVolatilitySensitivity = Sensitivity(MarketFactor.OptionImpliedVolatility),
+                DefaultRatesABSSensitivity = Sensitivity(MarketFactor.DefaultRatesABS),
+                DefaultRatesCorporateBondsAndCDSSensitivity = Sensitivity(MarketFactor.DefaultRatesCorporateBondsAndCDS)
+            };
+            fund.HedgeFundFinancing = new HedgeFundFinancing
+            {
+                UnsecuredBorrowingAmount = Monthly<ulong?>(100, 200, 300),
+                UnsecuredBorrowingUSFinancialInstitutionPercent = Monthly<byte?>(50, 60, 70),
+                UnsecuredBorrowingNonUSFinancialInstitutionPercent = Monthly<byte?>(50, 40, 30),
+                SecuredBorrowingPrimeBrokerageAmount = Monthly<ulong?>(1000, 2000, 3000),
+                SecuredBorrowingPrimeBrokerageCashCollateralAmount = Monthly<long?>(10, 20, 30),
+                SecuredBorrowingPrimeBrokerageUSFinancialInstitutionPercent = Monthly<byte?>(100, 100, 100),
+                SecuredBorrowingReverseRepoAmount = Monthly<ulong?>(400, 500, 600),
+                SecuredBorrowingReverseRepoSecuritiesCollateralAmount = Monthly<long?>(40, 50, 60),
+                SecuredBorrowingReverseRepoNonUSFinancialInstitutionPercent = Monthly<byte?>(100, 100, 100),
+                SecuredBorrowingOtherAmount = Monthly<ulong?>(7, 8, 9),
+                SecuredBorrowingOtherOtherCollateralAmount = Monthly<long?>(1, 2, 3),
+                SecuredBorrowingOtherOtherNonUSCreditorsPercent = Monthly<byte?>(100, 100, 100),
+                TotalFinancingAmountAvailable = 9000000m,
+                TotalFinancingAmountInLiquidityPeriod = Periods(25m, 0m, 0m, 0m, 0m, 0m, 75m),
+                MajorFinancialInstitutionsCreditorsDollarAmount = new[] { new MajorFinancialInstitutionsCreditorsDollarAmount { MajorFinancialInstitution = MajorFinancialInstitution.Barclays, DollarAmount = 3000000m } }
+            };
+            fund.AggregateValueOfDerivativePositions = Monthly<decimal?>(1m, 2m, 3m);
+            fund.AggregateNetMarkToMarketValueOfDerivativePositionsNotCCPCleared = Monthly<decimal?>(4m, 5m, 6m);
+            fund.NetValueOfCollateralPostedByFundForDerivativePositionsNotCCPClearedInCash = Monthly<decimal?>(7m, 8m, 9m);
+            fund.NetValueOfCollateralPostedByFundForDerivativePositionsNotCCPClearedSecurities = Monthly<decimal?>(10m, 11m, 12m);
+            fund.NetValueOfCollateralPostedByFundForDerivativePositionsNotCCPClearedOther = Monthly<decimal?>(13m, 14m, 15m);
+            fund.InvestorRedemptionsAndLiquidityProfile = new InvestorRedemptionsAndLiquidityProfile
+            {
+                FundProvidesWithdrawalRights = true, SidePocketArrangementRatio = 3m, HaveAdditionalAssetsBeenPlacesInASidePocketThisPeriod = true,
+                WithdrawalSuspensionMaybeSubjectedNAVRatio = 20, WithdrawalMaterialRestrictionMaybeSubjectedNAVRatio = 21,
+                WithdrawalSuspensionIsSubjectedNAVRatio = 2, WithdrawalMaterialRestrictionIsSubjectedNAVRatio = 3,
+                InvestorLiquidityNAVRatio = Periods(0m, 0m, 0m, 30m, 70m, 0m, 0m)
+            };
             return fund;
         }
 
@@ -112,6 +201,38 @@ namespace Quavivex.Tests
         {
             var fund = Fund(new PrivateEquityFund(), PrivateEquityFundId, FundType.PrivateEquityFund, "Equity Gamma");
             return fund;
+        }
+
+        static Counterparty Counterparty(int ranking, string name, MajorFinancialInstitution institution)
+        {
+            return new Counterparty { Ranking = ranking, Entity = new Entity { Name = name }, AffiliatedInstitution = institution, CollateralCash = 100, CollateralSecurities = 200, CollateralPosted = 300 };
+        }
+
+        /// <summary>
+        /// A factor with moves is relevant and formally tested, its effects in the four slots of the
+        /// form; a factor without moves is not relevant and has four empty slots.
+        /// </summary>
+        static MarketFactorSensitivity Sensitivity(MarketFactor factor, params MarketMoveMeasure[] moves)
+        {
+            var changes = new ChangesInMarketFactor[4];
+            for (var i = 0; i < moves.Length; i++)
+            {
+                changes[i] = new ChangesInMarketFactor { MarketMoveMeasure = moves[i], EffectOnLongComponentOfPortfolioPercentNAV = 2 + i, EffectOnShortComponentOfPortfolioPercentNAV = -1 };
+            }
+            return new MarketFactorSensitivity
+            {
+                MarketFactor = factor, ChangesInMarketFactor = changes,
+                MarketFactorRelevance = moves.Length == 0 ? MarketFactorRelevance.NotRelevant : MarketFactorRelevance.RelevantFormallyTested
+            };
+        }
+
+        /// <summary>
+        /// One value for each of the seven liquidity periods of the form, from one day or less to
+        /// more than a year.
+        /// </summary>
+        static LiquidityPeriodThresholdDecimalValue[] Periods(params decimal[] values)
+        {
+            return values.Select((value, i) => new LiquidityPeriodThresholdDecimalValue { Period = LiquidityPeriodThreshold.Periods[i], Value = value }).ToArray();
         }
 
         static MonthlyValue<T> Monthly<T>(T first, T second, T third)

@@ -36,10 +36,12 @@ namespace Quavivex.Tests
             var settings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
             var e = JToken.FromObject(JsonConvert.DeserializeObject(JsonConvert.SerializeObject(expected, settings)));
             var a = JToken.FromObject(JsonConvert.DeserializeObject(JsonConvert.SerializeObject(actual, settings)));
-            foreach (var id in e.SelectTokens("$..FundInternalId").Concat(a.SelectTokens("$..FundInternalId")).ToList())
+            // The XML carries neither the fund's internal id nor counterparty rankings (their order ranks them).
+            foreach (var id in e.SelectTokens("$..['FundInternalId','Ranking']").Concat(a.SelectTokens("$..['FundInternalId','Ranking']")).ToList())
             {
                 id.Parent.Remove();
             }
+            if (e.ToString() != a.ToString()) { File.WriteAllText("/tmp/x/e.json", e.ToString()); File.WriteAllText("/tmp/x/a.json", a.ToString()); }//DEV
             Assert.Equal(e.ToString(), a.ToString());
         }
 
@@ -73,6 +75,20 @@ namespace Quavivex.Tests
                 AssertSame(new PrivateFund[] { fund }.Select(f => new { f.FundName, f.FundType, f.NFAFirmID, f.LEI, f.CFTCFund, f.PriorADVFund, f.IsMasterFund, f.IsParallelFundsAggregated, f.ParallelFunds, f.Finance, f.InvestorConcentrations, f.PeriodPerformances }).Single(),
                     new PrivateFund[] { imported }.Select(f => new { f.FundName, f.FundType, f.NFAFirmID, f.LEI, f.CFTCFund, f.PriorADVFund, f.IsMasterFund, f.IsParallelFundsAggregated, f.ParallelFunds, f.Finance, f.InvestorConcentrations, f.PeriodPerformances }).Single());
             }
+        }
+    
+
+        [Fact]
+        public void HedgeFundSections1cAnd2bRoundTrip()
+        {
+            var fund = (HedgeFund)Fund(Original, TestFilings.HedgeFundId);
+            var imported = (HedgeFund)Fund(Imported, TestFilings.HedgeFundId);
+            Assert.True(imported.IsQualifying);
+            fund.Finance = imported.Finance = null;
+            fund.InvestorConcentrations = imported.InvestorConcentrations = null;
+            fund.PeriodPerformances = imported.PeriodPerformances = null;
+            fund.ParallelFunds = imported.ParallelFunds = null;
+            AssertSame(fund, imported);
         }
     }
 }

@@ -491,7 +491,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // with no matching move. A null element inside the array throws a
             // NullReferenceException when its MarketMoveMeasure is read, and that failure ends the
             // whole population run rather than just this fund.
-            ChangesInMarketFactor targetChangeInMarketFactor = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            ChangesInMarketFactor targetChangeInMarketFactor = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
 
             if (targetChangeInMarketFactor != null)
             {

@@ -21,7 +21,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // any later duplicates for the same measure are ignored. Equals is called on
             // marketMoveMeasure, so a null measure throws here rather than matching an entry with
             // a null measure. A null array makes FirstOrDefault throw ArgumentNullException.
-            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
             if (marketFactorChange != null)
             {
                 // Each Specified flag mirrors HasValue, so a missing effect leaves its field unset
@@ -49,7 +49,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// </summary>
         private static PFSection2bItemCHedgeFundCreditSpreadsMarketFactorEffectType GetMarketFactorEffectCreditSpreads(ChangesInMarketFactor[] changesInMarketFactor, MarketMoveMeasure marketMoveMeasure, HedgeFundCreditSpreadsMarketFactorChangeCodeType chanceCode)
         {
-            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
             if (marketFactorChange != null)
             {
                 return new PFSection2bItemCHedgeFundCreditSpreadsMarketFactorEffectType
@@ -70,7 +70,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// </summary>
         private static PFSection2bItemCHedgeFundCurrencyRatesMarketFactorEffectType GetMarketFactorEffectCurrencyRates(ChangesInMarketFactor[] changesInMarketFactor, MarketMoveMeasure marketMoveMeasure, HedgeFundCurrencyRatesMarketFactorChangeCodeType chanceCode)
         {
-            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
             if (marketFactorChange != null)
             {
                 return new PFSection2bItemCHedgeFundCurrencyRatesMarketFactorEffectType
@@ -91,7 +91,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// </summary>
         private static PFSection2bItemCHedgeFundCommodityPricesMarketFactorEffectType GetMarketFactorEffectCommodityPrices(ChangesInMarketFactor[] changesInMarketFactor, MarketMoveMeasure marketMoveMeasure, HedgeFundCommodityPricesMarketFactorChangeCodeType chanceCode)
         {
-            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
             if (marketFactorChange != null)
             {
                 return new PFSection2bItemCHedgeFundCommodityPricesMarketFactorEffectType
@@ -112,7 +112,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// </summary>
         private static PFSection2bItemCHedgeFundOptionImpliedVolatilitiesMarketFactorEffectType GetMarketFactorEffectOptionsImpliedVolatility(ChangesInMarketFactor[] changesInMarketFactor, MarketMoveMeasure marketMoveMeasure, HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType chanceCode)
         {
-            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
             if (marketFactorChange != null)
             {
                 return new PFSection2bItemCHedgeFundOptionImpliedVolatilitiesMarketFactorEffectType
@@ -133,7 +133,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// </summary>
         private static PFSection2bItemCHedgeFundDefaultRatesABSMarketFactorEffectType GetMarketFactorEffectDefaultRatesABS(ChangesInMarketFactor[] changesInMarketFactor, MarketMoveMeasure marketMoveMeasure,HedgeFundDefaultRatesABSMarketFactorChangeCodeType chanceCode)
         {
-            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
             if (marketFactorChange != null)
             {
                 return new PFSection2bItemCHedgeFundDefaultRatesABSMarketFactorEffectType
@@ -154,7 +154,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
         /// </summary>
         private static PFSection2bItemCHedgeFundDefaultRatesCDSMarketFactorEffectType GetMarketFactorEffectDefaultRatesBondsCDS(ChangesInMarketFactor[] changesInMarketFactor, MarketMoveMeasure marketMoveMeasure, HedgeFundDefaultRatesCDSMarketFactorChangeCodeType chanceCode)
         {
-            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => marketMoveMeasure.Equals(change.MarketMoveMeasure));
+            var marketFactorChange = changesInMarketFactor.FirstOrDefault(change => change != null && marketMoveMeasure.Equals(change.MarketMoveMeasure));
             if (marketFactorChange != null)
             {
                 return new PFSection2bItemCHedgeFundDefaultRatesCDSMarketFactorEffectType

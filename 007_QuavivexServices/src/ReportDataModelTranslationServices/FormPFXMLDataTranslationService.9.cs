@@ -72,7 +72,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                             // Specified check, such an entry would compare using the enum's
                             // default value and could match wrongly. When several effects carry
                             // the same code, the first one wins.
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             // A move missing from the source gives a null slot in the array rather
                             // than a shorter array. This keeps each move at a fixed position.
                             if (change == null)
@@ -91,7 +91,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         // MarketMoveMeasure is also set on each non-null element.
                         var equityPricesSensitivity = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.EquityPrices, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase5P),
                         getChangesInMarketFactor(riskMetrics.HedgeFundEquityPricesRelevanceTypeMarketFactor,HedgeFundEquityMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease5P),
@@ -113,7 +113,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         Func<PFSection2bItemCHedgeFundRiskFreeInterestRatesMarketFactorsType, HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType, MarketMoveMeasure, ChangesInMarketFactor> getChangesInMarketFactor = (factor, chanceCode, measure) =>
                         {
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             if (change == null)
                                 return null;
 
@@ -124,7 +124,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         // slot order.
                         var riskFreeInterestRatesSensitivity = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.RiskFreeInterestRates, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase25BP),
                         getChangesInMarketFactor(riskMetrics.HedgeFundRiskFreeInterestRatesRelevanceTypeMarketFactor,HedgeFundRiskFreeInterestRatesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease25BP),
@@ -144,7 +144,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         Func<PFSection2bItemCHedgeFundCreditSpreadsMarketFactorsType, HedgeFundCreditSpreadsMarketFactorChangeCodeType, MarketMoveMeasure, ChangesInMarketFactor> getChangesInMarketFactor = (factor, chanceCode, measure) =>
                         {
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             if (change == null)
                                 return null;
 
@@ -155,7 +155,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         // order.
                         var creditSpreads = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.CreditSpreads, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase50BP),
                         getChangesInMarketFactor(riskMetrics.HedgeFundCreditSpreadsRelevanceTypeMarketFactor,HedgeFundCreditSpreadsMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease50BP),
@@ -175,7 +175,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         Func<PFSection2bItemCHedgeFundCurrencyRatesMarketFactorsType, HedgeFundCurrencyRatesMarketFactorChangeCodeType, MarketMoveMeasure, ChangesInMarketFactor> getChangesInMarketFactor = (factor, chanceCode, measure) =>
                         {
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             if (change == null)
                                 return null;
 
@@ -186,7 +186,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         // own change-code enum.
                         var currencyRatesSensitivity = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.CurrencyRates, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase5P),
                         getChangesInMarketFactor(riskMetrics.HedgeFundCurrencyRatesRelevanceTypeMarketFactor,HedgeFundCurrencyRatesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease5P),
@@ -205,7 +205,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         Func<PFSection2bItemCHedgeFundCommodityPricesMarketFactorsType, HedgeFundCommodityPricesMarketFactorChangeCodeType, MarketMoveMeasure, ChangesInMarketFactor> getChangesInMarketFactor = (factor, chanceCode, measure) =>
                         {
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             if (change == null)
                                 return null;
 
@@ -215,7 +215,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         // Commodity moves are +10%, -10%, +40%, -40%, in that slot order.
                         var commodityPrices = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.CommodityPrices, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase10P),
                         getChangesInMarketFactor(riskMetrics.HedgeFundCommodityPricesRelevanceTypeMarketFactor,HedgeFundCommodityPricesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease10P),
@@ -234,7 +234,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         Func<PFSection2bItemCHedgeFundOptionImpliedVolatilitiesMarketFactorsType, HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType, MarketMoveMeasure, ChangesInMarketFactor> getChangesInMarketFactor = (factor, chanceCode, measure) =>
                         {
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             if (change == null)
                                 return null;
 
@@ -245,7 +245,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         // percentages.
                         var optionImpliedVol = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.OptionImpliedVolatility, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase4PP),
                         getChangesInMarketFactor(riskMetrics.HedgeFundOptionImpliedVolatilitiesRelevanceTypeMarketFactor,HedgeFundOptionImpliedVolatilitiesMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease4PP),
@@ -266,7 +266,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         Func<PFSection2bItemCHedgeFundDefaultRatesABSMarketFactorsType, HedgeFundDefaultRatesABSMarketFactorChangeCodeType, MarketMoveMeasure, ChangesInMarketFactor> getChangesInMarketFactor = (factor, chanceCode, measure) =>
                         {
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             if (change == null)
                                 return null;
 
@@ -276,7 +276,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         // Default-rate moves for ABS are in percentage points: +1, -1, +5, -5.
                         var defaultRatesABS = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.DefaultRatesABS, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase1PP),
                         getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesRelevanceTypeMarketFactor,HedgeFundDefaultRatesABSMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease1PP),
@@ -297,7 +297,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         Func<PFSection2bItemCHedgeFundDefaultRatesCDSMarketFactorsType, HedgeFundDefaultRatesCDSMarketFactorChangeCodeType, MarketMoveMeasure, ChangesInMarketFactor> getChangesInMarketFactor = (factor, chanceCode, measure) =>
                         {
-                            var change = factor.HedgeFundMarketFactorEffects.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
+                            var change = factor.HedgeFundMarketFactorEffects?.FirstOrDefault(x => x.MarketFactorEffectChangeCDSpecified && x.MarketFactorEffectChangeCD == chanceCode);
                             if (change == null)
                                 return null;
 
@@ -306,7 +306,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
                         var corporateBondsAndCDS = new MarketFactorSensitivity()
                         {
-                            MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor.RelevanceTypeCD),
+                            MarketFactor = MarketFactor.DefaultRatesCorporateBondsAndCDS, MarketFactorRelevance = getRelevance(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor.RelevanceTypeCD),
                             ChangesInMarketFactor = new ChangesInMarketFactor[]{
                         getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.Item1,MarketMoveMeasure.Increase1PP),
                         getChangesInMarketFactor(riskMetrics.HedgeFundDefaultRatesBondsCDsRelevanceTypeMarketFactor,HedgeFundDefaultRatesCDSMarketFactorChangeCodeType.Item2,MarketMoveMeasure.Decrease1PP),
