@@ -48,6 +48,26 @@ namespace Quavivex.Tests
                 },
                 QuestionComments = new[] { new QuestionComment { QuestionNumber = "8", Comment = "Fiscal year ends in June." } },
                 Funds = new PrivateFund[] { BuildHedgeFund(), BuildLiquidityFund(), BuildPrivateEquityFund() },
+                SubAssetClassAggregateHedgeFundExposures = new[]
+                {
+                    new SubAssetClassExposure { SubAssetClass = AssetClass.ListedEquityIssuedByFinancialInstitutions, MonthlyLongValueMeasure = Monthly<decimal?>(300m, 310m, 320m), MonthlyShortValueMeasure = Monthly<decimal?>(30m, 31m, null) },
+                    new SubAssetClassExposure { SubAssetClass = AssetClass.CashEquivalentsCD, MonthlyLongValueMeasure = Monthly<decimal?>(9m, 8m, 7m), MonthlyShortValueMeasure = Monthly<decimal?>(0m, 0m, 0m) },
+                    new SubAssetClassExposure { SubAssetClass = AssetClass.CashEquivalentsCD, MonthlyLongValueMeasure = Monthly<decimal?>(0.5m, 0.75m, 1m), MonthlyShortValueMeasure = Monthly<decimal?>(null, 0m, 0m), IsExposureMeasure = true, ExposureMeasure = ExposureMeasure.Equivalent10YearBond }
+                },
+                AssetClassesAggregateHedgeFundTurnover = new[]
+                {
+                    AssetClass.ListedEquity, AssetClass.CorporateBonds, AssetClass.ConvertibleBonds, AssetClass.SovereignBondsUSTreasury,
+                    AssetClass.SovereignBondsAgencySecurities, AssetClass.SovereignBondsGSEBonds, AssetClass.SovereignBondsNonUSG10Countries,
+                    AssetClass.SovereignBondsOther, AssetClass.MunicipalBondsUSStateLocal, AssetClass.Futures
+                }.Select((assetClass, i) => new AssetClassTurnover { AssetClass = assetClass, MonthlyTurnover = Monthly<ulong?>((ulong)i * 1000, (ulong)i * 1000 + 1, 5) }).ToArray(),
+                GeoAggregateHedgeFundExposures = new[]
+                {
+                    Region.Africa, Region.AsiaAndPacificNotMiddleEast, Region.EuropeEEA, Region.EuropeNotEEA,
+                    Region.MiddleEast, Region.NorthAmerica, Region.SouthAmerica, Region.Supranational
+                }.Select((region, i) => new GeoExposure { Region = region, PercentNAV = i * 5 })
+                .Concat(new[] { Country.Brazil, Country.ChinaAndHongKong, Country.India, Country.Japan, Country.RussianFederation, Country.UnitedStates }
+                .Select((country, i) => new GeoExposure { Country = country, PercentNAV = i + 0.5m })).ToArray(),
+                IsSingleHedgeFundAdvisor = false,
             };
         }
 

@@ -90,5 +90,15 @@ namespace Quavivex.Tests
             fund.ParallelFunds = imported.ParallelFunds = null;
             AssertSame(fund, imported);
         }
+    
+
+        [Fact]
+        public void Section2aAggregatesRoundTrip()
+        {
+            AssertSame(Original.SubAssetClassAggregateHedgeFundExposures, Imported.SubAssetClassAggregateHedgeFundExposures);
+            AssertSame(Original.AssetClassesAggregateHedgeFundTurnover, Imported.AssetClassesAggregateHedgeFundTurnover);
+            AssertSame(Original.GeoAggregateHedgeFundExposures, Imported.GeoAggregateHedgeFundExposures);
+            Assert.Equal(Original.IsSingleHedgeFundAdvisor, Imported.IsSingleHedgeFundAdvisor);
+        }
     }
 }
