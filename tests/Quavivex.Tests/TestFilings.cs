@@ -89,7 +89,7 @@ namespace Quavivex.Tests
             fund.LEI = "LEI" + id.Substring(4);
             fund.CFTCFund = true;
             fund.PriorADVFund = false;
-            fund.IsQualifying = true;
+            fund.IsQualifying = fund is HedgeFund;
             fund.IsParallelFundsAggregated = true;
             fund.ParallelFunds = new[] { new Fund { FundName = name + " Parallel", FundID = id.Replace("805-1", "805-2"), NFAFirmID = "NFA-P", LEI = "LEIP" + id.Substring(4), CFTCFund = true } };
             fund.Finance = new PrivateFundFinance
@@ -214,6 +214,45 @@ namespace Quavivex.Tests
         static LiquidityFund BuildLiquidityFund()
         {
             var fund = Fund(new LiquidityFund(), LiquidityFundId, FundType.LiquidityFund, "Liquid Beta");
+            fund.IsAmortizedCostMethodUsed = true;
+            fund.IsPennyRoundingMethodUsed = false;
+            fund.DoesFundComplyWithRule2a7RiskCondition = true;
+            fund.DoesFundComplyWithRule2a7DiversificationCondition = true;
+            fund.DoesFundComplyWithComplyRule2a7CreditQualityCondition = false;
+            fund.DoesFundComplyWithComplyRule2a7LiquidityCondition = true;
+            fund.DoesFundComplyWithComplyRule2a7MaturityCondition = false;
+            fund.NAV = Monthly(500000000L, 510000000L, 520000000L);
+            fund.NAVPerShare = Monthly(1.0001m, 1.0002m, 0.9999m);
+            fund.NAVPerShareExcludingCapitalSupport = Monthly(1.0m, 1.0001m, 0.9998m);
+            fund.WAM = Monthly(45m, 46m, 47m);
+            fund.WAL = Monthly(80m, 81m, 82m);
+            fund.SevenDaysGrossYield = Monthly(0.05m, 0.051m, 0.052m);
+            fund.DailyLiquidAssetsDollarValue = Monthly(100L, 110L, 120L);
+            fund.WeeklyLiquidAssetsDollarValue = Monthly(200L, 210L, 220L);
+            fund.CapitalMarketAssetsDollarValue = Monthly(300L, 310L, 320L);
+            fund.ProductExposuresByMaturities = new[]
+            {
+                new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.SovereignBondsUSTreasury, Period = LiquidityPeriodThreshold.Period1DayOrLess, Value = 1000m },
+                new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.SovereignBondsUSTreasury, Period = LiquidityPeriodThreshold.PeriodMoreThan397Days, Value = 2000m },
+                new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.InstrumentsUSUnsecured, Period = LiquidityPeriodThreshold.Period31To397Days, Value = 3000m }
+            };
+            fund.LargestPositionExposuresFirstMonth = new[] { new PositionExposure { AssetClass = AssetClass.CashEquivalentsCD, NAVRatio = 12.5m } };
+            fund.LargestPositionExposuresSecondMonth = new[] { new PositionExposure { AssetClass = AssetClass.ListedEquityOtherListedEquity, NAVRatio = 3.25m } };
+            fund.LargestPositionExposuresThirdMonth = new[] { new PositionExposure { AssetClass = AssetClass.CashEquivalentsCD, NAVRatio = 14m } };
+            var borrowingPeriods = new[] { LiquidityPeriodThreshold.Period1DayOrLess, LiquidityPeriodThreshold.Period2To7Days, LiquidityPeriodThreshold.Period8To30Days, LiquidityPeriodThreshold.Period31To397Days, LiquidityPeriodThreshold.PeriodMoreThan397Days };
+            fund.Financing = new LiquidityFundFinancing
+            {
+                BorrowedTotalAmountGreaterThan5PercentNAV = true, HasCommittedLiquidityFacilities = true, CommittedLiquidityFacilitiesAmount = 25000000,
+                SecuredBorrowing = borrowingPeriods.Select((period, i) => new LiquidityPeriodThresholdBorrowing { Period = period, USFinancialInstitutionAmountByTerm = (ulong)i + 1, NonUSFinancialInstitutionAmountByTerm = 10, OtherUSCreditorsAmountByTerm = 20, OtherNonUSCreditorsAmountByTerm = 30 }).ToArray(),
+                UnsecuredBorrowing = borrowingPeriods.Select((period, i) => new LiquidityPeriodThresholdBorrowing { Period = period, USFinancialInstitutionAmountByTerm = 40, NonUSFinancialInstitutionAmountByTerm = (ulong)i + 50, OtherUSCreditorsAmountByTerm = 60, OtherNonUSCreditorsAmountByTerm = 70 }).ToArray()
+            };
+            fund.InvestorsInformation = new LiquidityFundInvestors
+            {
+                NumberOfOutstandingShares = 499000000, TopBeneficiarOwnerEquityPercent = 15, NumberOfInvestorsBeneficiallyOwnMore5Percent = 3,
+                EquityPercentPurchasedUsingSecuritiesLendingCollateral = 2, WithdrawalSuspensionMaybeSubjectedNAVRatio = 100,
+                WithdrawalMaterialRestrictionMaybeSubjectedNAVRatio = 50, WithdrawalSuspensionIsSubjectedNAVRatio = 0, WithdrawalMaterialRestrictionIsSubjectedNAVRatio = 1,
+                InvestorLiquidity = Periods(60m, 20m, 10m, 5m, 5m, 0m, 0m)
+            };
             return fund;
         }
 

@@ -45,6 +45,18 @@ namespace Quavivex.Tests
             Assert.Equal(e.ToString(), a.ToString());
         }
 
+        /// <summary>
+        /// The fund with its Section 1b members (compared in their own test) left out.
+        /// </summary>
+        static PrivateFund Specific(PrivateFund fund)
+        {
+            fund.Finance = null;
+            fund.InvestorConcentrations = null;
+            fund.PeriodPerformances = null;
+            fund.ParallelFunds = null;
+            return fund;
+        }
+
         static PrivateFund Fund(FormPFFiling filing, string id)
         {
             return filing.Funds.Single(f => f.FundID == id);
@@ -84,11 +96,7 @@ namespace Quavivex.Tests
             var fund = (HedgeFund)Fund(Original, TestFilings.HedgeFundId);
             var imported = (HedgeFund)Fund(Imported, TestFilings.HedgeFundId);
             Assert.True(imported.IsQualifying);
-            fund.Finance = imported.Finance = null;
-            fund.InvestorConcentrations = imported.InvestorConcentrations = null;
-            fund.PeriodPerformances = imported.PeriodPerformances = null;
-            fund.ParallelFunds = imported.ParallelFunds = null;
-            AssertSame(fund, imported);
+            AssertSame(Specific(fund), Specific(imported));
         }
     
 
@@ -99,6 +107,13 @@ namespace Quavivex.Tests
             AssertSame(Original.AssetClassesAggregateHedgeFundTurnover, Imported.AssetClassesAggregateHedgeFundTurnover);
             AssertSame(Original.GeoAggregateHedgeFundExposures, Imported.GeoAggregateHedgeFundExposures);
             Assert.Equal(Original.IsSingleHedgeFundAdvisor, Imported.IsSingleHedgeFundAdvisor);
+        }
+    
+
+        [Fact]
+        public void LiquidityFundSection3RoundTrips()
+        {
+            AssertSame(Specific(Fund(Original, TestFilings.LiquidityFundId)), Specific(Fund(Imported, TestFilings.LiquidityFundId)));
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
       // each of which may still be null and is then left null in the output.
       foreach (LiquidityFund liquidityFund in formPFFiling.Funds.Where(
         fund => fund is LiquidityFund && 
-        ((LiquidityFund)fund).LargestPositionExposures != null 
+        (((LiquidityFund)fund).LargestPositionExposuresFirstMonth ?? ((LiquidityFund)fund).LargestPositionExposuresSecondMonth ?? ((LiquidityFund)fund).LargestPositionExposuresThirdMonth) != null
         ))
       {
         var itemB = new PFSection3ItemBLqdtyFundPositionsType()
