@@ -259,6 +259,38 @@ namespace Quavivex.Tests
         static PrivateEquityFund BuildPrivateEquityFund()
         {
             var fund = Fund(new PrivateEquityFund(), PrivateEquityFundId, FundType.PrivateEquityFund, "Equity Gamma");
+            fund.IsObligatedToPortfolioCompany = true;
+            fund.ObligatedTotalValue = 40000000;
+            fund.PortfolioCompanyDebtToEquityRatioAverage = 1.5m;
+            fund.PortfolioCompanyDebtToEquityRatioHighest = 3.25m;
+            fund.PortfolioCompanyDebtToEquityRatioLowest = 0.5m;
+            fund.PortfolioCompanyAggregateGrossAssetValue = 700000000m;
+            fund.PortfolioCompanyAggregateBorrowingsCurrent = 20000000m;
+            fund.PortfolioCompanyAggregateBorrowingsLongTerm = 80000000m;
+            fund.PortfolioCompanyAggregateBorrowingsPIKPercent = 12;
+            fund.PortfolioCompanyHadDefaultFlag = true;
+            fund.PortfolioCompanyHasBridgeLoans = true;
+            fund.FinancingLoans = new[] { new PrivateEquityFinancingLoan { Creditor = MajorFinancialInstitution.UBS, DrawnAmount = 5000000, UndrawnAmount = 1000000 } };
+            fund.DoesControlFinancialIndustryPortfolioCompanies = true;
+            fund.FinancingCompanies = new[]
+            {
+                new PrivateEquityFinancingCompany
+                {
+                    LegalName = "Portfolio Bank Inc", Street1Address = "1 Main Street", Street2Address = "Floor 2", City = "Albany",
+                    State = USState.States[1], Country = Country.UnitedStates, PostalCode = "12207", NAICIndustry = NAICIndustryClassification.NAICItems[1],
+                    LEI = "LEIPORTFOLIO0001", PortfolioCompanyDebtToEquityRatio = 2.5m, PortfolioCompanyGrossAssetValue = 90000000,
+                    PortfolioCompanyGrossAssetValueInvestedPercent = 35, PortfolioCompanyBeneficiallyOwned = 60
+                }
+            };
+            fund.InvestmentIndustries = new[] { new InvestmentIndustries { NAICIndustryClassification = NAICIndustryClassification.NAICItems[0], Value = 100 } };
+            fund.InvestmentRegions = new[]
+            {
+                Region.Africa, Region.AsiaAndPacificNotMiddleEast, Region.EuropeEEA, Region.EuropeNotEEA,
+                Region.MiddleEast, Region.NorthAmerica, Region.SouthAmerica, Region.Supranational
+            }.Select((region, i) => new InvestmentRegions { Region = region, Value = (byte)(i * 3) }).ToArray();
+            fund.InvestmentCountries = new[] { Country.Brazil, Country.ChinaAndHongKong, Country.India, Country.Japan, Country.RussianFederation, Country.UnitedStates }
+                .Select((country, i) => new InvestmentCountries { Country = country, Value = (byte)(i + 1) }).ToArray();
+            fund.PortfolioCompanyInvestedAmount = 650000000;
             return fund;
         }
 

@@ -115,5 +115,13 @@ namespace Quavivex.Tests
         {
             AssertSame(Specific(Fund(Original, TestFilings.LiquidityFundId)), Specific(Fund(Imported, TestFilings.LiquidityFundId)));
         }
+    
+
+        [Fact]
+        public void PrivateEquityFundSection4RoundTrips()
+        {
+            Assert.True(Imported.FirmInfo.IsLargePrivateEquityAdvisor);
+            AssertSame(Specific(Fund(Original, TestFilings.PrivateEquityFundId)), Specific(Fund(Imported, TestFilings.PrivateEquityFundId)));
+        }
     }
 }
