@@ -34,7 +34,7 @@ namespace Quavivex.Tests
                 {
                     new RelatedPerson
                     {
-                        RelatedPersonType = RelatedPersonType.CommodityPoolOperator, LegalName = "Related One LLC",
+                        RelatedPersonType = RelatedPersonType.SECRegisteredAdviserERAActiveFirm, LegalName = "Related One LLC",
                         CRDNumber = 112233, SECNumber = new SECNumber { SECNumberType = SECNumberType.SECNumber802, Number = 4455 },
                         NFAFirmID = "NFA002", LargeTraderID = "87654321", LargeTraderIDSuffix = "0002"
                     }

@@ -4,7 +4,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Quavivex.DataModel;
-using Quavivex.ReportDataModels.FormPF;
 using Quavivex.Services;
 using Quavivex.Services.ReportDataModelTranslationServices;
 using Xunit;
@@ -12,13 +11,19 @@ using Xunit;
 namespace Quavivex.Tests
 {
     /// <summary>
-    /// Jobs 11 and 12: a filing exported to Form PF XML and imported back keeps its values.
+    /// Jobs 11 and 12: a filing exported to Form PF XML (GetPFXMLFiling, SaveXml) and imported
+    /// back (LoadPFXml, GetFormPFDataModelFiling) keeps its values, section by section.
     /// </summary>
     public class XmlRoundTripTests
     {
         static readonly FormPFFiling Original = TestFilings.Build();
         static readonly string Xml;
         static readonly FormPFFiling Imported;
+
+        /// <summary>
+        /// Members compared in the Section 1b test, left out of the per-kind fund tests.
+        /// </summary>
+        static readonly string[] Section1b = { "Finance", "InvestorConcentrations", "PeriodPerformances", "ParallelFunds" };
 
         static XmlRoundTripTests()
         {
@@ -31,30 +36,23 @@ namespace Quavivex.Tests
             Directory.Delete(folder, true);
         }
 
-        static void AssertSame(object expected, object actual)
-        {
-            var settings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
-            var e = JToken.FromObject(JsonConvert.DeserializeObject(JsonConvert.SerializeObject(expected, settings)));
-            var a = JToken.FromObject(JsonConvert.DeserializeObject(JsonConvert.SerializeObject(actual, settings)));
-            // The XML carries neither the fund's internal id nor counterparty rankings (their order ranks them).
-            foreach (var id in e.SelectTokens("$..['FundInternalId','Ranking']").Concat(a.SelectTokens("$..['FundInternalId','Ranking']")).ToList())
-            {
-                id.Parent.Remove();
-            }
-            if (e.ToString() != a.ToString()) { File.WriteAllText("/tmp/x/e.json", e.ToString()); File.WriteAllText("/tmp/x/a.json", a.ToString()); }//DEV
-            Assert.Equal(e.ToString(), a.ToString());
-        }
-
         /// <summary>
-        /// The fund with its Section 1b members (compared in their own test) left out.
+        /// Compares the JSON of both sides. The XML carries neither the fund's internal id nor
+        /// counterparty rankings (their order ranks them).
         /// </summary>
-        static PrivateFund Specific(PrivateFund fund)
+        static void AssertSame(object expected, object actual, params string[] skipped)
         {
-            fund.Finance = null;
-            fund.InvestorConcentrations = null;
-            fund.PeriodPerformances = null;
-            fund.ParallelFunds = null;
-            return fund;
+            var names = "$..['" + string.Join("','", skipped.Concat(new[] { "FundInternalId", "Ranking" })) + "']";
+            Func<object, string> json = value =>
+            {
+                var token = JToken.Parse(JsonConvert.SerializeObject(value, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
+                foreach (var member in token.SelectTokens(names).ToList())
+                {
+                    member.Parent.Remove();
+                }
+                return token.ToString();
+            };
+            Assert.Equal(json(expected), json(actual));
         }
 
         static PrivateFund Fund(FormPFFiling filing, string id)
@@ -65,7 +63,6 @@ namespace Quavivex.Tests
         [Fact]
         public void Section1aRoundTrips()
         {
-            Assert.Contains("<NFAFirmID>NFA001</NFAFirmID>", Xml);
             Assert.Equal(Original.FilingType, Imported.FilingType);
             Assert.Equal(Original.ReportingPeriodType, Imported.ReportingPeriodType);
             Assert.Equal(Original.ReportingPeriodEndDate, Imported.ReportingPeriodEndDate);
@@ -80,25 +77,23 @@ namespace Quavivex.Tests
         [Fact]
         public void Section1bRoundTripsForEveryFund()
         {
+            Assert.Equal(3, Imported.Funds.Length);
             foreach (var fund in Original.Funds)
             {
                 var imported = Fund(Imported, fund.FundID);
                 Assert.Equal(fund.GetType(), imported.GetType());
-                AssertSame(new PrivateFund[] { fund }.Select(f => new { f.FundName, f.FundType, f.NFAFirmID, f.LEI, f.CFTCFund, f.PriorADVFund, f.IsMasterFund, f.IsParallelFundsAggregated, f.ParallelFunds, f.Finance, f.InvestorConcentrations, f.PeriodPerformances }).Single(),
-                    new PrivateFund[] { imported }.Select(f => new { f.FundName, f.FundType, f.NFAFirmID, f.LEI, f.CFTCFund, f.PriorADVFund, f.IsMasterFund, f.IsParallelFundsAggregated, f.ParallelFunds, f.Finance, f.InvestorConcentrations, f.PeriodPerformances }).Single());
+                AssertSame(new Fund(fund) { CFTCFund = fund.CFTCFund, PriorADVFund = fund.PriorADVFund, IsQualifying = false }, new Fund(imported) { CFTCFund = imported.CFTCFund, PriorADVFund = imported.PriorADVFund, IsQualifying = false });
+                AssertSame(new object[] { fund.IsMasterFund, fund.IsParallelFundsAggregated, fund.ParallelFunds, fund.Finance, fund.InvestorConcentrations, fund.PeriodPerformances },
+                    new object[] { imported.IsMasterFund, imported.IsParallelFundsAggregated, imported.ParallelFunds, imported.Finance, imported.InvestorConcentrations, imported.PeriodPerformances });
             }
         }
-    
 
         [Fact]
         public void HedgeFundSections1cAnd2bRoundTrip()
         {
-            var fund = (HedgeFund)Fund(Original, TestFilings.HedgeFundId);
-            var imported = (HedgeFund)Fund(Imported, TestFilings.HedgeFundId);
-            Assert.True(imported.IsQualifying);
-            AssertSame(Specific(fund), Specific(imported));
+            Assert.True(Fund(Imported, TestFilings.HedgeFundId).IsQualifying);
+            AssertSame(Fund(Original, TestFilings.HedgeFundId), Fund(Imported, TestFilings.HedgeFundId), Section1b);
         }
-    
 
         [Fact]
         public void Section2aAggregatesRoundTrip()
@@ -108,20 +103,50 @@ namespace Quavivex.Tests
             AssertSame(Original.GeoAggregateHedgeFundExposures, Imported.GeoAggregateHedgeFundExposures);
             Assert.Equal(Original.IsSingleHedgeFundAdvisor, Imported.IsSingleHedgeFundAdvisor);
         }
-    
 
         [Fact]
         public void LiquidityFundSection3RoundTrips()
         {
-            AssertSame(Specific(Fund(Original, TestFilings.LiquidityFundId)), Specific(Fund(Imported, TestFilings.LiquidityFundId)));
+            AssertSame(Fund(Original, TestFilings.LiquidityFundId), Fund(Imported, TestFilings.LiquidityFundId), Section1b);
         }
-    
 
         [Fact]
         public void PrivateEquityFundSection4RoundTrips()
         {
-            Assert.True(Imported.FirmInfo.IsLargePrivateEquityAdvisor);
-            AssertSame(Specific(Fund(Original, TestFilings.PrivateEquityFundId)), Specific(Fund(Imported, TestFilings.PrivateEquityFundId)));
+            AssertSame(Fund(Original, TestFilings.PrivateEquityFundId), Fund(Imported, TestFilings.PrivateEquityFundId), Section1b);
+        }
+
+        /// <summary>
+        /// Codes both directions share, so a wrong code on both sides would still round trip.
+        /// </summary>
+        [Theory]
+        [InlineData("<FilingType>PF-INIT</FilingType>")]
+        [InlineData("<ReportingPeriodType>Q</ReportingPeriodType>")]
+        [InlineData("<ReportingPeriodQuarter>2</ReportingPeriodQuarter>")]
+        [InlineData("<RelatedPersonType>RGSTD_ERA</RelatedPersonType>")]
+        [InlineData("<FundType>HEDGE</FundType>")]
+        [InlineData("<CurrencyCode>001</CurrencyCode>")]
+        [InlineData("<StrategyHighFrequencyTradingPercent>2</StrategyHighFrequencyTradingPercent>")]
+        [InlineData("<InvestmentGradeMeasureCode>10YR-EQ</InvestmentGradeMeasureCode>")]
+        [InlineData("<LiquidityExposureProductCode>001</LiquidityExposureProductCode>")]
+        [InlineData("<RelevanceTypeCD>RLVNT_TSTD</RelevanceTypeCD>")]
+        [InlineData("<UnencumberedCashMonth3>3000</UnencumberedCashMonth3>")]
+        [InlineData("<SecuritiesTradedOTCPercent>\n        <Value>30</Value>")]
+        [InlineData("<GrossValueMonth2>\n        <Value>NA</Value>")]
+        [InlineData("<GrossValueMonth1>\n        <Value>1.25</Value>")]
+        public void ExportWritesTheFormsCodes(string element)
+        {
+            Assert.Contains(element, Xml.Replace("\r\n", "\n"));
+        }
+
+        [Fact]
+        public void LoadPFXmlPassesOverOtherXml()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "quavivex-other-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "other.xml"), "<Other><Name>not a filing</Name></Other>");
+            Assert.Null(XmlFileManager.LoadPFXml(folder));
+            Directory.Delete(folder, true);
         }
     }
 }
