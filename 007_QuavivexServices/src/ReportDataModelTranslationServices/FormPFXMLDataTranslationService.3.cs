@@ -15,10 +15,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 		/// <param name="targetData">This should be an instantiation of FormPFFiling, that after all property mapping is complete, forms the root of the PF XML datamodel mapping.</param>
 		private static void PopulateSection1BItemCFundsPerformance(FormPF.PFXMLFiling sourceData, Quavivex.DataModel.FormPFFiling targetData)
 		{
-			// Performance is mapped only when the Item B section is also present, even though that
-			// section is not read here.
-			if (sourceData.PFSection1bItemBFundsAssetsFinancingInvestors == null || targetData.Funds == null) return;
-			if (sourceData.PFSection1bItemCFundsPerformance == null) return;
+			if (sourceData.PFSection1bItemCFundsPerformance == null || targetData.Funds == null) return;
 
 			foreach (var fundPerformance in sourceData.PFSection1bItemCFundsPerformance)
 			{
@@ -238,7 +235,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
 					// All ten ratios must be present. If any one is null,
 					// TradingAndClearingMechanismAttribution is not set for this fund.
-					if (tradingAndClearingMechanismAttributionDictionary.Values.Any(x => !x.HasValue)) return;
+					if (tradingAndClearingMechanismAttributionDictionary.Values.Any(x => !x.HasValue)) continue;
 
 					fund.TradingAndClearingMechanismAttribution = new DataModel.TradingAndClearingMechanismAttribution
 					{
