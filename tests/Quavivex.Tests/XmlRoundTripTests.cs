@@ -139,6 +139,25 @@ namespace Quavivex.Tests
             Assert.Contains(element, Xml.Replace("\r\n", "\n"));
         }
 
+        /// <summary>
+        /// A hedge fund listed first without its trading mix, and a filing without section 1b
+        /// item B: the other funds' 1c data and the performance are still read.
+        /// </summary>
+        [Fact]
+        public void ImportReadsEachFundAndSectionOnItsOwn()
+        {
+            var filing = TestFilings.Build();
+            var bare = new HedgeFund { FundID = "805-1000000009", FundType = DataModel.Dictionaries.FundType.HedgeFund, FundName = "Hedge Bare" };
+            filing.Funds = new PrivateFund[] { bare }.Concat(filing.Funds).ToArray();
+            var xml = FormPFReportDataModelTranslationService.GetPFXMLFiling(filing);
+            xml.PFSection1bItemBFundsAssetsFinancingInvestors = null;
+
+            var imported = FormPFXMLDataTranslationService.GetFormPFDataModelFiling(xml);
+
+            AssertSame(((HedgeFund)Fund(Original, TestFilings.HedgeFundId)).TradingAndClearingMechanismAttribution, ((HedgeFund)Fund(imported, TestFilings.HedgeFundId)).TradingAndClearingMechanismAttribution);
+            AssertSame(Fund(Original, TestFilings.HedgeFundId).PeriodPerformances, Fund(imported, TestFilings.HedgeFundId).PeriodPerformances);
+        }
+
         [Fact]
         public void LoadPFXmlPassesOverOtherXml()
         {
