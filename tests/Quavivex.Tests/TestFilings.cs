@@ -27,6 +27,7 @@ namespace Quavivex.Tests
                 ReportingPeriodEndDate = new DateTime(2025, 6, 30),
                 FirmInfo = new FirmInfo
                 {
+                    LegalName = "Quavivex Test Advisers LP", SECNumber = new SECNumber { SECNumberType = SECNumberType.SECNumber801, Number = 77001 },
                     NFAFirmID = "NFA001", LargeTraderID = "12345678", LargeTraderIDSuffix = "0001",
                     IsLargeHedgeFundAdvisor = true, IsLargeLiquidityFundAdvisor = true, IsLargePrivateEquityAdvisor = true
                 },

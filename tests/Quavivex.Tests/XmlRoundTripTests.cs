@@ -66,7 +66,8 @@ namespace Quavivex.Tests
             Assert.Equal(Original.FilingType, Imported.FilingType);
             Assert.Equal(Original.ReportingPeriodType, Imported.ReportingPeriodType);
             Assert.Equal(Original.ReportingPeriodEndDate, Imported.ReportingPeriodEndDate);
-            AssertSame(Original.FirmInfo, Imported.FirmInfo);
+            // The XML names the filer by its NFA and large trader ids only.
+            AssertSame(Original.FirmInfo, Imported.FirmInfo, "LegalName", "SECNumber");
             AssertSame(Original.RelatedPersons, Imported.RelatedPersons);
             AssertSame(Original.MainSignature, Imported.MainSignature);
             AssertSame(Original.RelatedPersonSignatures, Imported.RelatedPersonSignatures);
