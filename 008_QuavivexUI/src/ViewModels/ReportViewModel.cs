@@ -276,7 +276,7 @@ namespace Quavivex.UI.ViewModels
                         if (isInExcel)
                         {
                             ExportIntoExcel(ReportDataModel as FormPFFiling, filePath, isKeyStyle ? 
-                                DictionaryStyleEnum.Key : DictionaryStyleEnum.Text);
+                                DictionaryStyleEnum.KeyStyle : DictionaryStyleEnum.ValueStyle);
                         }
                         else
                         {
