@@ -27,6 +27,7 @@ namespace Quavivex.Tests
                 ReportingPeriodEndDate = new DateTime(2025, 6, 30),
                 FirmInfo = new FirmInfo
                 {
+                    LegalName = "Quavivex Test Advisers LP", SECNumber = new SECNumber { SECNumberType = SECNumberType.SECNumber801, Number = 77001 },
                     NFAFirmID = "NFA001", LargeTraderID = "12345678", LargeTraderIDSuffix = "0001",
                     IsLargeHedgeFundAdvisor = true, IsLargeLiquidityFundAdvisor = true, IsLargePrivateEquityAdvisor = true
                 },
@@ -34,7 +35,7 @@ namespace Quavivex.Tests
                 {
                     new RelatedPerson
                     {
-                        RelatedPersonType = RelatedPersonType.CommodityPoolOperator, LegalName = "Related One LLC",
+                        RelatedPersonType = RelatedPersonType.SECRegisteredAdviserERAActiveFirm, LegalName = "Related One LLC",
                         CRDNumber = 112233, SECNumber = new SECNumber { SECNumberType = SECNumberType.SECNumber802, Number = 4455 },
                         NFAFirmID = "NFA002", LargeTraderID = "87654321", LargeTraderIDSuffix = "0002"
                     }
@@ -48,6 +49,26 @@ namespace Quavivex.Tests
                 },
                 QuestionComments = new[] { new QuestionComment { QuestionNumber = "8", Comment = "Fiscal year ends in June." } },
                 Funds = new PrivateFund[] { BuildHedgeFund(), BuildLiquidityFund(), BuildPrivateEquityFund() },
+                SubAssetClassAggregateHedgeFundExposures = new[]
+                {
+                    new SubAssetClassExposure { SubAssetClass = AssetClass.ListedEquityIssuedByFinancialInstitutions, MonthlyLongValueMeasure = Monthly<decimal?>(300m, 310m, 320m), MonthlyShortValueMeasure = Monthly<decimal?>(30m, 31m, null) },
+                    new SubAssetClassExposure { SubAssetClass = AssetClass.CashEquivalentsCD, MonthlyLongValueMeasure = Monthly<decimal?>(9m, 8m, 7m), MonthlyShortValueMeasure = Monthly<decimal?>(0m, 0m, 0m) },
+                    new SubAssetClassExposure { SubAssetClass = AssetClass.CashEquivalentsCD, MonthlyLongValueMeasure = Monthly<decimal?>(0.5m, 0.75m, 1m), MonthlyShortValueMeasure = Monthly<decimal?>(null, 0m, 0m), IsExposureMeasure = true, ExposureMeasure = ExposureMeasure.Equivalent10YearBond }
+                },
+                AssetClassesAggregateHedgeFundTurnover = new[]
+                {
+                    AssetClass.ListedEquity, AssetClass.CorporateBonds, AssetClass.ConvertibleBonds, AssetClass.SovereignBondsUSTreasury,
+                    AssetClass.SovereignBondsAgencySecurities, AssetClass.SovereignBondsGSEBonds, AssetClass.SovereignBondsNonUSG10Countries,
+                    AssetClass.SovereignBondsOther, AssetClass.MunicipalBondsUSStateLocal, AssetClass.Futures
+                }.Select((assetClass, i) => new AssetClassTurnover { AssetClass = assetClass, MonthlyTurnover = Monthly<ulong?>((ulong)i * 1000, (ulong)i * 1000 + 1, 5) }).ToArray(),
+                GeoAggregateHedgeFundExposures = new[]
+                {
+                    Region.Africa, Region.AsiaAndPacificNotMiddleEast, Region.EuropeEEA, Region.EuropeNotEEA,
+                    Region.MiddleEast, Region.NorthAmerica, Region.SouthAmerica, Region.Supranational
+                }.Select((region, i) => new GeoExposure { Region = region, PercentNAV = i * 5 })
+                .Concat(new[] { Country.Brazil, Country.ChinaAndHongKong, Country.India, Country.Japan, Country.RussianFederation, Country.UnitedStates }
+                .Select((country, i) => new GeoExposure { Country = country, PercentNAV = i + 0.5m })).ToArray(),
+                IsSingleHedgeFundAdvisor = false,
             };
         }
 
@@ -69,7 +90,7 @@ namespace Quavivex.Tests
             fund.LEI = "LEI" + id.Substring(4);
             fund.CFTCFund = true;
             fund.PriorADVFund = false;
-            fund.IsQualifying = true;
+            fund.IsQualifying = fund is HedgeFund;
             fund.IsParallelFundsAggregated = true;
             fund.ParallelFunds = new[] { new Fund { FundName = name + " Parallel", FundID = id.Replace("805-1", "805-2"), NFAFirmID = "NFA-P", LEI = "LEIP" + id.Substring(4), CFTCFund = true } };
             fund.Finance = new PrivateFundFinance
@@ -194,12 +215,83 @@ namespace Quavivex.Tests
         static LiquidityFund BuildLiquidityFund()
         {
             var fund = Fund(new LiquidityFund(), LiquidityFundId, FundType.LiquidityFund, "Liquid Beta");
+            fund.IsAmortizedCostMethodUsed = true;
+            fund.IsPennyRoundingMethodUsed = false;
+            fund.DoesFundComplyWithRule2a7RiskCondition = true;
+            fund.DoesFundComplyWithRule2a7DiversificationCondition = true;
+            fund.DoesFundComplyWithComplyRule2a7CreditQualityCondition = false;
+            fund.DoesFundComplyWithComplyRule2a7LiquidityCondition = true;
+            fund.DoesFundComplyWithComplyRule2a7MaturityCondition = false;
+            fund.NAV = Monthly(500000000L, 510000000L, 520000000L);
+            fund.NAVPerShare = Monthly(1.0001m, 1.0002m, 0.9999m);
+            fund.NAVPerShareExcludingCapitalSupport = Monthly(1.0m, 1.0001m, 0.9998m);
+            fund.WAM = Monthly(45m, 46m, 47m);
+            fund.WAL = Monthly(80m, 81m, 82m);
+            fund.SevenDaysGrossYield = Monthly(0.05m, 0.051m, 0.052m);
+            fund.DailyLiquidAssetsDollarValue = Monthly(100L, 110L, 120L);
+            fund.WeeklyLiquidAssetsDollarValue = Monthly(200L, 210L, 220L);
+            fund.CapitalMarketAssetsDollarValue = Monthly(300L, 310L, 320L);
+            fund.ProductExposuresByMaturities = new[]
+            {
+                new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.SovereignBondsUSTreasury, Period = LiquidityPeriodThreshold.Period1DayOrLess, Value = 1000m },
+                new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.SovereignBondsUSTreasury, Period = LiquidityPeriodThreshold.PeriodMoreThan397Days, Value = 2000m },
+                new ProductExposuresByMaturities { LiquidityExposureProductType = LiquidityExposureProductType.InstrumentsUSUnsecured, Period = LiquidityPeriodThreshold.Period31To397Days, Value = 3000m }
+            };
+            fund.LargestPositionExposuresFirstMonth = new[] { new PositionExposure { AssetClass = AssetClass.CashEquivalentsCD, NAVRatio = 12.5m } };
+            fund.LargestPositionExposuresSecondMonth = new[] { new PositionExposure { AssetClass = AssetClass.ListedEquityOtherListedEquity, NAVRatio = 3.25m } };
+            fund.LargestPositionExposuresThirdMonth = new[] { new PositionExposure { AssetClass = AssetClass.CashEquivalentsCD, NAVRatio = 14m } };
+            var borrowingPeriods = new[] { LiquidityPeriodThreshold.Period1DayOrLess, LiquidityPeriodThreshold.Period2To7Days, LiquidityPeriodThreshold.Period8To30Days, LiquidityPeriodThreshold.Period31To397Days, LiquidityPeriodThreshold.PeriodMoreThan397Days };
+            fund.Financing = new LiquidityFundFinancing
+            {
+                BorrowedTotalAmountGreaterThan5PercentNAV = true, HasCommittedLiquidityFacilities = true, CommittedLiquidityFacilitiesAmount = 25000000,
+                SecuredBorrowing = borrowingPeriods.Select((period, i) => new LiquidityPeriodThresholdBorrowing { Period = period, USFinancialInstitutionAmountByTerm = (ulong)i + 1, NonUSFinancialInstitutionAmountByTerm = 10, OtherUSCreditorsAmountByTerm = 20, OtherNonUSCreditorsAmountByTerm = 30 }).ToArray(),
+                UnsecuredBorrowing = borrowingPeriods.Select((period, i) => new LiquidityPeriodThresholdBorrowing { Period = period, USFinancialInstitutionAmountByTerm = 40, NonUSFinancialInstitutionAmountByTerm = (ulong)i + 50, OtherUSCreditorsAmountByTerm = 60, OtherNonUSCreditorsAmountByTerm = 70 }).ToArray()
+            };
+            fund.InvestorsInformation = new LiquidityFundInvestors
+            {
+                NumberOfOutstandingShares = 499000000, TopBeneficiarOwnerEquityPercent = 15, NumberOfInvestorsBeneficiallyOwnMore5Percent = 3,
+                EquityPercentPurchasedUsingSecuritiesLendingCollateral = 2, WithdrawalSuspensionMaybeSubjectedNAVRatio = 100,
+                WithdrawalMaterialRestrictionMaybeSubjectedNAVRatio = 50, WithdrawalSuspensionIsSubjectedNAVRatio = 0, WithdrawalMaterialRestrictionIsSubjectedNAVRatio = 1,
+                InvestorLiquidity = Periods(60m, 20m, 10m, 5m, 5m, 0m, 0m)
+            };
             return fund;
         }
 
         static PrivateEquityFund BuildPrivateEquityFund()
         {
             var fund = Fund(new PrivateEquityFund(), PrivateEquityFundId, FundType.PrivateEquityFund, "Equity Gamma");
+            fund.IsObligatedToPortfolioCompany = true;
+            fund.ObligatedTotalValue = 40000000;
+            fund.PortfolioCompanyDebtToEquityRatioAverage = 1.5m;
+            fund.PortfolioCompanyDebtToEquityRatioHighest = 3.25m;
+            fund.PortfolioCompanyDebtToEquityRatioLowest = 0.5m;
+            fund.PortfolioCompanyAggregateGrossAssetValue = 700000000m;
+            fund.PortfolioCompanyAggregateBorrowingsCurrent = 20000000m;
+            fund.PortfolioCompanyAggregateBorrowingsLongTerm = 80000000m;
+            fund.PortfolioCompanyAggregateBorrowingsPIKPercent = 12;
+            fund.PortfolioCompanyHadDefaultFlag = true;
+            fund.PortfolioCompanyHasBridgeLoans = true;
+            fund.FinancingLoans = new[] { new PrivateEquityFinancingLoan { Creditor = MajorFinancialInstitution.UBS, DrawnAmount = 5000000, UndrawnAmount = 1000000 } };
+            fund.DoesControlFinancialIndustryPortfolioCompanies = true;
+            fund.FinancingCompanies = new[]
+            {
+                new PrivateEquityFinancingCompany
+                {
+                    LegalName = "Portfolio Bank Inc", Street1Address = "1 Main Street", Street2Address = "Floor 2", City = "Albany",
+                    State = USState.States[1], Country = Country.UnitedStates, PostalCode = "12207", NAICIndustry = NAICIndustryClassification.NAICItems[1],
+                    LEI = "LEIPORTFOLIO0001", PortfolioCompanyDebtToEquityRatio = 2.5m, PortfolioCompanyGrossAssetValue = 90000000,
+                    PortfolioCompanyGrossAssetValueInvestedPercent = 35, PortfolioCompanyBeneficiallyOwned = 60
+                }
+            };
+            fund.InvestmentIndustries = new[] { new InvestmentIndustries { NAICIndustryClassification = NAICIndustryClassification.NAICItems[0], Value = 100 } };
+            fund.InvestmentRegions = new[]
+            {
+                Region.Africa, Region.AsiaAndPacificNotMiddleEast, Region.EuropeEEA, Region.EuropeNotEEA,
+                Region.MiddleEast, Region.NorthAmerica, Region.SouthAmerica, Region.Supranational
+            }.Select((region, i) => new InvestmentRegions { Region = region, Value = (byte)(i * 3) }).ToArray();
+            fund.InvestmentCountries = new[] { Country.Brazil, Country.ChinaAndHongKong, Country.India, Country.Japan, Country.RussianFederation, Country.UnitedStates }
+                .Select((country, i) => new InvestmentCountries { Country = country, Value = (byte)(i + 1) }).ToArray();
+            fund.PortfolioCompanyInvestedAmount = 650000000;
             return fund;
         }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Quavivex.DataModel;
-using Quavivex.ReportDataModels.FormPF;
 using Quavivex.Services;
 using Quavivex.Services.ReportDataModelTranslationServices;
 using Xunit;
@@ -12,13 +11,19 @@ using Xunit;
 namespace Quavivex.Tests
 {
     /// <summary>
-    /// Jobs 11 and 12: a filing exported to Form PF XML and imported back keeps its values.
+    /// Jobs 11 and 12: a filing exported to Form PF XML (GetPFXMLFiling, SaveXml) and imported
+    /// back (LoadPFXml, GetFormPFDataModelFiling) keeps its values, section by section.
     /// </summary>
     public class XmlRoundTripTests
     {
         static readonly FormPFFiling Original = TestFilings.Build();
         static readonly string Xml;
         static readonly FormPFFiling Imported;
+
+        /// <summary>
+        /// Members compared in the Section 1b test, left out of the per-kind fund tests.
+        /// </summary>
+        static readonly string[] Section1b = { "Finance", "InvestorConcentrations", "PeriodPerformances", "ParallelFunds" };
 
         static XmlRoundTripTests()
         {
@@ -31,18 +36,23 @@ namespace Quavivex.Tests
             Directory.Delete(folder, true);
         }
 
-        static void AssertSame(object expected, object actual)
+        /// <summary>
+        /// Compares the JSON of both sides. The XML carries neither the fund's internal id nor
+        /// counterparty rankings (their order ranks them).
+        /// </summary>
+        static void AssertSame(object expected, object actual, params string[] skipped)
         {
-            var settings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
-            var e = JToken.FromObject(JsonConvert.DeserializeObject(JsonConvert.SerializeObject(expected, settings)));
-            var a = JToken.FromObject(JsonConvert.DeserializeObject(JsonConvert.SerializeObject(actual, settings)));
-            // The XML carries neither the fund's internal id nor counterparty rankings (their order ranks them).
-            foreach (var id in e.SelectTokens("$..['FundInternalId','Ranking']").Concat(a.SelectTokens("$..['FundInternalId','Ranking']")).ToList())
+            var names = "$..['" + string.Join("','", skipped.Concat(new[] { "FundInternalId", "Ranking" })) + "']";
+            Func<object, string> json = value =>
             {
-                id.Parent.Remove();
-            }
-            if (e.ToString() != a.ToString()) { File.WriteAllText("/tmp/x/e.json", e.ToString()); File.WriteAllText("/tmp/x/a.json", a.ToString()); }//DEV
-            Assert.Equal(e.ToString(), a.ToString());
+                var token = JToken.Parse(JsonConvert.SerializeObject(value, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
+                foreach (var member in token.SelectTokens(names).ToList())
+                {
+                    member.Parent.Remove();
+                }
+                return token.ToString();
+            };
+            Assert.Equal(json(expected), json(actual));
         }
 
         static PrivateFund Fund(FormPFFiling filing, string id)
@@ -53,11 +63,11 @@ namespace Quavivex.Tests
         [Fact]
         public void Section1aRoundTrips()
         {
-            Assert.Contains("<NFAFirmID>NFA001</NFAFirmID>", Xml);
             Assert.Equal(Original.FilingType, Imported.FilingType);
             Assert.Equal(Original.ReportingPeriodType, Imported.ReportingPeriodType);
             Assert.Equal(Original.ReportingPeriodEndDate, Imported.ReportingPeriodEndDate);
-            AssertSame(Original.FirmInfo, Imported.FirmInfo);
+            // The XML names the filer by its NFA and large trader ids only.
+            AssertSame(Original.FirmInfo, Imported.FirmInfo, "LegalName", "SECNumber");
             AssertSame(Original.RelatedPersons, Imported.RelatedPersons);
             AssertSame(Original.MainSignature, Imported.MainSignature);
             AssertSame(Original.RelatedPersonSignatures, Imported.RelatedPersonSignatures);
@@ -68,27 +78,95 @@ namespace Quavivex.Tests
         [Fact]
         public void Section1bRoundTripsForEveryFund()
         {
+            Assert.Equal(3, Imported.Funds.Length);
             foreach (var fund in Original.Funds)
             {
                 var imported = Fund(Imported, fund.FundID);
                 Assert.Equal(fund.GetType(), imported.GetType());
-                AssertSame(new PrivateFund[] { fund }.Select(f => new { f.FundName, f.FundType, f.NFAFirmID, f.LEI, f.CFTCFund, f.PriorADVFund, f.IsMasterFund, f.IsParallelFundsAggregated, f.ParallelFunds, f.Finance, f.InvestorConcentrations, f.PeriodPerformances }).Single(),
-                    new PrivateFund[] { imported }.Select(f => new { f.FundName, f.FundType, f.NFAFirmID, f.LEI, f.CFTCFund, f.PriorADVFund, f.IsMasterFund, f.IsParallelFundsAggregated, f.ParallelFunds, f.Finance, f.InvestorConcentrations, f.PeriodPerformances }).Single());
+                AssertSame(new Fund(fund) { CFTCFund = fund.CFTCFund, PriorADVFund = fund.PriorADVFund, IsQualifying = false }, new Fund(imported) { CFTCFund = imported.CFTCFund, PriorADVFund = imported.PriorADVFund, IsQualifying = false });
+                AssertSame(new object[] { fund.IsMasterFund, fund.IsParallelFundsAggregated, fund.ParallelFunds, fund.Finance, fund.InvestorConcentrations, fund.PeriodPerformances },
+                    new object[] { imported.IsMasterFund, imported.IsParallelFundsAggregated, imported.ParallelFunds, imported.Finance, imported.InvestorConcentrations, imported.PeriodPerformances });
             }
         }
-    
 
         [Fact]
         public void HedgeFundSections1cAnd2bRoundTrip()
         {
-            var fund = (HedgeFund)Fund(Original, TestFilings.HedgeFundId);
-            var imported = (HedgeFund)Fund(Imported, TestFilings.HedgeFundId);
-            Assert.True(imported.IsQualifying);
-            fund.Finance = imported.Finance = null;
-            fund.InvestorConcentrations = imported.InvestorConcentrations = null;
-            fund.PeriodPerformances = imported.PeriodPerformances = null;
-            fund.ParallelFunds = imported.ParallelFunds = null;
-            AssertSame(fund, imported);
+            Assert.True(Fund(Imported, TestFilings.HedgeFundId).IsQualifying);
+            AssertSame(Fund(Original, TestFilings.HedgeFundId), Fund(Imported, TestFilings.HedgeFundId), Section1b);
+        }
+
+        [Fact]
+        public void Section2aAggregatesRoundTrip()
+        {
+            AssertSame(Original.SubAssetClassAggregateHedgeFundExposures, Imported.SubAssetClassAggregateHedgeFundExposures);
+            AssertSame(Original.AssetClassesAggregateHedgeFundTurnover, Imported.AssetClassesAggregateHedgeFundTurnover);
+            AssertSame(Original.GeoAggregateHedgeFundExposures, Imported.GeoAggregateHedgeFundExposures);
+            Assert.Equal(Original.IsSingleHedgeFundAdvisor, Imported.IsSingleHedgeFundAdvisor);
+        }
+
+        [Fact]
+        public void LiquidityFundSection3RoundTrips()
+        {
+            AssertSame(Fund(Original, TestFilings.LiquidityFundId), Fund(Imported, TestFilings.LiquidityFundId), Section1b);
+        }
+
+        [Fact]
+        public void PrivateEquityFundSection4RoundTrips()
+        {
+            AssertSame(Fund(Original, TestFilings.PrivateEquityFundId), Fund(Imported, TestFilings.PrivateEquityFundId), Section1b);
+        }
+
+        /// <summary>
+        /// Codes both directions share, so a wrong code on both sides would still round trip.
+        /// </summary>
+        [Theory]
+        [InlineData("<FilingType>PF-INIT</FilingType>")]
+        [InlineData("<ReportingPeriodType>Q</ReportingPeriodType>")]
+        [InlineData("<ReportingPeriodQuarter>2</ReportingPeriodQuarter>")]
+        [InlineData("<RelatedPersonType>RGSTD_ERA</RelatedPersonType>")]
+        [InlineData("<FundType>HEDGE</FundType>")]
+        [InlineData("<CurrencyCode>001</CurrencyCode>")]
+        [InlineData("<StrategyHighFrequencyTradingPercent>2</StrategyHighFrequencyTradingPercent>")]
+        [InlineData("<InvestmentGradeMeasureCode>10YR-EQ</InvestmentGradeMeasureCode>")]
+        [InlineData("<LiquidityExposureProductCode>001</LiquidityExposureProductCode>")]
+        [InlineData("<RelevanceTypeCD>RLVNT_TSTD</RelevanceTypeCD>")]
+        [InlineData("<UnencumberedCashMonth3>3000</UnencumberedCashMonth3>")]
+        [InlineData("<SecuritiesTradedOTCPercent>\n        <Value>30</Value>")]
+        [InlineData("<GrossValueMonth2>\n        <Value>NA</Value>")]
+        [InlineData("<GrossValueMonth1>\n        <Value>1.25</Value>")]
+        public void ExportWritesTheFormsCodes(string element)
+        {
+            Assert.Contains(element, Xml.Replace("\r\n", "\n"));
+        }
+
+        /// <summary>
+        /// A hedge fund listed first without its trading mix, and a filing without section 1b
+        /// item B: the other funds' 1c data and the performance are still read.
+        /// </summary>
+        [Fact]
+        public void ImportReadsEachFundAndSectionOnItsOwn()
+        {
+            var filing = TestFilings.Build();
+            var bare = new HedgeFund { FundID = "805-1000000009", FundType = DataModel.Dictionaries.FundType.HedgeFund, FundName = "Hedge Bare" };
+            filing.Funds = new PrivateFund[] { bare }.Concat(filing.Funds).ToArray();
+            var xml = FormPFReportDataModelTranslationService.GetPFXMLFiling(filing);
+            xml.PFSection1bItemBFundsAssetsFinancingInvestors = null;
+
+            var imported = FormPFXMLDataTranslationService.GetFormPFDataModelFiling(xml);
+
+            AssertSame(((HedgeFund)Fund(Original, TestFilings.HedgeFundId)).TradingAndClearingMechanismAttribution, ((HedgeFund)Fund(imported, TestFilings.HedgeFundId)).TradingAndClearingMechanismAttribution);
+            AssertSame(Fund(Original, TestFilings.HedgeFundId).PeriodPerformances, Fund(imported, TestFilings.HedgeFundId).PeriodPerformances);
+        }
+
+        [Fact]
+        public void LoadPFXmlPassesOverOtherXml()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "quavivex-other-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "other.xml"), "<Other><Name>not a filing</Name></Other>");
+            Assert.Null(XmlFileManager.LoadPFXml(folder));
+            Directory.Delete(folder, true);
         }
     }
 }
