@@ -1,6 +1,5 @@
 namespace Quavivex.UI.Extensions
 {
-    using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Globalization;
@@ -102,10 +101,11 @@ namespace Quavivex.UI.Extensions
         }
 
         /// <summary>
-        /// Builds the view model of a definition section. Unset flags fall back to the parent's,
-        /// so a section inside a fund's subtree keeps that fund's type. A fund-container section
-        /// gets no children here: it is added to fundContainerSections, and RebuildChildItems
-        /// builds one sub-section per fund from its original questions and sub-sections.
+        /// Builds the view model of a definition section. An unset fund type and large-adviser
+        /// flag fall back to the parent's, so a section inside a fund's subtree keeps that fund's
+        /// type and is hidden together with its parent. A fund-container section gets no children
+        /// here: it is added to fundContainerSections, and RebuildChildItems builds one sub-section
+        /// per fund from its original questions and sub-sections.
         /// </summary>
         public static SectionViewModel ToViewModel(this Section section, List<FundContainerSectionViewModel> fundContainerSections, SectionViewModel parent)
         {
@@ -339,17 +339,6 @@ namespace Quavivex.UI.Extensions
                 {
                     subSection.SetReportDataModel(reportDataModel);
                 }
-            }
-        }
-
-        /// <summary>
-        /// Removes every item that matches, as List.RemoveAll does.
-        /// </summary>
-        public static void RemoveAll<T>(this Collection<T> collection, Func<T, bool> match)
-        {
-            foreach (var item in collection.Where(match).ToList())
-            {
-                collection.Remove(item);
             }
         }
     }
