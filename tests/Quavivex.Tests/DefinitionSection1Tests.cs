@@ -37,6 +37,64 @@ namespace Quavivex.Tests
             DefinitionTestHelper.ResolveAll(Find("Section 1c"), filing);
         }
 
+        /// <summary>
+        /// The report view model reads the master fund table as the first child of the first
+        /// child of the first root section, with sub-sections and questions ordered together by
+        /// Order as BuildChildItems orders them.
+        /// </summary>
+        [Fact]
+        public void MasterFundTableIsTheFirstChildOfTheFirstChildOfSection1a()
+        {
+            Func<Section, object> firstChild = section => (section.ChildSections ?? Enumerable.Empty<Section>()).Select(s => new { s.Order, Item = (object)s })
+                .Concat(section.ChildQuestions.Select(q => new { q.Order, Item = (object)q }))
+                .OrderBy(child => child.Order).First().Item;
+
+            var fundList = Assert.IsType<Section>(firstChild(Definition.RootSections.First()));
+            var table = Assert.IsType<ExtensibleTableQuestion>(firstChild(fundList));
+            Assert.Equal("Funds", ((Quavivex.DataMappers.ViewModelMappers.ArrayPropertyMapper)table.Mapper).PropertyName);
+        }
+
+        /// <summary>
+        /// A question without a number cannot be selected, so each one needs its own or its
+        /// section's.
+        /// </summary>
+        [Fact]
+        public void EveryQuestionOutsideANumberedSectionHasANumber()
+        {
+            Action<Section> check = null;
+            check = section =>
+            {
+                Assert.All(section.ChildQuestions, q => Assert.True(section.QuestionNumber != null || q.QuestionNumber != null, q.Text));
+                foreach (var child in section.ChildSections ?? Enumerable.Empty<Section>())
+                {
+                    check(child);
+                }
+            };
+            foreach (var section in Definition.RootSections)
+            {
+                check(section);
+            }
+        }
+
+        /// <summary>
+        /// A fund container's sub-section i belongs to the i-th fund of the container's kind, so
+        /// its mapper must index the array of that kind, not all funds.
+        /// </summary>
+        [Fact]
+        public void FundContainersReachTheFundsOfTheirOwnKind()
+        {
+            var privateEquity = new PrivateEquityFund { FundType = FundType.PrivateEquityFund };
+            var liquidity = new LiquidityFund { FundType = FundType.LiquidityFund };
+            var hedge = new HedgeFund { FundType = FundType.HedgeFund, IsQualifying = true };
+            var filing = new FormPFFiling { Funds = new PrivateFund[] { privateEquity, liquidity, hedge } };
+
+            Assert.Same(liquidity, DefinitionTestHelper.Resolve(Find("Section 3"), filing));
+            Assert.Same(privateEquity, DefinitionTestHelper.Resolve(Find("Section 4"), filing));
+            Assert.Same(hedge, DefinitionTestHelper.Resolve(Find("Section 1c"), filing));
+            Assert.Same(hedge, DefinitionTestHelper.Resolve(Find("Section 2b"), filing));
+            Assert.Same(privateEquity, DefinitionTestHelper.Resolve(Find("Section 1b"), filing));
+        }
+
         [Fact]
         public void AnswersThroughSection1MappersReachTheXml()
         {

@@ -101,7 +101,7 @@ namespace Quavivex.Tests
         {
             var question30 = DefinitionTestHelper.Find(Definition().RootSections, "Question 30");
             var filing = Filing();
-            filing.Funds = new[] { filing.Funds[0], new HedgeFund { FundID = "805-2", FundType = FundType.HedgeFund } };
+            filing.Funds = new[] { filing.Funds[0], new HedgeFund { FundID = "805-2", FundType = FundType.HedgeFund, IsQualifying = true } };
 
             DefinitionTestHelper.Answer(question30, 0, filing, "10", 0, 0, 0);
             DefinitionTestHelper.Answer(question30, 0, filing, "20", 5, 0, 0);

@@ -15,8 +15,9 @@ namespace Quavivex.Tests
     /// </summary>
     public class DefinitionSection3And4Tests
     {
+        // Each fund's index among the funds of its own type, as the fund containers address it.
         private const int Liquidity = 0;
-        private const int PrivateEquity = 1;
+        private const int PrivateEquity = 0;
 
         private static readonly ReportDefinition Definition = new ReportDefinitionsService()
             .GetReportDefinitionByType(new ReportDefinitionKey { ReportType = ReportType.FormPF });
