@@ -189,6 +189,11 @@ namespace Quavivex.UI.Commands
 
         private static void RebuildTree(ReportViewModel reportViewModel)
         {
+            if (reportViewModel == null)
+            {
+                return;
+            }
+
             reportViewModel.RebuildTree();
         }
 
@@ -212,11 +217,12 @@ namespace Quavivex.UI.Commands
         }
 
         /// <summary>
-        /// Saving from the list goes through the same path as editing the current report.
+        /// Saving from the list goes through the same path as editing the current report, and is
+        /// refused where editing is.
         /// </summary>
         private static void SaveReportExecuted(StoredReportsListViewModel storedReportListViewModel)
         {
-            if (storedReportListViewModel == null)
+            if (!CanManageReport(storedReportListViewModel))
             {
                 return;
             }

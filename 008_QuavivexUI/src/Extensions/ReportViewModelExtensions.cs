@@ -16,7 +16,8 @@ namespace Quavivex.UI.Extensions
     {
         /// <summary>
         /// Reloads every question under the visible root sections from the report model and sets
-        /// their edited flag. Returns the same report so calls can be chained.
+        /// their edited flag; the open question is written to the model instead, so its answers are
+        /// kept. Returns the same report so calls can be chained.
         /// </summary>
         public static ReportViewModel MarkSectionQuestion(this ReportViewModel reportViewModel, bool wasEdited = true)
         {
@@ -42,7 +43,16 @@ namespace Quavivex.UI.Extensions
                     }
                     else if (item is QuestionViewModel)
                     {
-                        item.LoadFromModel(reportViewModel.ReportDataModel, reportViewModel.ReportDataModel);
+                        // The open question's answers reach the model only when it is left or
+                        // saved, so they are written now rather than reloaded over.
+                        if (item == reportViewModel.CurrentQuestion)
+                        {
+                            item.SaveToModel(reportViewModel.ReportDataModel, reportViewModel.ReportDataModel);
+                        }
+                        else
+                        {
+                            item.LoadFromModel(reportViewModel.ReportDataModel, reportViewModel.ReportDataModel);
+                        }
                         item.WasEdited = wasEdited;
                     }
                 }

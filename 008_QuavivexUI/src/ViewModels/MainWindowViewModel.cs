@@ -104,8 +104,10 @@ namespace Quavivex.UI.ViewModels
 
                             if (answer == MessageBoxResult.Yes)
                             {
-                                // Save completes before the new report replaces the current one.
+                                // Save completes before the new report replaces the current one,
+                                // which is read again so that it holds what was just saved.
                                 CurrentReport.Save();
+                                report = StoredReportsList.GetCurrentReportViewModel();
                             }
                         }
 
