@@ -85,13 +85,14 @@ namespace Quavivex.Tests
         {
             var privateEquity = new PrivateEquityFund { FundType = FundType.PrivateEquityFund };
             var liquidity = new LiquidityFund { FundType = FundType.LiquidityFund };
-            var hedge = new HedgeFund { FundType = FundType.HedgeFund, IsQualifying = true };
-            var filing = new FormPFFiling { Funds = new PrivateFund[] { privateEquity, liquidity, hedge } };
+            var hedge = new HedgeFund { FundType = FundType.HedgeFund };
+            var qualifyingHedge = new HedgeFund { FundType = FundType.HedgeFund, IsQualifying = true };
+            var filing = new FormPFFiling { Funds = new PrivateFund[] { privateEquity, liquidity, hedge, qualifyingHedge } };
 
             Assert.Same(liquidity, DefinitionTestHelper.Resolve(Find("Section 3"), filing));
             Assert.Same(privateEquity, DefinitionTestHelper.Resolve(Find("Section 4"), filing));
             Assert.Same(hedge, DefinitionTestHelper.Resolve(Find("Section 1c"), filing));
-            Assert.Same(hedge, DefinitionTestHelper.Resolve(Find("Section 2b"), filing));
+            Assert.Same(qualifyingHedge, DefinitionTestHelper.Resolve(Find("Section 2b"), filing));
             Assert.Same(privateEquity, DefinitionTestHelper.Resolve(Find("Section 1b"), filing));
         }
 
