@@ -156,12 +156,20 @@ namespace Quavivex.UI.ViewModels
                     _currentQuestion.SaveToModel(ReportDataModel, ReportDataModel);                    
                 }
 
-                // The new question is loaded before _currentQuestion is reassigned. Each callback
-                // is invoked once while the old question is still current and once after the
-                // switch, so the old question's callback is called once and the new one's once.
-                value.LoadFromModel(ReportDataModel, ReportDataModel);
+                // The old question's callback runs while it is still current and before the new
+                // question loads, so a rebuild of the fund list re-indexes the fund sub-sections
+                // first; the new question's runs once after the switch.
                 if (_currentQuestion != null && _currentQuestion.ViewModelCallback != null)
                     _currentQuestion.ViewModelCallback(this);
+
+                // A node that the rebuild took out of the tree (its fund was removed) is not
+                // selected.
+                for (NodeViewModel node = value; node.ParentSection != null; node = node.ParentSection)
+                {
+                    if (node.ParentSection.ChildItems == null || !node.ParentSection.ChildItems.Contains(node)) return;
+                }
+
+                value.LoadFromModel(ReportDataModel, ReportDataModel);
 
                 _currentQuestion = value;
                 if (_currentQuestion != null && _currentQuestion.ViewModelCallback != null)
@@ -511,14 +519,14 @@ namespace Quavivex.UI.ViewModels
                         if (ft != null && filing.Funds[j] != null)
                         {
                             // A fund whose concrete type no longer matches the selected fund type
-                            // is replaced by a new empty instance, which discards the answers
-                            // already stored for that fund.
+                            // is replaced by a copy of the new type, which keeps its name, type,
+                            // ids and qualifying flag and discards the type-specific answers.
                             if (ft.Equals(FundType.HedgeFund) && !(filing.Funds[j] is HedgeFund))
-                                filing.Funds[j] = new HedgeFund();
+                                filing.Funds[j] = new HedgeFund(filing.Funds[j]);
                             if (ft.Equals(FundType.LiquidityFund) && !(filing.Funds[j] is LiquidityFund))
-                                filing.Funds[j] = new LiquidityFund();
+                                filing.Funds[j] = new LiquidityFund(filing.Funds[j]);
                             if (ft.Equals(FundType.PrivateEquityFund) && !(filing.Funds[j] is PrivateEquityFund))
-                                filing.Funds[j] = new PrivateEquityFund();
+                                filing.Funds[j] = new PrivateEquityFund(filing.Funds[j]);
                         }
                     }
                     j++;
