@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
+using Quavivex.DataMappers.ViewModelMappers;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
 using Quavivex.DataModel.Report.ReportDefinition;
@@ -94,6 +97,43 @@ namespace Quavivex.Tests
             Assert.Same(hedge, DefinitionTestHelper.Resolve(Find("Section 1c"), filing));
             Assert.Same(qualifyingHedge, DefinitionTestHelper.Resolve(Find("Section 2b"), filing));
             Assert.Same(privateEquity, DefinitionTestHelper.Resolve(Find("Section 1b"), filing));
+        }
+
+        /// <summary>
+        /// Approve checks every choice that is shown or hidden by a callback, and counts 0 in a
+        /// required number as unanswered, so neither may be required where a correct filing
+        /// leaves it so.
+        /// </summary>
+        [Fact]
+        public void ApproveAsksOnlyForAnswersACorrectFilingGives()
+        {
+            Func<IEnumerable<Section>, IEnumerable<Section>> all = null;
+            all = sections => (sections ?? Enumerable.Empty<Section>()).SelectMany(s => new[] { s }.Concat(all(s.ChildSections)));
+            var sections = all(Definition.RootSections).ToList();
+
+            // Question40_0 hides every question of its section after the first.
+            Assert.All(sections.Where(s => s.ViewModelCallBackName == "Question40_0").SelectMany(s => s.ChildQuestions.OrderBy(q => q.Order).Skip(1)),
+                q => Assert.False(q.IsRequired && !(q is SimpleValueQuestion) && !(q is FixedTableQuestion), q.Text));
+
+            // Sizes of the fund, the VaR settings and amounts asked only after a Yes, none of
+            // which is 0 in a correct filing.
+            var neverZero = new[] { "GrossAssetValue", "NetAssetValue", "NumberOfOutstandingShares", "ConfidenceIntervalPercent", "TimeHorizonDays",
+                "WeightingFactor", "HistoricalLookbackPeriodYears", "CommittedLiquidityFacilitiesAmount", "ObligatedTotalValue" };
+            var requiredNumbers = sections.SelectMany(s => s.ChildQuestions.OfType<SimpleValueQuestion>()).SelectMany(q => q.SimpleValueOptions)
+                .Where(o => o.ValidationRules != null && o.ValidationRules.Required && o.ValidationRules.Regex != null && Regex.IsMatch("0", o.ValidationRules.Regex));
+            Assert.All(requiredNumbers, o => Assert.Contains(((BasePropertyMapper)o.Mapper).PropertyName, neverZero));
+        }
+
+        /// <summary>
+        /// The firm's large adviser answers decide which sections show, and the button after them
+        /// rebuilds the tree.
+        /// </summary>
+        [Fact]
+        public void ItemAEndsWithTheApplySettingsButton()
+        {
+            var last = Find("Item A. Identifying information").ChildQuestions.OrderBy(q => q.Order).Last();
+            Assert.IsType<RebuildTreeButtonQuestion>(last);
+            Assert.False(string.IsNullOrEmpty(last.Text));
         }
 
         [Fact]

@@ -72,7 +72,7 @@ namespace Quavivex.Tests
                         cell.Mapper.MapModelToViewModel(Row(table, model, root, row, cell.Column ?? 0), root, null, null);
                     }
                 }
-                if (simpleValue == null && table == null)
+                if (simpleValue == null && table == null && question.Mapper != null)
                 {
                     question.Mapper.MapModelToViewModel(model, root, null, null);
                 }

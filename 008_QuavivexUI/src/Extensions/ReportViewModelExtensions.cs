@@ -245,7 +245,7 @@ namespace Quavivex.UI.Extensions
                     viewModel = new DateQuestionViewModel();
                     break;
                 case QuestionType.RebuildTreeButton:
-                    viewModel = new RebuildTreeButtonQuestionViewModel();
+                    viewModel = new RebuildTreeButtonQuestionViewModel { Value = question.Text };
                     break;
                 default:
                     viewModel = new CallbackButtonQuestionViewModel();
