@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Quavivex.DataMappers.ViewModelMappers;
@@ -64,18 +63,9 @@ namespace Quavivex.Tests
         [Fact]
         public void EveryQuestionOutsideANumberedSectionHasANumber()
         {
-            Action<Section> check = null;
-            check = section =>
+            foreach (var section in DefinitionTestHelper.All(Definition.RootSections))
             {
                 Assert.All(section.ChildQuestions, q => Assert.True(section.QuestionNumber != null || q.QuestionNumber != null, q.Text));
-                foreach (var child in section.ChildSections ?? Enumerable.Empty<Section>())
-                {
-                    check(child);
-                }
-            };
-            foreach (var section in Definition.RootSections)
-            {
-                check(section);
             }
         }
 
@@ -107,9 +97,7 @@ namespace Quavivex.Tests
         [Fact]
         public void ApproveAsksOnlyForAnswersACorrectFilingGives()
         {
-            Func<IEnumerable<Section>, IEnumerable<Section>> all = null;
-            all = sections => (sections ?? Enumerable.Empty<Section>()).SelectMany(s => new[] { s }.Concat(all(s.ChildSections)));
-            var sections = all(Definition.RootSections).ToList();
+            var sections = DefinitionTestHelper.All(Definition.RootSections).ToList();
 
             // Question40_0 hides every question of its section after the first.
             Assert.All(sections.Where(s => s.ViewModelCallBackName == "Question40_0").SelectMany(s => s.ChildQuestions.OrderBy(q => q.Order).Skip(1)),

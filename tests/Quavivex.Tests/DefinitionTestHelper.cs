@@ -16,19 +16,19 @@ namespace Quavivex.Tests
     internal static class DefinitionTestHelper
     {
         /// <summary>
+        /// Every section of the tree, each before its children, depth first.
+        /// </summary>
+        public static IEnumerable<Section> All(IEnumerable<Section> sections)
+        {
+            return (sections ?? Enumerable.Empty<Section>()).SelectMany(s => new[] { s }.Concat(All(s.ChildSections)));
+        }
+
+        /// <summary>
         /// The first section of the given name, searched depth first.
         /// </summary>
         public static Section Find(IEnumerable<Section> sections, string name)
         {
-            foreach (var section in sections ?? Enumerable.Empty<Section>())
-            {
-                var found = section.Name == name ? section : Find(section.ChildSections, name);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
+            return All(sections).FirstOrDefault(section => section.Name == name);
         }
 
         /// <summary>
