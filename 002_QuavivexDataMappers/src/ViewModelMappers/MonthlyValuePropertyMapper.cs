@@ -163,7 +163,8 @@ namespace Quavivex.DataMappers.ViewModelMappers
                     this, model, this.ElementType, rootModel, ModelProperty, returnVal, row, column, createIfEmpty);
             }
 
-            if (returnVal == null && createIfEmpty)
+            if (returnVal == null && createIfEmpty
+                && (this.ElementType.IsValueType || this.ElementType.GetConstructor(Type.EmptyTypes) != null))
             {
                 // A slot that is still null gets a default element, which is also written into the
                 // model.
@@ -195,7 +196,12 @@ namespace Quavivex.DataMappers.ViewModelMappers
         {
             if (propertyType.IsEnum)
             {
-                // Enums are parsed from the value's text; a null value throws.
+                // Enums are parsed from the value's text; null, "NA" or empty text becomes null.
+                if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
+                {
+                    return null;
+                }
+
                 return Enum.Parse(propertyType, value.ToString());
             }
 
@@ -208,7 +214,7 @@ namespace Quavivex.DataMappers.ViewModelMappers
 
                     // Text the converter rejects for a nullable element, including "NA" or empty
                     // text, yields null.
-                    if (!TypeDescriptor.GetConverter(underLyingType).IsValid(value))
+                    if (!underLyingType.IsInstanceOfType(value) && !TypeDescriptor.GetConverter(underLyingType).IsValid(value))
                     {
                         return null;
                     }
@@ -225,6 +231,11 @@ namespace Quavivex.DataMappers.ViewModelMappers
             if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
             {
                 return null;
+            }
+
+            if (propertyType.IsInstanceOfType(value))
+            {
+                return value;
             }
 
             TypeConverter typeConverter = TypeDescriptor.GetConverter(propertyType);
