@@ -155,7 +155,8 @@ namespace Quavivex.DataMappers.ViewModelMappers
                     this, model, this.ElementType, rootModel, ModelProperty, returnVal, row, column, createIfEmpty);
             }
 
-            if (returnVal == null && createIfEmpty)
+            if (returnVal == null && createIfEmpty
+                && (this.ElementType.IsValueType || this.ElementType.GetConstructor(Type.EmptyTypes) != null))
             {
                 // A slot that is still null after the callback gets a default ElementType
                 // instance, which is also stored, so reading with createIfEmpty writes to the
@@ -188,8 +189,12 @@ namespace Quavivex.DataMappers.ViewModelMappers
         {
             if (propertyType.IsEnum)
             {
-                // Enum text is parsed by name or number; a null value throws here before the NA
-                // check is reached.
+                // Enum text is parsed by name or number; null, "NA" or empty text becomes null.
+                if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
+                {
+                    return null;
+                }
+
                 return Enum.Parse(propertyType, value.ToString());
             }
 
@@ -202,7 +207,7 @@ namespace Quavivex.DataMappers.ViewModelMappers
 
                     // For a nullable element, input the underlying converter rejects, such as "NA"
                     // or empty text for a number, becomes null instead of a default.
-                    if (!TypeDescriptor.GetConverter(underLyingType).IsValid(value))
+                    if (!underLyingType.IsInstanceOfType(value) && !TypeDescriptor.GetConverter(underLyingType).IsValid(value))
                     {
                         return null;
                     }
@@ -221,7 +226,12 @@ namespace Quavivex.DataMappers.ViewModelMappers
             {
                 return null;
             }
-            
+
+            if (propertyType.IsInstanceOfType(value))
+            {
+                return value;
+            }
+
             TypeConverter typeConverter = TypeDescriptor.GetConverter(propertyType);
 
             if (!typeConverter.IsValid(value))
