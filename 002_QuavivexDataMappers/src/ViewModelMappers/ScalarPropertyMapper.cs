@@ -32,6 +32,11 @@ namespace Quavivex.DataMappers.ViewModelMappers
         {
             if (propertyType.IsEnum)
             {
+                if (value == null || string.IsNullOrEmpty(value.ToString()) || value.ToString() == "NA")
+                {
+                    return null;
+                }
+
                 return Enum.Parse(propertyType, value.ToString());
             }
 
