@@ -822,6 +822,7 @@ namespace Quavivex.DataModel.Dictionaries
                 Name = "Croatia",
                 ISO2Code = "HR",
                 ISO3Code = "HRV",
+                IsEEA = true,
                 
                 Id = 55
             };
