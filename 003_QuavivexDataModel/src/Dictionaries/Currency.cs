@@ -207,7 +207,7 @@ namespace Quavivex.DataModel.Dictionaries
         public static readonly Currency PanamanianBalboa = new Currency { Name = "Panamanian Balboa", ISOCode = "PAB", FormPFId = 172, Id = 172 };
         public static readonly Currency PapuaNewGuineaKina = new Currency { Name = "Papua New Guinea Kina", ISOCode = "PGK", FormPFId = 173, Id = 173 };
         public static readonly Currency ParaguayGuarani = new Currency { Name = "Paraguay Guarani", ISOCode = "PYG", FormPFId = 174, Id = 174 };
-        public static readonly Currency PeruvianNewSol = new Currency { Name = "Peruvian New Sol", ISOCode = "PER", FormPFId = 175, Id = 175 };
+        public static readonly Currency PeruvianNewSol = new Currency { Name = "Peruvian New Sol", ISOCode = "PEN", FormPFId = 175, Id = 175 };
         public static readonly Currency PhilippinePeso = new Currency { Name = "Philippine Peso", ISOCode = "PHP", FormPFId = 176, Id = 176, IsECBRateCurrency = true };
         public static readonly Currency PitcairnIslandsDollar = new Currency { Name = "Pitcairn Islands Dollar", FormPFId = 177, Id = 177 };
         public static readonly Currency PolishZloty = new Currency { Name = "Polish Zloty", ISOCode = "PLN", FormPFId = 178, Id = 178, IsECBRateCurrency = true };
@@ -241,7 +241,7 @@ namespace Quavivex.DataModel.Dictionaries
         public static readonly Currency SouthSudanesePound = new Currency { Name = "South Sudanese pound", ISOCode = "SSP", FormPFId = 206, Id = 206 };
         public static readonly Currency SudaneseDinar = new Currency { Name = "Sudanese Dinar", FormPFId = 206, Id = 206 };
         public static readonly Currency SurinameDollar = new Currency { Name = "Suriname Dollar", ISOCode = "SRD", FormPFId = 207, Id = 207 };
-        public static readonly Currency SwazilandLilangeni = new Currency { Name = "Swaziland Lilangeni", ISOCode = "SWL", FormPFId = 208, Id = 208 };
+        public static readonly Currency SwazilandLilangeni = new Currency { Name = "Swaziland Lilangeni", ISOCode = "SZL", FormPFId = 208, Id = 208 };
         public static readonly Currency SwedishKrona = new Currency { Name = "Swedish Krona", ISOCode = "SEK", FormPFId = 209, Id = 209, IsECBRateCurrency = true };
         public static readonly Currency SwissFranc = new Currency { Name = "Swiss Franc", ISOCode = "CHF", FormPFId = 210, Id = 210, IsECBRateCurrency = true };
         public static readonly Currency SyrianPound = new Currency { Name = "Syrian Pound", ISOCode = "SYP", FormPFId = 211, Id = 211 };
