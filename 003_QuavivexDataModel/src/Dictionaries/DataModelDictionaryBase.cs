@@ -62,7 +62,7 @@ namespace Quavivex.DataModel.Dictionaries
 
         public static bool IsNullOrEmpty(DataModelDictionaryBase dictionaryElement)
         {
-            return dictionaryElement == null || dictionaryElement.Name == null;
+            return dictionaryElement == null || string.IsNullOrEmpty(dictionaryElement.Name);
         }
     }
 }
