@@ -67,14 +67,14 @@ namespace Quavivex.DataModel.Dictionaries
         /// </summary>
         public static readonly LiquidityPeriodThreshold Period31To397Days = new LiquidityPeriodThreshold
         {
-            Name = "Period181To365Days",
+            Name = "Period31To397Days",
             Label = "NA",
             Id = 8
         };
 
         public static readonly LiquidityPeriodThreshold PeriodMoreThan397Days = new LiquidityPeriodThreshold
         {
-            Name = "PeriodMoreThan365Days",
+            Name = "PeriodMoreThan397Days",
             Label = "NA",
             Id = 9
         };
