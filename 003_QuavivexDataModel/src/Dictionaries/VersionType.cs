@@ -25,15 +25,19 @@ namespace Quavivex.DataModel.Dictionaries
         }
 
         /// <summary>
-        /// Copies Id and Name but not AIFMDId. For an id outside the list the lookup returns null,
-        /// and reading its Id then throws.
+        /// Copies Id, Name and AIFMDId. An id outside the list leaves the object unchanged.
         /// </summary>
         public override void Initialize(int id)
         {
             var versionTypeTogle = AIFMDVersions.FirstOrDefault(x => x.Id == id);
+            if (versionTypeTogle == null)
+            {
+                return;
+            }
 
             Id = versionTypeTogle.Id;
             Name = versionTypeTogle.Name;
+            AIFMDId = versionTypeTogle.AIFMDId;
         }
     }
 }
