@@ -214,9 +214,9 @@ namespace Quavivex.DataModel
                         builder.Append("802-");
                         break;
                 }
-                // The number is written without zero padding, so 123 gives "801-123", which the
-                // setter's five-digit pattern would not accept back.
-                builder.Append(Number.Value);
+                // The number is written zero padded to five digits, so 123 gives "801-00123", which
+                // the setter's five-digit pattern accepts back.
+                builder.Append(Number.Value.ToString("D5"));
                 return builder.ToString();
             }
             set 
@@ -239,7 +239,7 @@ namespace Quavivex.DataModel
                         SECNumberType = SECNumberType.SECNumber802;
                     uint temp;
                     // The last five digits are parsed. For example "802-00042" gives the number
-                    // 42, and the getter then returns "802-42".
+                    // 42, and the getter then returns "802-00042".
                     if (UInt32.TryParse(Regex.Match(value, @"[0-9]{5,5}$").Value, out temp))
                         Number = temp;
                     else
