@@ -23,8 +23,8 @@ namespace Quavivex.DataModel.Report.ReportDefinition
         public int? VersionTypeId { get; set; }
 
         /// <summary>
-        /// Only the argument's version is checked: a key for version 1 or null matches any key of
-        /// the same type, so a.Equals(b) can differ from b.Equals(a).
+        /// Keys of the same type match when both versions count as the original (1 or null) or
+        /// when both versions are equal.
         /// </summary>
         public bool Equals(ReportDefinitionKey reportDefinitionKey)
         {
@@ -36,7 +36,8 @@ namespace Quavivex.DataModel.Report.ReportDefinition
             }
             else
             {
-                return (reportDefinitionKey.ReportType == ReportType);
+                return (reportDefinitionKey.ReportType == ReportType
+                            && (VersionTypeId == null || VersionTypeId == OriginalVersionTypeId));
             }
         }
 
