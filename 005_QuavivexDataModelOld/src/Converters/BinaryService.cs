@@ -24,7 +24,7 @@ namespace Quavivex.DataModelOld.Converters
 
             try
             {
-                fs = File.Open(fullPath, FileMode.Open);
+                fs = File.Open(fullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 var bf = new BinaryFormatter();
                 bf.Binder = new NamespaceResolver();
 
@@ -46,10 +46,11 @@ namespace Quavivex.DataModelOld.Converters
 
         internal static void SaveReport(object report, string fullPath)
         {
-            FileStream fs = File.Create(fullPath);
-            var bf = new BinaryFormatter();
-            bf.Serialize(fs, report);
-            fs.Close();
+            using (FileStream fs = File.Create(fullPath))
+            {
+                var bf = new BinaryFormatter();
+                bf.Serialize(fs, report);
+            }
         }
     }
 }
