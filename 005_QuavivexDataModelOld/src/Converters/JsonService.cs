@@ -14,9 +14,10 @@ namespace Quavivex.DataModelOld.Converters
         public static void SaveReport(object report, string fullPath)
         {
             string json = JsonConvert.SerializeObject(report, new DecimalFormatConverter());
-            var sw = new StreamWriter(fullPath);
-            sw.Write(json);
-            sw.Close();
+            using (var sw = new StreamWriter(fullPath))
+            {
+                sw.Write(json);
+            }
         }
     }
 }
