@@ -1679,6 +1679,7 @@ namespace Quavivex.DataModelOld.Dictionaries
             LoansOther,
             StructuredSecuritisedProductsABS,
             StructuredSecuritisedProductsRMBS,
+            StructuredSecuritisedProductsCMBS,
             StructuredSecuritisedProductsAMBS,
             StructuredSecuritisedProductsABCP,
             StructuredSecuritisedProductsCDOCLO,
