@@ -29,6 +29,7 @@ namespace Quavivex.DataModelOld.Dictionaries
             if (value != null)
             {
                 Id = value.Id;
+                Key = value.Key;
                 Name = value.Name;
             }
         }
