@@ -71,12 +71,12 @@ namespace Quavivex.DataModelOld.Dictionaries
 
         public static readonly LiquidityPeriodThreshold Period31To397Days = new LiquidityPeriodThreshold
         {
-            Name = "Period181To365Days", Id = 8
+            Name = "Period31To397Days", Id = 8
         };
 
         public static readonly LiquidityPeriodThreshold PeriodMoreThan397Days = new LiquidityPeriodThreshold
         {
-            Name = "PeriodMoreThan365Days", Id = 9
+            Name = "PeriodMoreThan397Days", Id = 9
         };
 
         /// <summary>
