@@ -35,6 +35,10 @@ namespace Quavivex.DataModelOld.Dictionaries
         public override void Initialize(int id)
         {
             var value = AIFMDVersions.FirstOrDefault(x => x.Id == id);
+            if (value == null)
+            {
+                return;
+            }
             Id = value.Id;
             Name = value.Name;
         }
