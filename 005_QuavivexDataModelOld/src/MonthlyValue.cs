@@ -25,7 +25,7 @@ namespace Quavivex.DataModelOld
         /// </summary>
         public MonthlyValue(MonthlyValue<T> items)
         {
-            if (items != null)
+            if (items != null && items._monthlyValues != null)
             {
                 foreach (KeyValuePair<int, T> item in items._monthlyValues)
                 {
