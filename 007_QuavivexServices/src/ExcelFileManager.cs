@@ -60,7 +60,7 @@ namespace Quavivex.Services
         /// <summary>
         /// Returns the first .xlsx containing the "AIFM file 24(1)" sheet, in the order
         /// Directory.GetFiles returns them, or null; packages opened for non-matching files are
-        /// left undisposed.
+        /// disposed.
         /// </summary>
         public static ExcelPackage LoadExcelAIFM(string directoryPath)
         {
@@ -77,6 +77,7 @@ namespace Quavivex.Services
                     {
                         return excel;
                     }
+                    excel.Dispose();
                 }
             }
 
@@ -100,6 +101,10 @@ namespace Quavivex.Services
                     if (excel.Workbook.Worksheets["AIF file 24(1)"] != null)
                     {
                         resultFiles.Add(excel);
+                    }
+                    else
+                    {
+                        excel.Dispose();
                     }
                 }
             }
@@ -129,6 +134,7 @@ namespace Quavivex.Services
                     {
                         return excel;
                     }
+                    excel.Dispose();
                 }
             }
 
@@ -152,6 +158,10 @@ namespace Quavivex.Services
                     if (excel.Workbook.Worksheets["Section1(b)"] != null)
                     {
                         resultFiles.Add(excel);
+                    }
+                    else
+                    {
+                        excel.Dispose();
                     }
                 }
             }
