@@ -78,10 +78,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 							: null).HorizontalAlignmentCenter().DataValidation.AddListDataValidation().Setup("=VARWeightingMethod");
 
 			excel.Worksheet.Cells[$"B{++excel.RowNumber}"].SetValue("If you responded “other”, provide the description of weighting method specified:").SetStyleName(_rightAlignmentQuestionStyle).Italic();
-			// Unlike the neighbouring answers, this description is not gated on
-			// isVarCalculatedRegularly, so it is written whenever the weighting method is Other.
+			// Like the neighbouring answers, this description is gated on
+			// isVarCalculatedRegularly, and it is written only when the weighting method is Other.
 			excel.Worksheet.Cells[$"C{excel.RowNumber}:I{excel.RowNumber}"].MergeCells().SetValue(
-				varCalculationConfigurationsIsAvailable &&
+				varCalculationConfigurationsIsAvailable && isVarCalculatedRegularly &&
 				localHedgeFund.MarketRiskProfile.VarRiskMeasure.VARCalculationConfigurations.VARWeightingMethod
 					.Equals(VARWeightingMethod.Other)
 					? localHedgeFund.MarketRiskProfile.VarRiskMeasure.VARCalculationConfigurations.VARWeightingMethodOtherDescription : "").HorizontalAlignmentCenter();
