@@ -331,7 +331,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .Setup("=Boolean");
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("E{0}:G{0}", formPFWorkSheetExcel.RowNumber)]
                 .MergeCells()
-                .SetValue(fund.DoesFundComplyWithRule2a7RiskCondition
+                .SetValue(!fund.DoesFundComplyWithRule2a7RiskCondition
                     ? ExcelDictionaryHelpers.GetResult(
                         BooleanType.BooleanTypes.FirstOrDefault(x =>
                             x.Key == fund.DoesFundComplyWithRule2a7DiversificationCondition),
@@ -348,7 +348,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .Setup("=Boolean");
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("E{0}:G{0}", formPFWorkSheetExcel.RowNumber)]
                 .MergeCells()
-                .SetValue(fund.DoesFundComplyWithRule2a7RiskCondition
+                .SetValue(!fund.DoesFundComplyWithRule2a7RiskCondition
                     ? ExcelDictionaryHelpers.GetResult(
                         BooleanType.BooleanTypes.FirstOrDefault(x =>
                             x.Key == fund.DoesFundComplyWithComplyRule2a7CreditQualityCondition),
@@ -365,7 +365,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .Setup("=Boolean");
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("E{0}:G{0}", formPFWorkSheetExcel.RowNumber)]
                 .MergeCells()
-                .SetValue(fund.DoesFundComplyWithRule2a7RiskCondition
+                .SetValue(!fund.DoesFundComplyWithRule2a7RiskCondition
                     ? ExcelDictionaryHelpers.GetResult(
                         BooleanType.BooleanTypes.FirstOrDefault(x =>
                             x.Key == fund.DoesFundComplyWithComplyRule2a7LiquidityCondition),
@@ -382,7 +382,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 .Setup("=Boolean");
             formPFWorkSheetExcel.Worksheet.Cells[string.Format("E{0}:G{0}", formPFWorkSheetExcel.RowNumber)]
                 .MergeCells()
-                .SetValue(fund.DoesFundComplyWithRule2a7RiskCondition
+                .SetValue(!fund.DoesFundComplyWithRule2a7RiskCondition
                     ? ExcelDictionaryHelpers.GetResult(
                         BooleanType.BooleanTypes.FirstOrDefault(x =>
                             x.Key == fund.DoesFundComplyWithComplyRule2a7MaturityCondition),
