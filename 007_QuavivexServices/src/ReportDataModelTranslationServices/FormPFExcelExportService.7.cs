@@ -45,7 +45,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             excel.Worksheet.Cells[string.Format("B{0}:D{0}", ++excel.RowNumber)].SetValue("(b) Private fund identification number of the reporting fund").MergeCells();
             excel.Worksheet.Cells[string.Format("E{0}:G{0}", excel.RowNumber)].MergeCells().HorizontalAlignmentCenter().Formula = _fundIdAddress;
 
-            excel.Worksheet.Cells[string.Format("B{0}:G{0}", ++excel.RowNumber)].MergeCells().SetValue("Item A: Reporting fund identifying information").SetStyleName(_headerStyle);
+            excel.Worksheet.Cells[string.Format("B{0}:G{0}", ++excel.RowNumber)].MergeCells().SetValue("Item B: Hedge fund strategies").SetStyleName(_headerStyle);
 
             excel.Worksheet.Cells[string.Format("A{0}", ++excel.RowNumber)].SetValue(++excel.QuestionNumber).SetStyleName(_questionNumberStyle);
             excel.Worksheet.Cells[string.Format("B{0}:D{0}", excel.RowNumber)]
