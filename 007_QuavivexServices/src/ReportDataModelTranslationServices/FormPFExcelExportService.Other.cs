@@ -55,7 +55,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             excel.Worksheet
                 .Cells[string.Format("A{0}:G{0}", ++excel.RowNumber)]
-                .MergeCells().SetValue("Section 1b: Information about liquidity funds that you advise.")
+                .MergeCells().SetValue("Section 1b: Information about the private funds that you advise.")
                 .SetStyleName(_headerStyle);
 
             PopulateSection1BItemA(excel);
