@@ -97,8 +97,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             string data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"F{rowNumber}"]);
             if (!string.IsNullOrEmpty(data))
             {
-                // FirmInfo is created only here, when answer 1a has a value. The 1b, 1c and Q1
-                // assignments below write into this instance.
+                // FirmInfo is created by the first answer that has a value. The 1b, 1c and Q1
+                // assignments below write into the same instance.
                 formPfFiling.FirmInfo = new FirmInfo();
                 stringKeyOfValue = ExcelDictionaryHelpers.GetKeyByName(package, "Boolean", data, style);
                 // If parsing fails, TryParse sets boolValue to false, so the lookup below searches
@@ -116,6 +116,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 stringKeyOfValue = ExcelDictionaryHelpers.GetKeyByName(package, "Boolean", data, style);
                 bool.TryParse(stringKeyOfValue, out boolValue);
                 var tempBoolType = BooleanType.BooleanTypes.Where(x => x.Key == boolValue).ToList();
+                formPfFiling.FirmInfo = formPfFiling.FirmInfo ?? new FirmInfo();
                 formPfFiling.FirmInfo.IsLargeLiquidityFundAdvisor = tempBoolType[0].Key;
             }
             // 1c
@@ -125,6 +126,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 stringKeyOfValue = ExcelDictionaryHelpers.GetKeyByName(package, "Boolean", data, style);
                 bool.TryParse(stringKeyOfValue, out boolValue);
                 var tempBoolType = BooleanType.BooleanTypes.Where(x => x.Key == boolValue).ToList();
+                formPfFiling.FirmInfo = formPfFiling.FirmInfo ?? new FirmInfo();
                 formPfFiling.FirmInfo.IsLargePrivateEquityAdvisor = tempBoolType[0].Key;
             }
 
@@ -170,6 +172,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"B{rowNumber}"]);
             if (!string.IsNullOrEmpty(data))
             {
+                formPfFiling.FirmInfo = formPfFiling.FirmInfo ?? new FirmInfo();
                 formPfFiling.FirmInfo.LegalName = data;
             }
             // Q1b
@@ -178,24 +181,28 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // SECNumber stays unset when the cell is not a valid unsigned integer.
             if (!string.IsNullOrEmpty(data) && uint.TryParse(data, out tempUInt))
             {
+                formPfFiling.FirmInfo = formPfFiling.FirmInfo ?? new FirmInfo();
                 formPfFiling.FirmInfo.SECNumber = new SECNumber() { Number = tempUInt };
             }
             // Q1c
             data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"E{rowNumber}"]);
             if (!string.IsNullOrEmpty(data))
             {
+                formPfFiling.FirmInfo = formPfFiling.FirmInfo ?? new FirmInfo();
                 formPfFiling.FirmInfo.NFAFirmID = data;
             }
             // Q1d
             data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"G{rowNumber}"]);
             if (!string.IsNullOrEmpty(data))
             {
+                formPfFiling.FirmInfo = formPfFiling.FirmInfo ?? new FirmInfo();
                 formPfFiling.FirmInfo.LargeTraderID = data;
             }
             // Q1e
             data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"I{rowNumber}"]);
             if (!string.IsNullOrEmpty(data))
             {
+                formPfFiling.FirmInfo = formPfFiling.FirmInfo ?? new FirmInfo();
                 formPfFiling.FirmInfo.LargeTraderIDSuffix = data;
             }
 
@@ -284,6 +291,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             rowNumber = rowNumber + 2;
             Signature tempSignature = new Signature();
+            hasOneDataValue = false;
             data = ExcelDictionaryHelpers.GetCellValue(ws.Cells[$"B{rowNumber}"]);
             if (!string.IsNullOrEmpty(data))
             {
