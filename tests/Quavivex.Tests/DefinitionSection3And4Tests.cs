@@ -46,7 +46,7 @@ namespace Quavivex.Tests
         {
             var yes = YesNoQuestion.Yes.Id;
             DefinitionTestHelper.Answer(Section("Item A. Operational information"), 1, _filing, yes);
-            DefinitionTestHelper.Answer(Section("Rule 2a-7 conditions"), 0, _filing, yes);
+            DefinitionTestHelper.Answer(Section("Rule 2a-7 conditions"), 0, _filing, YesNoQuestion.No.Id);
             FixedCell(Section("Rule 2a-7 conditions"), 1, 1, 0, "True", Liquidity);
             FixedCell(Section("Item B. Assets and portfolio"), 0, 0, 1, "2000000", Liquidity);
             FixedCell(Section("Item B. Assets and portfolio"), 1, 0, 3, "700", Liquidity);

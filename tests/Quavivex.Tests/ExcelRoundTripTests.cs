@@ -61,7 +61,7 @@ namespace Quavivex.Tests
             liquidity.WAM = Monthly(30m, 31m, 32m);
             liquidity.InvestorsInformation = new LiquidityFundInvestors { NumberOfOutstandingShares = 4000, TopBeneficiarOwnerEquityPercent = 12, EquityPercentPurchasedUsingSecuritiesLendingCollateral = 3, WithdrawalSuspensionIsSubjectedNAVRatio = 4, InvestorLiquidity = new[] { new LiquidityPeriodThresholdDecimalValue { Period = LiquidityPeriodThreshold.Period2To7Days, Value = 60 } } };
             liquidity.IsAmortizedCostMethodUsed = true;
-            liquidity.DoesFundComplyWithRule2a7RiskCondition = true;
+            liquidity.DoesFundComplyWithRule2a7RiskCondition = false;
             liquidity.DoesFundComplyWithRule2a7DiversificationCondition = false;
             liquidity.NAVPerShare = Monthly(1m, 1.01m, 0.99m);
             liquidity.SevenDaysGrossYield = Monthly(0.5m, 0.6m, 0.7m);

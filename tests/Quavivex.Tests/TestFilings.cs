@@ -217,7 +217,7 @@ namespace Quavivex.Tests
             var fund = Fund(new LiquidityFund(), LiquidityFundId, FundType.LiquidityFund, "Liquid Beta");
             fund.IsAmortizedCostMethodUsed = true;
             fund.IsPennyRoundingMethodUsed = false;
-            fund.DoesFundComplyWithRule2a7RiskCondition = true;
+            fund.DoesFundComplyWithRule2a7RiskCondition = false;
             fund.DoesFundComplyWithRule2a7DiversificationCondition = true;
             fund.DoesFundComplyWithComplyRule2a7CreditQualityCondition = false;
             fund.DoesFundComplyWithComplyRule2a7LiquidityCondition = true;

@@ -110,14 +110,14 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         UseAmortizedCostMethod = targetLiquidityFund.IsAmortizedCostMethodUsed,
                         UsePennyRoundingMethod = targetLiquidityFund.IsPennyRoundingMethodUsed,
                         ComplyRule2a7RiskCondition = doesFundComplyWithRule2A7RiskCondition,
-                        ComplyRule2a7DiversificationCondition = doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithRule2a7DiversificationCondition ?? false : false,
-                        ComplyRule2a7DiversificationConditionSpecified = doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithRule2a7DiversificationCondition != null,
-                        ComplyRule2a7CreditQualityCondition = doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithComplyRule2a7CreditQualityCondition ?? false : false,
-                        ComplyRule2a7CreditQualityConditionSpecified = doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithComplyRule2a7CreditQualityCondition != null,
-                        ComplyRule2a7LiquidityCondition = doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithComplyRule2a7LiquidityCondition ?? false : false,
-                        ComplyRule2a7LiquidityConditionSpecified = doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithComplyRule2a7LiquidityCondition != null,
-                        ComplyRule2a7MaturityCondition = doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithComplyRule2a7MaturityCondition ?? false : false,
-                        ComplyRule2a7MaturityConditionSpecified = doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithComplyRule2a7MaturityCondition != null
+                        ComplyRule2a7DiversificationCondition = !doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithRule2a7DiversificationCondition ?? false : false,
+                        ComplyRule2a7DiversificationConditionSpecified = !doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithRule2a7DiversificationCondition != null,
+                        ComplyRule2a7CreditQualityCondition = !doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithComplyRule2a7CreditQualityCondition ?? false : false,
+                        ComplyRule2a7CreditQualityConditionSpecified = !doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithComplyRule2a7CreditQualityCondition != null,
+                        ComplyRule2a7LiquidityCondition = !doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithComplyRule2a7LiquidityCondition ?? false : false,
+                        ComplyRule2a7LiquidityConditionSpecified = !doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithComplyRule2a7LiquidityCondition != null,
+                        ComplyRule2a7MaturityCondition = !doesFundComplyWithRule2A7RiskCondition ? targetLiquidityFund.DoesFundComplyWithComplyRule2a7MaturityCondition ?? false : false,
+                        ComplyRule2a7MaturityConditionSpecified = !doesFundComplyWithRule2A7RiskCondition && targetLiquidityFund.DoesFundComplyWithComplyRule2a7MaturityCondition != null
                     });
             }
             targetFormPFFiling.PFSection3ItemALiquidityOperationalInfos = targetLiquidityOperationalInfos.ToArray();

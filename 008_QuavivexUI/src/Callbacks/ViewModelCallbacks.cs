@@ -229,7 +229,7 @@ namespace Quavivex.UI.Callbacks
             return null;
         }
         
-		// Question 54 - should be hidden, if 'No'
+		// Question 54 - (b) is asked only after 'No' to (a)
         private static object Question54(object sectionViewModelObject)
         {
             var parent = sectionViewModelObject as SectionViewModel;
@@ -238,7 +238,7 @@ namespace Quavivex.UI.Callbacks
                 var question = parent.ChildItems[0] as SingleChoiceQuestionViewModel;
                 var exTable = parent.ChildItems[1] as FixedTableQuestionViewModel;
 
-                exTable.CallbackVisibility = (question.CheckedIndexValue == 0)
+                exTable.CallbackVisibility = (question.CheckedIndexValue == 1)
                                                  ? Visibility.Visible
                                                  : Visibility.Collapsed;
             }
