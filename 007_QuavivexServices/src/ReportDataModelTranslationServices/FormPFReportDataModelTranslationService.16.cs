@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Quavivex.DataModel.Dictionaries;
 using Dictionaries = Quavivex.DataModel.Dictionaries;
 using Quavivex.ReportDataModels.FormPF;
@@ -35,13 +36,13 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 cpty.CollateralSecurities.HasValue ? cpty.CollateralSecurities.Value : 0;
             q36q37.CounterpartyCollateralSecuritiesSpecified = cpty.CollateralSecurities.HasValue;
             counterParty.Section2bItemBCounterPartyQ36Q37 = q36q37;
-            // ToString on the nullable decimal formats with the current culture, so the text can
-            // carry a comma decimal separator under some locales. A null ratio leaves
+            // The ratio is formatted with the invariant culture, so the text always uses a period
+            // decimal separator whatever the locale. A null ratio leaves
             // CounterpartyExposure null, so the element is omitted.
             counterParty.CounterpartyExposure = cpty.CounterpartyExposureNAVRatio.HasValue
                 ? new UnsignedDecimalNAExRestricted15p0Type
                 {
-                    Value = cpty.CounterpartyExposureNAVRatio.ToString()
+                    Value = cpty.CounterpartyExposureNAVRatio.Value.ToString(CultureInfo.InvariantCulture)
                 }
                 : null;
             return counterParty;
