@@ -119,7 +119,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
               },
               CounterpartyExposure = cpty.CounterpartyExposureNAVRatio.HasValue ? new UnsignedDecimalNAExRestricted15p0Type
               {
-                Value = cpty.CounterpartyExposureNAVRatio.ToString()
+                Value = cpty.CounterpartyExposureNAVRatio.Value.ToString(CultureInfo.InvariantCulture)
               } : null
             }).ToArray();
         }
