@@ -20,8 +20,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
       DMFormPF formPFFiling)
     {
       // Without aggregate turnover the whole section is skipped and the report's section stays as
-      // it was. The check covers only turnover, so a filing with turnover but a null geographic
-      // exposure list will throw at the first region lookup below.
+      // it was. A filing with turnover but a null geographic exposure list keeps the region and
+      // country fields at zero.
       if (formPFFiling.AssetClassesAggregateHedgeFundTurnover == null)
         return;
 
@@ -190,6 +190,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
       }
 
       // GEO AGGREGATE EXPOSURES
+
+      if (formPFFiling.GeoAggregateHedgeFundExposures == null)
+        return;
 
       var geoExposure = formPFFiling.GeoAggregateHedgeFundExposures.FirstOrDefault(
         geo => DMDic.Region.Africa.Equals(geo.Region));
