@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Serialization;
 using Quavivex.ReportDataModels.FormPF;
@@ -43,9 +44,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         MonthlyValues = new Dictionary<int, decimal?>
                             {
-                                {0, i.DerivativesPositionsMonth1Value != null ? (decimal.TryParse(i.DerivativesPositionsMonth1Value.Value, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
-                                {1, i.DerivativesPositionsMonth2Value != null ? (decimal.TryParse(i.DerivativesPositionsMonth2Value.Value, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
-                                {2, i.DerivativesPositionsMonth3Value != null ? (decimal.TryParse(i.DerivativesPositionsMonth3Value.Value, out tempDecimal) ? (decimal?)tempDecimal : null) : null}
+                                {0, i.DerivativesPositionsMonth1Value != null ? (decimal.TryParse(i.DerivativesPositionsMonth1Value.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
+                                {1, i.DerivativesPositionsMonth2Value != null ? (decimal.TryParse(i.DerivativesPositionsMonth2Value.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
+                                {2, i.DerivativesPositionsMonth3Value != null ? (decimal.TryParse(i.DerivativesPositionsMonth3Value.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out tempDecimal) ? (decimal?)tempDecimal : null) : null}
                             }
                     };
                     // The monthly value is attached only if at least one month parsed; text that
@@ -60,9 +61,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     {
                         MonthlyValues = new Dictionary<int, decimal?>
                             {
-                                {0, i.NetMarkToMarketMonth1Value != null ? (decimal.TryParse(i.NetMarkToMarketMonth1Value.Value, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
-                                {1, i.NetMarkToMarketMonth2Value != null ? (decimal.TryParse(i.NetMarkToMarketMonth2Value.Value, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
-                                {2, i.NetMarkToMarketMonth3Value != null ? (decimal.TryParse(i.NetMarkToMarketMonth3Value.Value, out tempDecimal) ? (decimal?)tempDecimal : null) : null}
+                                {0, i.NetMarkToMarketMonth1Value != null ? (decimal.TryParse(i.NetMarkToMarketMonth1Value.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
+                                {1, i.NetMarkToMarketMonth2Value != null ? (decimal.TryParse(i.NetMarkToMarketMonth2Value.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out tempDecimal) ? (decimal?)tempDecimal : null) : null},
+                                {2, i.NetMarkToMarketMonth3Value != null ? (decimal.TryParse(i.NetMarkToMarketMonth3Value.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out tempDecimal) ? (decimal?)tempDecimal : null) : null}
                             }
                     };
                     if (netMarkToMarketMonthlyValue.MonthlyValues.Values.Any(x => x.HasValue))
