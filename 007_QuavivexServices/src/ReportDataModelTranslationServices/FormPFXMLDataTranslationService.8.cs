@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
@@ -68,10 +69,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
                         decimal lookbackYears;
                         // Null or unparsable text both leave the lookback empty instead of
-                        // throwing; parsing uses the current culture.
+                        // throwing; parsing uses the invariant culture.
                         configuration.HistoricalLookbackPeriodYears = calculatedRisk.HistoricalLookbackPeriodYears == null
                             ? (decimal?)null
-                            : decimal.TryParse(calculatedRisk.HistoricalLookbackPeriodYears.Value, out lookbackYears) ? (decimal?)lookbackYears : null;
+                            : decimal.TryParse(calculatedRisk.HistoricalLookbackPeriodYears.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out lookbackYears) ? (decimal?)lookbackYears : null;
 
                         var VarMonthlyNAVRatio = new List<decimal?>() { calculatedRisk.VaRMonth1Percent, calculatedRisk.VaRMonth2Percent, calculatedRisk.VaRMonth3Percent };
                         // Three zero months give no ratio at all, not a zero ratio; null months
