@@ -187,7 +187,7 @@ namespace Quavivex.Services
                         var MapperPath = new Stack<Mapper>(questionsWithSectionsWithParent.FullMapperPath);
                         var questionsWithSectionsWithParentnew = new QuestionWithSectionWithParent { FullMapperPath = MapperPath, SectionWithParent = questionsWithSectionsWithParent.SectionWithParent };
 
-                        var validSimpleValueCell = cell.ValidationRules != null && cell.ValidationRules.Regex != null && cell.Mapper != null && cell.Mapper.Translator == null;
+                        var validSimpleValueCell = cell.ValidationRules != null && !String.IsNullOrEmpty(cell.ValidationRules.Regex) && cell.Mapper != null && cell.Mapper.Translator == null;
 
 
                         if (validSimpleValueCell)
@@ -312,6 +312,10 @@ namespace Quavivex.Services
                             if (acurracy.HasValue)
                             {
                                 var mothlyObject = propertyInfo.GetValue(lastStep.Model, null);
+                                if (mothlyObject == null)
+                                {
+                                    continue;
+                                }
                                 var monthyValues = (IDictionary)propertyInfo.PropertyType.GetProperty("MonthlyValues").GetValue(mothlyObject, null);
                                 // The keys are copied first, because setting items while
                                 // enumerating the dictionary's keys would invalidate the
@@ -324,6 +328,10 @@ namespace Quavivex.Services
                                 foreach (var key in keys)
                                 {
                                     var currentValue = monthyValues[key];
+                                    if (currentValue == null)
+                                    {
+                                        continue;
+                                    }
                                     var valueToSet = decimalFormatter.FormatDecimal((decimal)currentValue, acurracy.Value);
                                     var monthyValueSetter = propertyInfo.PropertyType.GetMethod("set_Item");
                                     monthyValueSetter.Invoke(mothlyObject, new object[] { key, valueToSet });
@@ -366,9 +374,17 @@ namespace Quavivex.Services
         private static void GetPropertyValue(Stack<Mapper> fullMapperPath, Object model, List<LastStep> result)
         {
 
+            if (fullMapperPath.Count == 0)
+            {
+                return;
+            }
             if (fullMapperPath.Count == 1)
             {
-                result.Add(new LastStep { Mapper = fullMapperPath.Pop(), Model = model });
+                var lastMapper = fullMapperPath.Pop();
+                if (model != null)
+                {
+                    result.Add(new LastStep { Mapper = lastMapper, Model = model });
+                }
                 return;
             }
             var mapper = fullMapperPath.Pop();
