@@ -15,13 +15,13 @@ namespace Quavivex.Services.XsdFormatter
                 return Math.Truncate(value);
             }
 
-            // Builds 10 to the power of accuracy; past 9 digits it overflows uint, unchecked.
-            uint accuracyTruncator = 10;
+            // Builds 10 to the power of accuracy as a decimal.
+            decimal accuracyTruncator = 10;
             for (int i = 1; i < accuracy; i++)
             {
                 accuracyTruncator *= 10;
             }
-            return Math.Truncate(value*(decimal) accuracyTruncator)/(decimal) accuracyTruncator;
+            return Math.Truncate(value*accuracyTruncator)/accuracyTruncator;
         }
     }
 }
