@@ -39,14 +39,11 @@ namespace Quavivex.UI
 
         protected override void OnStartup(StartupEventArgs e)
         {
-            ReportDefinitionsService = new ReportDefinitionsService();
-            ReportService = new ReportService(ReportDefinitionsService);
-            ReportService.ConvertReportsToNewFormat();
-
             try
             {
                 ReportDefinitionsService = new ReportDefinitionsService();
                 ReportService = new ReportService(ReportDefinitionsService);
+                ReportService.ConvertReportsToNewFormat();
             }
             catch (Exception exception)
             {
