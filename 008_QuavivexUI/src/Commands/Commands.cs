@@ -301,12 +301,11 @@ namespace Quavivex.UI.Commands
             }
 
             var folderName = folderBrowserDialog.SelectedPath;
+            OfficeOpenXml.ExcelPackage formPFGeneralDao = null;
+            IEnumerable<OfficeOpenXml.ExcelPackage> formPFFundsDaoEnumerable = null;
 
             try
             {
-                OfficeOpenXml.ExcelPackage formPFGeneralDao = null;
-                IEnumerable<OfficeOpenXml.ExcelPackage> formPFFundsDaoEnumerable = null;
-
                 // The general workbook is required; the funds workbooks are passed along as
                 // loaded, even if none were found.
                 formPFGeneralDao = ExcelFileManager.LoadFormPFGeneral(folderName);
@@ -335,6 +334,24 @@ namespace Quavivex.UI.Commands
                 ex.InvalidProperties.ForEach(prop => sb.Append(prop.Name).Append('\n'));
 
                 MessageBox.Show(App.Current.MainWindow, string.Format("These properties might be set:\n\n{0}", sb), ex.Message, MessageBoxButton.OK, MessageBoxImage.Hand);
+            }
+            finally
+            {
+                if (formPFGeneralDao != null)
+                {
+                    formPFGeneralDao.Dispose();
+                }
+
+                if (formPFFundsDaoEnumerable != null)
+                {
+                    foreach (var package in formPFFundsDaoEnumerable)
+                    {
+                        if (package != null)
+                        {
+                            package.Dispose();
+                        }
+                    }
+                }
             }
 
         }
