@@ -22,7 +22,7 @@ namespace Quavivex.UI.Converters
             decimal number;
             // Text that does not parse as a currency amount passes through unchanged, so a
             // half-typed entry is not lost.
-            if (!decimal.TryParse(text, NumberStyles.Currency, culture, out number))
+            if (!decimal.TryParse(text, NumberStyles.Currency, CultureInfo.InvariantCulture, out number))
             {
                 return text;
             }
