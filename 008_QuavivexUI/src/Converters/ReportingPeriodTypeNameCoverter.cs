@@ -22,7 +22,7 @@ namespace Quavivex.UI.Converters
                 return item.Name;
             }
 
-            return 0;
+            return null;
 
         }
 
