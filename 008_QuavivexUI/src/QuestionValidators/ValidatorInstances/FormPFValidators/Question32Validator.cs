@@ -23,9 +23,9 @@ namespace Quavivex.UI.QuestionValidators.ValidatorInstances.FormPFValidators
                 {
                     ++numberOfEmptyInput;
                 }
-                // An unparsable cell is also parsed as 0, so it is counted twice. An explicit zero
+                // An unparsable cell is also parsed as 0, but it is counted only once. An explicit zero
                 // counts once.
-                if (value.Equals(0))
+                else if (value.Equals(0))
                 {
                     ++numberOfEmptyInput;
                 }
