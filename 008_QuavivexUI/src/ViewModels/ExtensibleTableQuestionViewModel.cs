@@ -165,9 +165,11 @@ namespace Quavivex.UI.ViewModels
                         IsDate = TableColumns[i].IsDate,
 						IsRequired = TableColumns[i].IsRequired,
                         NAAllowed = TableColumns[i].NAAllowed,                        
+                        EnabledByCallBack = TableColumns[i].EnabledByCallBack,
                         SingleChoiceOptions = TableColumns[i].SingleChoiceOptions,
 						ValidationMaskRegex = TableColumns[i].ValidationMaskRegex,
 						ValidationComment = TableColumns[i].ValidationComment,
+						IsRadioButton = TableColumns[i].IsRadioButton,
 						Question = this,
 						ViewModelCallback = TableColumns[i].ViewModelCallback
 					};
