@@ -75,13 +75,21 @@ namespace Quavivex.UI.ViewModels
                 {
                     // Invariant culture on the worker keeps formatted values comparable whatever
                     // the user's locale.
+                    var previousCulture = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-                    // Compares the open report with the stored version that has the same UId; a
-                    // false result means changes were made.
-                    return
-                        CurrentReport.IsEquals(
-                            StoredReportsList.GetReportViewModel(StoredReportsList.StoredReports
-                                .FirstOrDefault(x => x.UId == CurrentReport.UId)));
+                    try
+                    {
+                        // Compares the open report with the stored version that has the same UId; a
+                        // false result means changes were made.
+                        return
+                            CurrentReport.IsEquals(
+                                StoredReportsList.GetReportViewModel(StoredReportsList.StoredReports
+                                    .FirstOrDefault(x => x.UId == CurrentReport.UId)));
+                    }
+                    finally
+                    {
+                        Thread.CurrentThread.CurrentCulture = previousCulture;
+                    }
                 }).ContinueWith(x =>
                 {
                     StoredReportsList.IsReportListEnabled = true;
