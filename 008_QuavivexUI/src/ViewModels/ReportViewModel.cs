@@ -222,8 +222,8 @@ namespace Quavivex.UI.ViewModels
             Mouse.UpdateCursor();
 
             // Only visible sections are validated, so hidden sections never block validity. The
-            // allowEmpty argument is not used here.
-            if (RootSections.Where(s => s.IsVisible).Any(section => !string.IsNullOrEmpty(section.IsValid(false))))
+            // allowEmpty argument is passed on to each section.
+            if (RootSections.Where(s => s.IsVisible).Any(section => !string.IsNullOrEmpty(section.IsValid(allowEmpty))))
             {
                 Mouse.OverrideCursor = null;
                 Mouse.UpdateCursor();
@@ -277,8 +277,8 @@ namespace Quavivex.UI.ViewModels
                 {
                     var filePath = dlg.FileName;
 
-                    // Only FormPFFiling models are exported; for any other model the success
-                    // message is still shown.
+                    // Only FormPFFiling models are exported; any other model is reported as an
+                    // export error.
                     if (ReportDataModel is FormPFFiling)
                     {
                         if (isInExcel)
@@ -290,6 +290,10 @@ namespace Quavivex.UI.ViewModels
                         {
                             ExportIntoXml(ReportDataModel as FormPFFiling, filePath);  
                         }
+                    }
+                    else
+                    {
+                        throw new InvalidOperationException();
                     }
 
                     System.Windows.Application.Current.Dispatcher.Invoke(
@@ -377,11 +381,13 @@ namespace Quavivex.UI.ViewModels
 
         private void Execute(object input)
         {
-            // Assumes a question is selected; with none, _currentQuestion is null and this line
-            // throws NullReferenceException.
-            _currentQuestion.WasEdited = true;
-            RunCustomValidation(_currentQuestion);
-            _currentQuestion.SaveToModel(ReportDataModel, ReportDataModel);
+            // The selected question, if any, is flushed into the data model.
+            if (_currentQuestion != null)
+            {
+                _currentQuestion.WasEdited = true;
+                RunCustomValidation(_currentQuestion);
+                _currentQuestion.SaveToModel(ReportDataModel, ReportDataModel);
+            }
 
             // The answers are saved first so the rebuild sees the fund list and firm flags just
             // entered.
@@ -421,11 +427,11 @@ namespace Quavivex.UI.ViewModels
                     }                    
                 }
                 
-                // The sections are rebuilt before the data model, so visibility is computed from
-                // the fund array as it was before the fund types were changed.
-                RebuildSections(RootSections);
-
+                // The data model is rebuilt before the sections, so visibility is computed from
+                // the fund array with the fund types just changed.
                 RebuildFormPFReportDataModel();
+
+                RebuildSections(RootSections);
             }
         }
 
