@@ -329,7 +329,7 @@ namespace Quavivex.UI.ViewModels
             // them never block; questions use the caller's flag.
             var validationResults = ChildItems == null ? new System.Collections.Generic.List<string>() :
                     ChildItems
-                        .Select(i => i is SectionViewModel ? i.IsValid(!i.IsVisible) : i.IsValid(allowEmpty))
+                        .Select(i => i is SectionViewModel ? i.IsValid(allowEmpty || !i.IsVisible) : i.IsValid(allowEmpty))
                         .Where(validationString => !String.IsNullOrEmpty(validationString))
                         .ToList();
             // The section-level validator runs only when empties are not allowed, and its result,
