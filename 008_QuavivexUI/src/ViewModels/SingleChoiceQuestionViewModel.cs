@@ -77,7 +77,7 @@ namespace Quavivex.UI.ViewModels
 
             // Returns null rather than empty when valid, unlike the allowEmpty branch; callers
             // must treat both as valid.
-            if (IsRequired && !_checkedIndexValue.HasValue)
+            if (IsRequired && (!_checkedIndexValue.HasValue || _checkedIndexValue.Value == -1))
             {
                 return string.Format("Question {0} is required!", Text);
             }
