@@ -459,7 +459,7 @@ namespace Quavivex.UI.ViewModels
 		/// </summary>
 		public StoredReportViewModel Clone()
 		{
-			return new StoredReportViewModel
+			return new StoredReportViewModel(ReportDefinitionsService)
 			{
 				Id = Id,
 				UId = UId,
