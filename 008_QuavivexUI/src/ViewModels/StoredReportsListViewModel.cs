@@ -102,6 +102,8 @@ namespace Quavivex.UI.ViewModels
             // This snapshot holds the report type and funds as they were before the dialog, which
             // edits CurrentReport directly.
             var cachedReportViewModel = CurrentReport.Clone();
+            var versionType = CurrentReport.VersionType;
+            var periodEndDate = CurrentReport.PeriodEndDate;
 
             CurrentReport.ReportTypeEnabled = false;
 
@@ -114,8 +116,17 @@ namespace Quavivex.UI.ViewModels
             var res = createReportDialog.ShowDialog();
             if (res == null || !res.Value)
             {
-                // A cancelled dialog returns without rolling back, so edits made through bindings
-                // stay on CurrentReport.
+                // A cancelled dialog puts back what the dialog edits through its bindings. The
+                // version goes first, since setting it clears the period.
+                CurrentReport.VersionType = versionType;
+                CurrentReport.FilingType = cachedReportViewModel.FilingType;
+                CurrentReport.ReportingPeriodType = cachedReportViewModel.ReportingPeriodType;
+                CurrentReport.PeriodEndDate = periodEndDate;
+                CurrentReport.ReportingStartDate = cachedReportViewModel.ReportingStartDate;
+                CurrentReport.ReportingMemberState = cachedReportViewModel.ReportingMemberState;
+                CurrentReport.ReportingPeriodYear = cachedReportViewModel.ReportingPeriodYear;
+                CurrentReport.CopyDataFromPreviousReport = cachedReportViewModel.CopyDataFromPreviousReport;
+                CurrentReport.ReportTypeEnabled = cachedReportViewModel.ReportTypeEnabled;
                 return;
             }
 
@@ -273,7 +284,7 @@ namespace Quavivex.UI.ViewModels
 			
 			foreach (var section in reportViewModel.RootSections)
 			{
-				section.SetReportDataModel(null);
+				section.SetReportDataModel(reportViewModel.ReportDataModel);
 			}
 
 			return reportViewModel;
