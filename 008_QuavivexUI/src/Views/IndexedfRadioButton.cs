@@ -42,6 +42,10 @@ namespace Quavivex.UI.Views
                     // Index is counted among all such buttons under the closest StackPanel
                     // ancestor, so buttons of one group need to share that panel.
                     var container = this.FindClosestVisualAncestor<StackPanel>();
+                    if (container == null)
+                    {
+                        return;
+                    }
 
                     var radioButtons = container.FindVisualDescendants<IndexedfRadioButton>().ToList();
                     // Setting this raises the CheckedIndex branch below, which finds this button
