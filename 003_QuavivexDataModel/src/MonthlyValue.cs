@@ -51,7 +51,7 @@ namespace Quavivex.DataModel
         /// </summary>
         public MonthlyValue(MonthlyValue<T> items)
         {
-            if (items != null)
+            if (items != null && items._monthlyValues != null)
             {
                 foreach (var item in items._monthlyValues)
                 {

@@ -18,8 +18,8 @@ namespace Quavivex.DataModel.Dictionaries
         public bool Key { get; private set; }
 
         /// <summary>
-        /// Copies only Id and Name from the matching shared instance. Key, AIFMDId and FormPFId are
-        /// not copied, and an id other than 0 or 1 leaves the object unchanged.
+        /// Copies Id, Key and Name from the matching shared instance. AIFMDId and FormPFId are not
+        /// copied, and an id other than 0 or 1 leaves the object unchanged.
         /// </summary>
         public override void Initialize(int id)
         {
@@ -27,6 +27,7 @@ namespace Quavivex.DataModel.Dictionaries
             if (booleanTypeTogleFirstOrDefault != null)
             {
                 Id = booleanTypeTogleFirstOrDefault.Id;
+                Key = booleanTypeTogleFirstOrDefault.Key;
                 Name = booleanTypeTogleFirstOrDefault.Name;
             }
         }

@@ -41,7 +41,7 @@ namespace Quavivex.DataModelOld.Dictionaries
 
         public static bool IsNullOrEmpty(DataModelDictionaryBase dictionaryElement)
         {
-            return dictionaryElement == null || dictionaryElement.Name == null;
+            return dictionaryElement == null || string.IsNullOrEmpty(dictionaryElement.Name);
         }
     }
 }
