@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 using FormPF = Quavivex.ReportDataModels.FormPF;
@@ -83,15 +84,15 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 		{
 			// A period is kept only if gross value, net value and date are all reported; if any
 			// one of them is "NA", the whole period is dropped by returning null. Any other text
-			// goes to decimal.Parse and DateTime.Parse, which use the current culture and throw on
-			// malformed input.
+			// goes to decimal.Parse, which reads it with the invariant culture, and DateTime.Parse;
+			// both throw on malformed input.
 			if (grossValue.Value.Equals("NA") || netValue.Value.Equals("NA") || date.Value.Equals("NA")) return null;
 
 			return new DataModel.PrivateFundPeriodPerformance()
 			{
 				PeriodType = periodType,
-				GrossPerformance = decimal.Parse(grossValue.Value),
-				PerformanceNetOfManagementAndIncentiveFeesAndAllocations = decimal.Parse(netValue.Value),
+				GrossPerformance = decimal.Parse(grossValue.Value, CultureInfo.InvariantCulture),
+				PerformanceNetOfManagementAndIncentiveFeesAndAllocations = decimal.Parse(netValue.Value, CultureInfo.InvariantCulture),
 				PeriodLastFiscalDate = DateTime.Parse(date.Value)
 			};
 		}
@@ -209,7 +210,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 								CollateralCash = counterparty.Section2bItemBCounterPartyQ36Q37 != null ? (counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralCashSpecified ? counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralCash : (long?)null) : (long?)null,
 								CollateralPosted = counterparty.Section2bItemBCounterPartyQ36Q37 != null ? (counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralPostedSpecified ? counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralPosted : (long?)null) : (long?)null,
 								CollateralSecurities = counterparty.Section2bItemBCounterPartyQ36Q37 != null ? (counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecuritiesSpecified ? counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecurities : (long?)null) : (long?)null,
-								CounterpartyExposureNAVRatio = counterparty.CounterpartyExposure != null && !string.IsNullOrEmpty(counterparty.CounterpartyExposure.Value) ? (decimal.TryParse(counterparty.CounterpartyExposure.Value, out decimal resultDecimal) ? resultDecimal : (decimal?)null) : (decimal?)null
+								CounterpartyExposureNAVRatio = counterparty.CounterpartyExposure != null && !string.IsNullOrEmpty(counterparty.CounterpartyExposure.Value) ? (decimal.TryParse(counterparty.CounterpartyExposure.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal resultDecimal) ? resultDecimal : (decimal?)null) : (decimal?)null
 							};
 							percentCounterparty.AffiliatedInstitution.OtherMajorFinancialInstitutionName = counterparty.CounterpartyAffiliatedInstitutionOtherName;
 							return percentCounterparty;
@@ -261,7 +262,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 		private static decimal? GetPerscent(FormPF.PercentNAType perscent)
 		{
 			return perscent != null && !string.IsNullOrEmpty(perscent.Value) && !perscent.Value.Equals("NA")
-				? (decimal?)decimal.Parse(perscent.Value)
+				? (decimal?)decimal.Parse(perscent.Value, CultureInfo.InvariantCulture)
 				: null;
 		}
 	}

@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
@@ -201,9 +202,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                                                                             MonthlyValues =
                                                                                 new Dictionary<int, decimal?>
                                                                                     {
-                                                                                        { 0, (month1.Value != "NA" && decimal.TryParse(month1.Value, out result)) ? (decimal?) result : (decimal?) null },
-                                                                                        { 1, (month2.Value != "NA" && decimal.TryParse(month2.Value, out result)) ? (decimal?) result : (decimal?) null },
-                                                                                        { 2, (month3.Value != "NA" && decimal.TryParse(month3.Value, out result)) ? (decimal?) result : (decimal?) null }
+                                                                                        { 0, (month1.Value != "NA" && decimal.TryParse(month1.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out result)) ? (decimal?) result : (decimal?) null },
+                                                                                        { 1, (month2.Value != "NA" && decimal.TryParse(month2.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out result)) ? (decimal?) result : (decimal?) null },
+                                                                                        { 2, (month3.Value != "NA" && decimal.TryParse(month3.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out result)) ? (decimal?) result : (decimal?) null }
                                                                                     }
                                                                         };
                                                                     });
@@ -240,9 +241,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     MonthlyValues =
                         new Dictionary<int, decimal?>
                             {
-                                { 0, (month1.Value != "NA" && decimal.TryParse(month1.Value, out result)) ? (decimal?) result : (decimal?) null },
-                                { 1, (month2.Value != "NA" && decimal.TryParse(month2.Value, out result)) ? (decimal?) result : (decimal?) null },
-                                { 2, (month3.Value != "NA" && decimal.TryParse(month3.Value, out result)) ? (decimal?) result : (decimal?) null }
+                                { 0, (month1.Value != "NA" && decimal.TryParse(month1.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out result)) ? (decimal?) result : (decimal?) null },
+                                { 1, (month2.Value != "NA" && decimal.TryParse(month2.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out result)) ? (decimal?) result : (decimal?) null },
+                                { 2, (month3.Value != "NA" && decimal.TryParse(month3.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out result)) ? (decimal?) result : (decimal?) null }
                             }
                 };
             });

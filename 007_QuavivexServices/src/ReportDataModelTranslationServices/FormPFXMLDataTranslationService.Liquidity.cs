@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Quavivex.DataModel;
 using Quavivex.DataModel.Dictionaries;
@@ -149,7 +150,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices {
                 Func<PositiveDecimalNAExRestricted15p0Type, decimal?> safeGetDecimal =
                     exposureValue => {
                         decimal decResult;
-                        bool result = decimal.TryParse(exposureValue == null ? null : exposureValue.Value,
+                        bool result = decimal.TryParse(exposureValue == null ? null : exposureValue.Value, NumberStyles.Number, CultureInfo.InvariantCulture,
                                                        out decResult);
                         return result ? (decimal?)decResult : null;
                     };
