@@ -72,24 +72,24 @@ namespace Quavivex.DataMappers.ViewModelMappers
             // The container is replaced when it is missing or when the target slot holds null.
             if (monthlyValuesProperty == null || (monthlyValues != null && monthlyValues[this.Index] == null))
             {
-                object IsAs0Or1 = null;
+                object newMonthlyValues = null;
 
                 if (monthlyValuesProperty != null)
                 {
                     // When a container exists, it is passed to the new instance's constructor, so
                     // the existing month values are carried into the copy.
-                    IsAs0Or1 = Activator.CreateInstance(this._monthlyValueType, monthlyValuesProperty);
+                    newMonthlyValues = Activator.CreateInstance(this._monthlyValueType, monthlyValuesProperty);
                 }
                 else
                 {
-                    IsAs0Or1 = Activator.CreateInstance(this._monthlyValueType);
+                    newMonthlyValues = Activator.CreateInstance(this._monthlyValueType);
                 }
 
                 // The new container is stored on the model before the indexer write, so the write
                 // reaches the stored instance.
                 base.MapViewModelToModel(
-                    model, rootModel, IsAs0Or1, row, column);
-                monthlyValuesProperty = IsAs0Or1;
+                    model, rootModel, newMonthlyValues, row, column);
+                monthlyValuesProperty = newMonthlyValues;
             }
 
             if (EnableViewModelToModelMappingCallback && ViewModelToModelMappingCallback != null)
