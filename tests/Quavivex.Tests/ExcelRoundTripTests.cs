@@ -14,7 +14,7 @@ using Xunit;
 namespace Quavivex.Tests
 {
     /// <summary>
-    /// Job 13 and 14: the filing of the XML round trip goes out as workbooks through SaveExcel and
+    /// The filing of the XML round trip goes out as workbooks through SaveExcel and
     /// comes back through LoadFormPFGeneral, LoadFormPFFunds and FormPFImportService.
     /// </summary>
     public class ExcelRoundTripTests

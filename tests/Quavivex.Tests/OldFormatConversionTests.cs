@@ -17,7 +17,7 @@ using OldDictionaries = Quavivex.DataModelOld.Dictionaries;
 namespace Quavivex.Tests
 {
     /// <summary>
-    /// Job 15: old Report-*.dat files become .quavivex files at start.
+    /// Old Report-*.dat files become .quavivex files at start.
     /// </summary>
     [Collection(ReportDataCollection.Name)]
     public class OldFormatConversionTests

@@ -22,7 +22,7 @@ namespace Quavivex.Tests
     }
 
     /// <summary>
-    /// Jobs 1-5, 7 and 10 through ReportService, started as App.OnStartup starts it, with the
+    /// The report list and data jobs through ReportService, started as App.OnStartup starts it, with the
     /// program's settings and a fresh data folder per test.
     /// </summary>
     [Collection(ReportDataCollection.Name)]

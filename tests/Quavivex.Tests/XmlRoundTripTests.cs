@@ -11,7 +11,7 @@ using Xunit;
 namespace Quavivex.Tests
 {
     /// <summary>
-    /// Jobs 11 and 12: a filing exported to Form PF XML (GetPFXMLFiling, SaveXml) and imported
+    /// A filing exported to Form PF XML (GetPFXMLFiling, SaveXml) and imported
     /// back (LoadPFXml, GetFormPFDataModelFiling) keeps its values, section by section.
     /// </summary>
     public class XmlRoundTripTests
