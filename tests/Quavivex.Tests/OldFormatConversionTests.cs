@@ -24,7 +24,7 @@ namespace Quavivex.Tests
     {
         /// <summary>
         /// Writes type names as the older program did, under Quavivex.DataModel (the reverse of
-        /// 005's NamespaceResolver).
+        /// Quavivex.DataModelOld's NamespaceResolver).
         /// </summary>
         private class OldNamesBinder : SerializationBinder
         {
