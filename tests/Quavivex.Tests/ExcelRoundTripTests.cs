@@ -170,6 +170,24 @@ namespace Quavivex.Tests
             AssertRoundTrip(style, filing => filing.Funds[2]);
         }
 
+        /// <summary>
+        /// Answer 1a left blank: the firm's other answers are still read.
+        /// </summary>
+        [Fact]
+        public void GeneralWorkbookWithoutAnswer1aComesBack()
+        {
+            var filing = Filing();
+            var folder = NewFolder();
+            ExportAndImport(filing, DictionaryStyleEnum.KeyStyle, folder);
+            var general = ExcelFileManager.LoadFormPFGeneral(folder);
+            general.Workbook.Worksheets["Section1(a)"].Cells["F2"].Value = null;
+
+            var imported = FormPFExcelImportService.FormPFImportService(general, ExcelFileManager.LoadFormPFFunds(folder));
+
+            Assert.Equal(filing.FirmInfo.IsLargeLiquidityFundAdvisor, imported.FirmInfo.IsLargeLiquidityFundAdvisor);
+            Assert.Equal(filing.FirmInfo.LegalName, imported.FirmInfo.LegalName);
+        }
+
         [Fact]
         public void FolderWithoutGeneralWorkbookIsRefused()
         {
