@@ -194,14 +194,13 @@ namespace Quavivex.DataMappers.ViewModelMappers
 
         private object ConvertValueToPropertyType(object value, Type propertyType)
         {
+            if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
+            {
+                return null;
+            }
+
             if (propertyType.IsEnum)
             {
-                // Enums are parsed from the value's text; null, "NA" or empty text becomes null.
-                if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
-                {
-                    return null;
-                }
-
                 return Enum.Parse(propertyType, value.ToString());
             }
 
@@ -212,8 +211,7 @@ namespace Quavivex.DataMappers.ViewModelMappers
 
                     Type underLyingType = propertyType.GetGenericArguments()[0];
 
-                    // Text the converter rejects for a nullable element, including "NA" or empty
-                    // text, yields null.
+                    // Text the converter rejects for a nullable element yields null.
                     if (!underLyingType.IsInstanceOfType(value) && !TypeDescriptor.GetConverter(underLyingType).IsValid(value))
                     {
                         return null;
@@ -226,11 +224,6 @@ namespace Quavivex.DataMappers.ViewModelMappers
                     // Generic types other than Nullable<T> are not handled and throw.
                     throw new NotSupportedException();
                 }
-            }
-
-            if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
-            {
-                return null;
             }
 
             if (propertyType.IsInstanceOfType(value))

@@ -187,14 +187,13 @@ namespace Quavivex.DataMappers.ViewModelMappers
 
         private object ConvertValueToPropertyType(object value, Type propertyType)
         {
+            if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
+            {
+                return null;
+            }
+
             if (propertyType.IsEnum)
             {
-                // Enum text is parsed by name or number; null, "NA" or empty text becomes null.
-                if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
-                {
-                    return null;
-                }
-
                 return Enum.Parse(propertyType, value.ToString());
             }
 
@@ -205,8 +204,8 @@ namespace Quavivex.DataMappers.ViewModelMappers
 
                     Type underLyingType = propertyType.GetGenericArguments()[0];
 
-                    // For a nullable element, input the underlying converter rejects, such as "NA"
-                    // or empty text for a number, becomes null instead of a default.
+                    // For a nullable element, input the underlying converter rejects becomes null
+                    // instead of a default.
                     if (!underLyingType.IsInstanceOfType(value) && !TypeDescriptor.GetConverter(underLyingType).IsValid(value))
                     {
                         return null;
@@ -220,11 +219,6 @@ namespace Quavivex.DataMappers.ViewModelMappers
                     // type throws.
                     throw new NotSupportedException();
                 } 
-            }
-
-            if (value == null || value.Equals("NA") || string.IsNullOrEmpty(value.ToString()))
-            {
-                return null;
             }
 
             if (propertyType.IsInstanceOfType(value))

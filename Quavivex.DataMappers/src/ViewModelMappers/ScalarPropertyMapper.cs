@@ -30,13 +30,14 @@ namespace Quavivex.DataMappers.ViewModelMappers
 
         private static object ConvertValueToPropertyType(object value, Type propertyType)
         {
+            // Null, empty text and "NA" are stored as null.
+            if (value == null || string.IsNullOrEmpty(value.ToString()) || value.ToString() == "NA")
+            {
+                return null;
+            }
+
             if (propertyType.IsEnum)
             {
-                if (value == null || string.IsNullOrEmpty(value.ToString()) || value.ToString() == "NA")
-                {
-                    return null;
-                }
-
                 return Enum.Parse(propertyType, value.ToString());
             }
 
@@ -67,12 +68,6 @@ namespace Quavivex.DataMappers.ViewModelMappers
                 {
                     throw new NotSupportedException();
                 } 
-            }
-
-            // Null, empty text and "NA" are stored as null.
-            if (value == null || string.IsNullOrEmpty(value.ToString()) || value.ToString() == "NA")
-            {
-                return null;
             }
 
             if (propertyType == typeof(bool) && value is int)
