@@ -346,10 +346,7 @@ namespace Quavivex.UI.Commands
                 {
                     foreach (var package in formPFFundsDaoEnumerable)
                     {
-                        if (package != null)
-                        {
-                            package.Dispose();
-                        }
+                        package.Dispose();
                     }
                 }
             }
