@@ -18,8 +18,8 @@ namespace Quavivex.DataModel.Dictionaries
         public bool Key { get; private set; }
 
         /// <summary>
-        /// Copies Id, Key and Name from the matching shared instance. AIFMDId and FormPFId are not
-        /// copied, and an id other than 0 or 1 leaves the object unchanged.
+        /// Copies Id, Key, Name and both codes from the matching shared instance. An id other than
+        /// 0 or 1 leaves the object unchanged.
         /// </summary>
         public override void Initialize(int id)
         {
@@ -29,6 +29,8 @@ namespace Quavivex.DataModel.Dictionaries
                 Id = booleanTypeTogleFirstOrDefault.Id;
                 Key = booleanTypeTogleFirstOrDefault.Key;
                 Name = booleanTypeTogleFirstOrDefault.Name;
+                AIFMDId = booleanTypeTogleFirstOrDefault.AIFMDId;
+                FormPFId = booleanTypeTogleFirstOrDefault.FormPFId;
             }
         }
     }
