@@ -12,7 +12,7 @@ namespace Quavivex.DataMappers
 	/// </summary>
 	public static class MapperExtentions
 	{
-		public static void Initialize(this bool field, int id)
+		public static void Initialize(ref this bool field, int id)
 		{
 		 	field = (id != 0);
 		}
