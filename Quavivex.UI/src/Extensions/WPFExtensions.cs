@@ -67,7 +67,8 @@ namespace Quavivex.UI.Extensions
 
         /// <summary>
         /// Lazily yields every matching descendant in depth-first order, parent before its
-        /// children. Only the visual tree is walked.
+        /// children; with deepSearch false, only the matching direct children. Only the visual
+        /// tree is walked.
         /// </summary>
         public static IEnumerable<T> FindVisualDescendants<T>(this DependencyObject parent, Func<T, bool> filter = null, bool deepSearch = true)
           where T : DependencyObject
@@ -94,13 +95,6 @@ namespace Quavivex.UI.Extensions
                 }
 
                 if (deepSearch)
-                {
-                    foreach (T foundVisual in FindVisualDescendants<T>(child, filter, deepSearch))
-                    {
-                        yield return foundVisual;
-                    }
-                }
-                else
                 {
                     foreach (T foundVisual in FindVisualDescendants<T>(child, filter, deepSearch))
                     {
