@@ -121,18 +121,21 @@ namespace Quavivex.DataModel
             return true;
          }
 
-         // Equals reorders both filings before serializing, so after any comparison the
-         // collections on this and on obj are replaced by sorted arrays with null entries, and
-         // entries with a null sort key, removed. Two filings whose arrays differ only in order or
-         // in such entries therefore compare equal.
-         FormPFFiling.Reorder(this);
-         FormPFFiling.Reorder(obj as FormPFFiling);
+         // Equals reorders copies of both filings before serializing, so the filings themselves
+         // keep their entries. In the copies the collections are replaced by sorted arrays with
+         // null entries, and entries with a null sort key, removed. Two filings whose arrays
+         // differ only in order or in such entries therefore compare equal.
+         var settings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto };
+         var left = JsonConvert.DeserializeObject<FormPFFiling>(JsonConvert.SerializeObject(this, settings), settings);
+         var right = JsonConvert.DeserializeObject<FormPFFiling>(JsonConvert.SerializeObject(obj, settings), settings);
+         FormPFFiling.Reorder(left);
+         FormPFFiling.Reorder(right);
 
          // Equality rests on the full JSON text, so properties marked JsonIgnore, such as
          // HedgeFunds and QualifyingHedgeFunds, play no part, and any difference in a serialized
          // value, however small, makes the filings unequal.
-         string initialValue = JsonConvert.SerializeObject(this);
-         string valueToCompare = JsonConvert.SerializeObject(obj);
+         string initialValue = JsonConvert.SerializeObject(left);
+         string valueToCompare = JsonConvert.SerializeObject(right);
 
          return initialValue.Equals(valueToCompare);
       }
@@ -155,9 +158,10 @@ namespace Quavivex.DataModel
             return;
          }
 
-         // Funds itself is not reassigned; the ordering only sets the visiting order, and each
-         // fund's nested arrays are sorted in place on the fund object.
-         foreach(PrivateFund fund in formPFFiling.Funds.Where(f => f != null).OrderBy(f => f.FundName))
+         // Funds is sorted by name like the other collections, and each fund's nested arrays are
+         // sorted in place on the fund object.
+         formPFFiling.Funds = formPFFiling.Funds.Where(f => f != null).OrderBy(f => f.FundName).ToArray();
+         foreach(PrivateFund fund in formPFFiling.Funds)
          {
             FormPFFiling.ReorderFund(fund);
          }

@@ -144,8 +144,8 @@ namespace Quavivex.Services
         }
 
         /// <summary>
-        /// A missing or unreadable reports file yields an empty list, and the next save then
-        /// replaces that file.
+        /// A missing or unreadable reports file yields an empty list. An unreadable one is first
+        /// copied to a .bak file beside it, since the next save replaces it.
         /// </summary>
         private IEnumerable<ReportDao> GetReports()
         {
@@ -165,6 +165,7 @@ namespace Quavivex.Services
                         // Deserialization errors are swallowed here; the using block also disposes
                         // the reader.
                         reader.Close();
+                        File.Copy(_reportFileName, _reportFileName + ".bak", true);
                     }
                 }
             }

@@ -164,14 +164,39 @@ namespace Quavivex.Tests
             Assert.Equal(0.125m, Assert.IsType<PrivateEquityFund>(filing.Funds[1]).PortfolioCompanyDebtToEquityRatioAverage);
         }
 
+        /// <summary>
+        /// The unsaved-changes check: a filing equals its stored copy whatever the order of its
+        /// funds, differs once an answer changes, and keeps its entries when compared.
+        /// </summary>
         [Fact]
-        public void MissingOrUnreadableReportListYieldsEmptyList()
+        public void FilingEqualsItsStoredCopyUntilAnAnswerChanges()
+        {
+            var service = Start();
+            service.AddNewReport(NewReport("r1", new DateTime(2015, 1, 1)));
+            var filing = TestFilings.Build();
+            filing.QuestionComments = new[] { new QuestionComment { Comment = "Not yet numbered" } };
+            service.SaveReportData(filing, "r1");
+            var stored = (FormPFFiling)service.GetReportData("r1");
+            stored.Funds = stored.Funds.Reverse().ToArray();
+
+            Assert.True(filing.Equals(stored));
+            Assert.Single(filing.QuestionComments);
+            stored.FirmInfo.LegalName = "Changed LLC";
+            Assert.False(filing.Equals(stored));
+        }
+
+        [Fact]
+        public void MissingOrUnreadableReportListYieldsEmptyListAndIsKeptAside()
         {
             Assert.Empty(Start().GetAllReports());
 
-            File.WriteAllText(_folder + new XmlBootstrapper().GetXmlReportsFileName(), "not a report list");
+            var list = _folder + new XmlBootstrapper().GetXmlReportsFileName();
+            File.WriteAllText(list, "not a report list");
 
-            Assert.Empty(Start().GetAllReports());
+            var service = Start();
+            Assert.Empty(service.GetAllReports());
+            service.AddNewReport(NewReport("r1", new DateTime(2015, 1, 1)));
+            Assert.Equal("not a report list", File.ReadAllText(list + ".bak"));
         }
 
         [Fact]
