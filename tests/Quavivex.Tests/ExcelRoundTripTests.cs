@@ -188,6 +188,36 @@ namespace Quavivex.Tests
             Assert.Equal(filing.FirmInfo.LegalName, imported.FirmInfo.LegalName);
         }
 
+        /// <summary>
+        /// Two risk metrics, or two creditors whose other names are typed into the workbook,
+        /// under one code keep their own "other" text.
+        /// </summary>
+        [Fact]
+        public void HedgeFundWorkbookKeepsEachOtherText()
+        {
+            var filing = Filing();
+            var hedge = (HedgeFund)filing.Funds[0];
+            var metric = RiskMetric.FormPFNotVARRiskMeasures[0];
+            hedge.MarketRiskProfile.RiskMetrics = new[] { "Metric A", "Metric B" }.Select(text => new RiskMetricValue { RiskMetric = new RiskMetric { Id = metric.Id, Name = metric.Name, FormPFId = metric.FormPFId, AIFMDId = metric.AIFMDId, OtherRiskMetric = text } }).ToArray();
+            hedge.HedgeFundFinancing.MajorFinancialInstitutionsCreditorsDollarAmount = new[] { 77m, 78m }.Select(amount => new MajorFinancialInstitutionsCreditorsDollarAmount { MajorFinancialInstitution = MajorFinancialInstitution.Other, DollarAmount = amount }).ToArray();
+            var folder = NewFolder();
+            ExportAndImport(filing, DictionaryStyleEnum.KeyStyle, folder);
+            var funds = ExcelFileManager.LoadFormPFFunds(folder);
+            var sheet = funds.Single(fund => fund.Workbook.Worksheets["Section2(b)"] != null).Workbook.Worksheets["Section2(b)"];
+            for (var row = 1; row <= sheet.Dimension.End.Row; row++)
+            {
+                if (sheet.Cells[row, 2].Text == MajorFinancialInstitution.Other.FormPFId && sheet.Cells[row, 6].Value != null)
+                {
+                    sheet.Cells[row, 3].Value = "Lender " + sheet.Cells[row, 6].Text;
+                }
+            }
+
+            var imported = (HedgeFund)FormPFExcelImportService.FormPFImportService(ExcelFileManager.LoadFormPFGeneral(folder), funds).Funds.Single(fund => fund.FundName == hedge.FundName);
+
+            Assert.Equal(Normalized(hedge.MarketRiskProfile.RiskMetrics).ToString(), Normalized(imported.MarketRiskProfile.RiskMetrics).ToString());
+            Assert.Equal(new[] { "Lender 77", "Lender 78" }, imported.HedgeFundFinancing.MajorFinancialInstitutionsCreditorsDollarAmount.Select(creditor => creditor.MajorFinancialInstitution.OtherMajorFinancialInstitutionName));
+        }
+
         [Fact]
         public void FolderWithoutGeneralWorkbookIsRefused()
         {

@@ -293,13 +293,11 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 var riskMetric = Quavivex.DataModel.Dictionaries.RiskMetric.FormPFNotVARRiskMeasures.FirstOrDefault(x => x.FormPFId == stringResult);
                 if (riskMetric != null)
                 {
-                    // The dictionary entry itself is mutated, so the other-text is written onto a
-                    // shared instance from FormPFNotVARRiskMeasures, and a later row with the same
-                    // metric overwrites the text seen through earlier entries.
-                    riskMetric.OtherRiskMetric = ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 5]);
+                    // Each row gets its own copy of the shared FormPFNotVARRiskMeasures entry,
+                    // which carries the row's other-text.
                     var riskMetricValue = new RiskMetricValue()
                     {
-                        RiskMetric = riskMetric
+                        RiskMetric = new Quavivex.DataModel.Dictionaries.RiskMetric { Id = riskMetric.Id, Name = riskMetric.Name, FormPFId = riskMetric.FormPFId, AIFMDId = riskMetric.AIFMDId, OtherRiskMetric = ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 5]) }
                     };
                     riskMetricValues.Add(riskMetricValue);
                 }
@@ -821,12 +819,11 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
                 if (tempMajorFinancialInstitutionsCreditorsDollarAmount != null)
                 {
-                    // As with risk metrics, the shared dictionary instance is mutated, so repeated
-                    // institutions share the last other-name text.
-                    tempMajorFinancialInstitutionsCreditorsDollarAmount.OtherMajorFinancialInstitutionName = ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3]);
+                    // As with risk metrics, each row gets its own copy of the shared entry, which
+                    // carries the row's other-name text.
                     TempMajorFinancialInstitutionsCreditorsDollarAmounts.Add(new MajorFinancialInstitutionsCreditorsDollarAmount()
                     {
-                        MajorFinancialInstitution = tempMajorFinancialInstitutionsCreditorsDollarAmount,
+                        MajorFinancialInstitution = new Quavivex.DataModel.Dictionaries.MajorFinancialInstitution { Id = tempMajorFinancialInstitutionsCreditorsDollarAmount.Id, Name = tempMajorFinancialInstitutionsCreditorsDollarAmount.Name, FormPFId = tempMajorFinancialInstitutionsCreditorsDollarAmount.FormPFId, OtherMajorFinancialInstitutionName = ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3]) },
                         DollarAmount = (decimal.TryParse(ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 6]), out decimal parseResult14) ? parseResult14 : 0)
                     });
                 }

@@ -159,7 +159,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 								// Zip pairs the items by position, so this relies on
 								// StrategyAllocations having been built from Strategies in the
 								// same order.
-								x.StrategyAllocation.Strategy.OtherStrategyDescription = x.StrategyOtherDescription;
+								// The allocation gets its own copy of the shared strategy entry,
+								// which carries the description.
+								var strategy = x.StrategyAllocation.Strategy;
+								x.StrategyAllocation.Strategy = new DataModel.Dictionaries.Strategy { Id = strategy.Id, Name = strategy.Name, FormPFId = strategy.FormPFId, AIFMDId = strategy.AIFMDId, OtherStrategyDescription = x.StrategyOtherDescription };
 								return x.StrategyAllocation;
 							}).ToList();
 						// End of hack
@@ -188,7 +191,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 								CollateralSecurities = counterparty.Section2bItemBCounterPartyQ36Q37 != null ? (counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecuritiesSpecified ? counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecurities : (long?)null) : (long?)null,
 								CounterpartyExposureCurrencyValue = counterparty.CounterpartyExposure == null || string.IsNullOrEmpty(counterparty.CounterpartyExposure.Value) ? 0UL : (ulong.TryParse(counterparty.CounterpartyExposure.Value, out ulong result) ? result : 0UL)
 							};
-							dollarCounterparty.AffiliatedInstitution.OtherMajorFinancialInstitutionName = counterparty.CounterpartyAffiliatedInstitutionOtherName;
+							// The counterparty gets its own copy of the shared institution entry,
+							// which carries the other name.
+							var institution = dollarCounterparty.AffiliatedInstitution;
+							dollarCounterparty.AffiliatedInstitution = new DataModel.Dictionaries.MajorFinancialInstitution { Id = institution.Id, Name = institution.Name, FormPFId = institution.FormPFId, OtherMajorFinancialInstitutionName = counterparty.CounterpartyAffiliatedInstitutionOtherName };
 							return dollarCounterparty;
 						}).ToArray();
 					}
@@ -212,7 +218,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 								CollateralSecurities = counterparty.Section2bItemBCounterPartyQ36Q37 != null ? (counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecuritiesSpecified ? counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecurities : (long?)null) : (long?)null,
 								CounterpartyExposureNAVRatio = counterparty.CounterpartyExposure != null && !string.IsNullOrEmpty(counterparty.CounterpartyExposure.Value) ? (decimal.TryParse(counterparty.CounterpartyExposure.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal resultDecimal) ? resultDecimal : (decimal?)null) : (decimal?)null
 							};
-							percentCounterparty.AffiliatedInstitution.OtherMajorFinancialInstitutionName = counterparty.CounterpartyAffiliatedInstitutionOtherName;
+							var institution = percentCounterparty.AffiliatedInstitution;
+							percentCounterparty.AffiliatedInstitution = new DataModel.Dictionaries.MajorFinancialInstitution { Id = institution.Id, Name = institution.Name, FormPFId = institution.FormPFId, OtherMajorFinancialInstitutionName = counterparty.CounterpartyAffiliatedInstitutionOtherName };
 							return percentCounterparty;
 						}).ToArray();
 					}

@@ -18,9 +18,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 return;
             }
 
-            // Looks up the shared entry in RiskMetric.FormPFNotVARRiskMeasures by code and sets
-            // OtherRiskMetric on that same object, so every fund reporting that code ends up with
-            // the last text assigned; returns null for codes not in the list.
+            // Looks up the shared entry in RiskMetric.FormPFNotVARRiskMeasures by code and returns
+            // a copy of it carrying this metric's OtherRiskMetric, leaving the shared entry
+            // unchanged; returns null for codes not in the list.
             Func<PFSection2bItemCHedgeFundRiskVarMetricType, RiskMetric> getRiskMetric = metric =>
             {
                 var riskMetric = RiskMetric.FormPFNotVARRiskMeasures
@@ -30,8 +30,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     return null;
                 }
 
-                riskMetric.OtherRiskMetric = metric.NonVaRRiskMetricOther;
-                return riskMetric;
+                return new RiskMetric { Id = riskMetric.Id, Name = riskMetric.Name, FormPFId = riskMetric.FormPFId, AIFMDId = riskMetric.AIFMDId, OtherRiskMetric = metric.NonVaRRiskMetricOther };
             };
 
             target.Funds.OfType<HedgeFund>()

@@ -169,12 +169,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     return null;
                 }
 
-                // This assigns onto the instance returned from the shared AllInstitutionsWithNA
-                // list, so every creditor that matches the same institution writes its description
-                // onto that one object; the last creditor processed wins.
-                majorFinancialInstitution.OtherMajorFinancialInstitutionName = creditor.CreditorOtherDescription;
-
-                return majorFinancialInstitution;
+                // Each creditor gets its own copy of the shared entry, which carries its
+                // description; the entry in AllInstitutionsWithNA is left unchanged.
+                return new dm.Dictionaries.MajorFinancialInstitution { Id = majorFinancialInstitution.Id, Name = majorFinancialInstitution.Name, FormPFId = majorFinancialInstitution.FormPFId, OtherMajorFinancialInstitutionName = creditor.CreditorOtherDescription };
             };
 
             foreach (dm.HedgeFund localHedgeFund in target.Funds.Where(f => f is dm.HedgeFund))

@@ -60,15 +60,14 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                         UndrawnAmount = x.UndrawnAmount,
                         Creditor = new Func<MajorFinancialInstitution>(() =>
                         {
-                            // The returned institution is an entry from the shared
-                            // AllInstitutionsWithNA list, not a new copy. Setting the other name
-                            // on it changes that entry for every later lookup. An unmatched person
-                            // code gives a null creditor.
+                            // The loan gets its own copy of the entry from the shared
+                            // AllInstitutionsWithNA list, carrying its other name, so the shared
+                            // entry is left unchanged. An unmatched person code gives a null
+                            // creditor.
                             var creditor = MajorFinancialInstitution.AllInstitutionsWithNA.FirstOrDefault(c => c.FormPFId == x.PersonCode.GetEnumAttribute<CreditorCounterpartyType>());
                             if (creditor == null)
                                 return null;
-                            creditor.OtherMajorFinancialInstitutionName = x.PersonOtherName;
-                            return creditor;
+                            return new MajorFinancialInstitution { Id = creditor.Id, Name = creditor.Name, FormPFId = creditor.FormPFId, OtherMajorFinancialInstitutionName = x.PersonOtherName };
                         }).Invoke()
                     }).ToArray() : null;
                     fund.DoesControlFinancialIndustryPortfolioCompanies = privateEquityFinancing.PortfolioCompanyFinancialIndustryFlag;
