@@ -141,8 +141,9 @@ namespace Quavivex.Tests
         }
 
         /// <summary>
-        /// A hedge fund listed first without its trading mix, and a filing without section 1b
-        /// item B: the other funds' 1c data and the performance are still read.
+        /// A hedge fund listed first without its trading mix or any Section 2b row, and a filing
+        /// without section 1b item B: that fund is not qualifying, and the other funds' 1c data
+        /// and the performance are still read.
         /// </summary>
         [Fact]
         public void ImportReadsEachFundAndSectionOnItsOwn()
@@ -152,9 +153,18 @@ namespace Quavivex.Tests
             filing.Funds = new PrivateFund[] { bare }.Concat(filing.Funds).ToArray();
             var xml = FormPFReportDataModelTranslationService.GetPFXMLFiling(filing);
             xml.PFSection1bItemBFundsAssetsFinancingInvestors = null;
+            foreach (var section in xml.GetType().GetProperties().Where(property => property.Name.StartsWith("PFSection2b") && property.GetValue(xml) is Array))
+            {
+                var rows = ((Array)section.GetValue(xml)).Cast<object>().Where(row => !bare.FundID.Equals(row.GetType().GetProperty("FundID").GetValue(row))).ToArray();
+                var kept = Array.CreateInstance(section.PropertyType.GetElementType(), rows.Length);
+                rows.CopyTo(kept, 0);
+                section.SetValue(xml, kept);
+            }
 
             var imported = FormPFXMLDataTranslationService.GetFormPFDataModelFiling(xml);
 
+            Assert.False(Fund(imported, bare.FundID).IsQualifying);
+            Assert.True(Fund(imported, TestFilings.HedgeFundId).IsQualifying);
             AssertSame(((HedgeFund)Fund(Original, TestFilings.HedgeFundId)).TradingAndClearingMechanismAttribution, ((HedgeFund)Fund(imported, TestFilings.HedgeFundId)).TradingAndClearingMechanismAttribution);
             AssertSame(Fund(Original, TestFilings.HedgeFundId).PeriodPerformances, Fund(imported, TestFilings.HedgeFundId).PeriodPerformances);
         }

@@ -251,9 +251,9 @@ namespace Quavivex.Services.ReportDataModelTranslationServices {
         }
 
         /// <summary>
-        /// Marks every hedge fund in target as qualifying. For each fund that has a matching part 1
-        /// entry by FundID, it appends that fund's sub-asset-class exposures, with a separate
-        /// measure entry for each bond sub-class.
+        /// For each hedge fund that has a matching part 1 entry by FundID, it marks the fund as
+        /// qualifying and appends that fund's sub-asset-class exposures, with a separate measure
+        /// entry for each bond sub-class.
         /// </summary>
         private static void PopulateSection2BItemBHedgeFundsExposureTradingPart1(PFXMLFiling source, DMO.FormPFFiling target) {
 
@@ -270,13 +270,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices {
             RDM.FormPF.PFSection2bItemBHedgeFundExposureTradingPart1Type sec2BItemBHedgeFundsExposureTradingPart1;
             List<SubAssetClassExposure> section2bItemB_subAssetClassIndividualHedgeFundExposures;
 
-            // set IsQualifying = TRUE to each Hedge Fund
+            // set IsQualifying = TRUE to each Hedge Fund listed in part 1
             foreach (DMO.HedgeFund hedgeFund in target.Funds.Where(f => f is DMO.HedgeFund)) {
-                // Every hedge fund in target.Funds is marked qualifying before its exposure entry
-                // is looked up. A fund with no matching entry still ends up qualifying; it just
-                // gets no new sub-asset-class exposures.
-                hedgeFund.IsQualifying = true;
-
                 // Only the first entry whose FundID matches is used, so any later duplicates for
                 // the same fund are ignored. Each entry's FundID is dereferenced for Equals, so
                 // every entry in the source list must carry a non-null FundID.
@@ -286,6 +281,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices {
                 // A hedge fund with no part 1 entry keeps its qualifying flag and its existing
                 // exposures.
                 if (sec2BItemBHedgeFundsExposureTradingPart1 == null) continue;
+                hedgeFund.IsQualifying = true;
 
                 // A fresh list is built for each fund so that no two funds share exposure objects
                 // through the list.

@@ -108,11 +108,11 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             };
             foreach (var hedgeFund in target.Funds.Where(f => f is HedgeFund).Cast<HedgeFund>())
             {
-                // As in the rehypothecation section, the flag is set for every hedge fund before
-                // the match check, not only for funds listed in this section.
-                hedgeFund.IsQualifying = true;
+                // As in the liquidity section, the flag is set only for funds listed in this
+                // section.
                 var s = source.PFSection2bItemBHedgeFundsPositions.FirstOrDefault(f => f.FundID.Equals(hedgeFund.FundID));
                 if (s == null) continue;
+                hedgeFund.IsQualifying = true;
                 // A month with no positions element gives a null array rather than an empty one,
                 // so readers must tell "not reported" apart from "reported with no rows".
                 hedgeFund.LargestPositionExposuresFirstMonth = s.HedgeFundPositionsMonthOne != null
@@ -148,14 +148,12 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 return;
             foreach (var hedgeFund in target.Funds.Where(f => f is HedgeFund).Cast<HedgeFund>())
             {
-                // IsQualifying is set before the lookup, so every hedge fund is marked qualifying
-                // once this section exists, even a fund with no matching row here. The Q31 section
-                // sets it only after a match.
-                hedgeFund.IsQualifying = true;
+                // IsQualifying is set only after a match, as in the Q31 section.
                 var s =
                     source.PFSection2bItemBQ38ffHedgeFundsCltrlRehyp.FirstOrDefault(
                         x => x.FundID.Equals(hedgeFund.FundID));
                 if (s == null) continue;
+                hedgeFund.IsQualifying = true;
                 // The Specified flags tell an omitted element from a real zero. Each percent is
                 // cast to byte, so it is expected to lie within 0 to 255.
                 hedgeFund.CounterpartyToFundCollateralMaybeRehypothecatedPercent =

@@ -22,10 +22,6 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             List<SubAssetClassExposure> SubAssetClassIndividualHedgeFundExposureslist;
             foreach (HedgeFund hedgeFund in target.Funds.Where(f => f is HedgeFund))
             {
-                // Every hedge fund is marked qualifying before the lookup, so a fund with no
-                // matching source row still ends up qualifying even though no exposures are added
-                // for it.
-                hedgeFund.IsQualifying = true;
                 // Only the first source row whose FundID equals the fund's FundID is used; any
                 // later duplicate rows for the same fund are ignored. FundID is dereferenced here,
                 // so a source row with a null FundID would throw.
@@ -33,6 +29,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
                 if (a != null)
                 {
+                    // Only a fund with a matching source row is marked qualifying.
+                    hedgeFund.IsQualifying = true;
 
                     // A fresh list per fund keeps one fund's exposures from leaking into the next,
                     // since the variable is declared outside the loop.
@@ -99,16 +97,14 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             List<SubAssetClassExposure> SubAssetClassIndividualHedgeFundExposureslist;
             foreach (HedgeFund hedgeFund in target.Funds.Where(f => f is HedgeFund))
             {
-                // Qualifying is set for every hedge fund regardless of whether a Part 3 row
-                // exists, matching the Part 2 method. Either method alone is enough to mark all
-                // hedge funds qualifying.
-                hedgeFund.IsQualifying = true;
                 // Only the first row with a matching FundID is used; duplicate rows for the same
                 // fund are ignored.
                 a = source.PFSection2bItemBHedgeFundsExposureTradingPart3.FirstOrDefault(h => h.FundID.Equals(hedgeFund.FundID));
 
                 if (a != null)
                 {
+                    // As in Part 2, only a fund with a matching row is marked qualifying.
+                    hedgeFund.IsQualifying = true;
 
                     // A new list per fund keeps exposures from one fund out of the next fund's
                     // append.

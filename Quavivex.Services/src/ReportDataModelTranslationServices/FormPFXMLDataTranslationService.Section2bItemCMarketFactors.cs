@@ -40,11 +40,6 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             // the foreach succeed for every element.
             foreach (HedgeFund hedgeFund in target.Funds.Where(f => f is HedgeFund))
             {
-                // Each hedge fund is marked as qualifying here, before any lookup. This happens
-                // even when the source has no risk metrics for it and its profile is left
-                // unchanged.
-                hedgeFund.IsQualifying = true;
-
                 // The keys added to this dictionary must match the literal keys read back when the
                 // profile is assigned below. A mismatch silently leaves that factor null.
                 var marketFactorSensitivityDic = new Dictionary<string, MarketFactorSensitivity>();
@@ -57,6 +52,8 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 //if exisitng data found from xml
                 if (riskMetrics != null)
                 {
+                    // Only a fund with risk metrics in the source is marked qualifying.
+                    hedgeFund.IsQualifying = true;
                     #region EquityPricesSensitivity
 
                     // Each market factor is handled only when its element is present in the

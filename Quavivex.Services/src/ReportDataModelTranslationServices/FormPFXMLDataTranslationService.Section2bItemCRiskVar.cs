@@ -37,13 +37,12 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                        .ToList()
                        .ForEach(f =>
             {
-                // Every hedge fund is marked qualifying, including those with no risk entry in the
-                // filing; those keep their existing MarketRiskProfile.
-                f.IsQualifying = true;
-                // Matches on FundID, and the first entry wins when a fund appears twice.
+                // Matches on FundID, and the first entry wins when a fund appears twice. A fund
+                // with no risk entry in the filing keeps its qualifying flag and MarketRiskProfile.
                 var d = source.PFSection2bItemCHedgeFundsRiskVar.FirstOrDefault(x => x.FundID.Equals(f.FundID));
                 if (d != null)
                 {
+                    f.IsQualifying = true;
                     var riskProfile = new MarketRiskProfile();
                     riskProfile.IsVarCalculatedRegularly = d.VaRCalculatedRegularly;
 

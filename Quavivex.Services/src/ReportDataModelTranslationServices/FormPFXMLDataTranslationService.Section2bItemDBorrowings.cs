@@ -48,16 +48,14 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
             foreach (var fund in target.Funds.Where(f => f is HedgeFund))
             {
                 var hedgeFund = (HedgeFund)fund;
-                // Every hedge fund in the target is flagged as qualifying, including funds with no
-                // matching source record; the flag is set before the match lookup, so it never
-                // depends on the XML containing Item D data for the fund.
-                hedgeFund.IsQualifying = true;
                 // Funds are matched on FundID with Equals; only the first source record for a
                 // FundID is used, so any duplicate records for the same fund are ignored. FundID
-                // on the source record must not be null, or Equals throws.
+                // on the source record must not be null, or Equals throws. Only a matched fund is
+                // flagged as qualifying.
                 var matchingFund = source.PFSection2bItemDHedgeFundFinancingBorrowings.FirstOrDefault(x => x.FundID.Equals(hedgeFund.FundID));
                 if (matchingFund != null)
                 {
+                    hedgeFund.IsQualifying = true;
                     // Values are stored as dynamic under string keys and cast back with "as"
                     // below, so each key here must match the key read back when building
                     // HedgeFundFinancing, and each key's converter must produce the MonthlyValue

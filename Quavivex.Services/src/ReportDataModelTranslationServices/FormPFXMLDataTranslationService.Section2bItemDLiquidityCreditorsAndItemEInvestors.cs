@@ -24,15 +24,12 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             foreach (dm.HedgeFund localHedgeFund in target.Funds.Where(f => f is dm.HedgeFund))
             {
-                // Every hedge fund is flagged as qualifying once this section is present, even
-                // when no source record matches its FundID.
-                localHedgeFund.IsQualifying = true;
-
                 // Only the first record with a matching FundID is used; later duplicates are
-                // ignored.
+                // ignored. Only a matched fund is flagged as qualifying.
                 var i = source.PFSection2bItemDHedgeFundFinancingDerivativesLiquidityInfo.FirstOrDefault(x => x.FundID == localHedgeFund.FundID);
                 if (i != null)
                 {
+                    localHedgeFund.IsQualifying = true;
                     decimal tempDecimal;
 
                     #region Derivatives
@@ -176,11 +173,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             foreach (dm.HedgeFund localHedgeFund in target.Funds.Where(f => f is dm.HedgeFund))
             {
-                localHedgeFund.IsQualifying = true;
-
                 var i = source.PFSection2bItemDHedgeFundCreditorsList.FirstOrDefault(x => x.FundID == localHedgeFund.FundID);
                 if (i != null)
                 {
+                    localHedgeFund.IsQualifying = true;
                     // Reuses any financing object created by the Item D liquidity pass so that its
                     // totals survive. An empty Creditors list stores an empty array.
                     if (localHedgeFund.HedgeFundFinancing == null) localHedgeFund.HedgeFundFinancing = new dm.HedgeFundFinancing();
@@ -205,11 +201,10 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
             foreach (dm.HedgeFund localHedgeFund in target.Funds.Where(f => f is dm.HedgeFund))
             {
-                localHedgeFund.IsQualifying = true;
-
                 var i = source.PFSection2bItemEHedgeFundInvestorsInfo.FirstOrDefault(x => x.FundID == localHedgeFund.FundID);
                 if (i != null)
                 {
+                    localHedgeFund.IsQualifying = true;
                     #region InvestorRedemptionsLiquidityProfile
                     // Zero and Unknown are read as "not reported" and stored as null. The map lets
                     // one null check cover all seven fields before the object is built, and the
