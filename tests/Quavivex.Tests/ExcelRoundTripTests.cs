@@ -197,8 +197,7 @@ namespace Quavivex.Tests
         {
             var filing = Filing();
             var hedge = (HedgeFund)filing.Funds[0];
-            var metric = RiskMetric.FormPFNotVARRiskMeasures[0];
-            hedge.MarketRiskProfile.RiskMetrics = new[] { "Metric A", "Metric B" }.Select(text => new RiskMetricValue { RiskMetric = new RiskMetric { Id = metric.Id, Name = metric.Name, FormPFId = metric.FormPFId, AIFMDId = metric.AIFMDId, OtherRiskMetric = text } }).ToArray();
+            hedge.MarketRiskProfile.RiskMetrics = new[] { "Metric A", "Metric B" }.Select(text => new RiskMetricValue { RiskMetric = RiskMetric.FormPFNotVARRiskMeasures[0].CopyWithOtherRiskMetric(text) }).ToArray();
             hedge.HedgeFundFinancing.MajorFinancialInstitutionsCreditorsDollarAmount = new[] { 77m, 78m }.Select(amount => new MajorFinancialInstitutionsCreditorsDollarAmount { MajorFinancialInstitution = MajorFinancialInstitution.Other, DollarAmount = amount }).ToArray();
             var folder = NewFolder();
             ExportAndImport(filing, DictionaryStyleEnum.KeyStyle, folder);

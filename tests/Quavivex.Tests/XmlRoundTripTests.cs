@@ -177,14 +177,14 @@ namespace Quavivex.Tests
         public void ImportKeepsEachOtherTextOnItsOwnEntry()
         {
             var filing = TestFilings.Build();
-            Func<string, DataModel.Dictionaries.MajorFinancialInstitution> other = name => new DataModel.Dictionaries.MajorFinancialInstitution { Id = DataModel.Dictionaries.MajorFinancialInstitution.Other.Id, Name = "Other", FormPFId = DataModel.Dictionaries.MajorFinancialInstitution.Other.FormPFId, OtherMajorFinancialInstitutionName = name };
+            Func<string, DataModel.Dictionaries.MajorFinancialInstitution> other = DataModel.Dictionaries.MajorFinancialInstitution.Other.CopyWithOtherName;
             var hedgeFund = (HedgeFund)Fund(filing, TestFilings.HedgeFundId);
             hedgeFund.HedgeFundFinancing.MajorFinancialInstitutionsCreditorsDollarAmount = new[] { "Lender A", "Lender B" }.Select(name => new MajorFinancialInstitutionsCreditorsDollarAmount { MajorFinancialInstitution = other(name), DollarAmount = 1000m }).ToArray();
             hedgeFund.LargestDollarExposureCounterparties[0].AffiliatedInstitution = other("Affiliate A");
             hedgeFund.LargestNAVPercentExposureCounterparties[0].AffiliatedInstitution = other("Affiliate B");
             var strategy = DataModel.Dictionaries.Strategy.EquityLongShort;
             hedgeFund.StrategyAllocations[0].Strategy = new DataModel.Dictionaries.Strategy { Id = strategy.Id, Name = strategy.Name, FormPFId = strategy.FormPFId, AIFMDId = strategy.AIFMDId, OtherStrategyDescription = "Own words" };
-            hedgeFund.MarketRiskProfile.RiskMetrics = new[] { "Metric A", "Metric B" }.Select(text => new RiskMetricValue { RiskMetric = new DataModel.Dictionaries.RiskMetric { Id = DataModel.Dictionaries.RiskMetric.CS01.Id, Name = DataModel.Dictionaries.RiskMetric.CS01.Name, FormPFId = DataModel.Dictionaries.RiskMetric.CS01.FormPFId, AIFMDId = DataModel.Dictionaries.RiskMetric.CS01.AIFMDId, OtherRiskMetric = text } }).ToArray();
+            hedgeFund.MarketRiskProfile.RiskMetrics = new[] { "Metric A", "Metric B" }.Select(text => new RiskMetricValue { RiskMetric = DataModel.Dictionaries.RiskMetric.CS01.CopyWithOtherRiskMetric(text) }).ToArray();
             ((PrivateEquityFund)Fund(filing, TestFilings.PrivateEquityFundId)).FinancingLoans = new[] { "Loan A", "Loan B" }.Select(name => new PrivateEquityFinancingLoan { Creditor = other(name), DrawnAmount = 5, UndrawnAmount = 1 }).ToArray();
 
             var imported = FormPFXMLDataTranslationService.GetFormPFDataModelFiling(FormPFReportDataModelTranslationService.GetPFXMLFiling(filing));

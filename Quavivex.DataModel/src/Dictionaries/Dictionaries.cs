@@ -956,6 +956,15 @@ namespace Quavivex.DataModel.Dictionaries
         public string OtherRiskMetric { get; set; }
 
         /// <summary>
+        /// A copy of this entry that carries the given other text; this entry, which may be a
+        /// shared list entry, is left unchanged.
+        /// </summary>
+        public RiskMetric CopyWithOtherRiskMetric(string otherRiskMetric)
+        {
+            return new RiskMetric { Id = Id, Name = Name, FormPFId = FormPFId, AIFMDId = AIFMDId, OtherRiskMetric = otherRiskMetric };
+        }
+
+        /// <summary>
         /// Searches the first array and falls back to the second only when the first yields null.
         /// Initialize(5) stops at DV01 in the first array, Initialize(28) misses it and finds
         /// NetFXDelta in the second, and Initialize(31) leaves the instance unchanged.

@@ -91,6 +91,15 @@ namespace Quavivex.DataModel.Dictionaries {
         public string OtherMajorFinancialInstitutionName { get; set; }
 
         /// <summary>
+        /// A copy of this entry that carries the given other name; this entry, which may be a
+        /// shared list entry, is left unchanged.
+        /// </summary>
+        public MajorFinancialInstitution CopyWithOtherName(string otherName)
+        {
+            return new MajorFinancialInstitution { Id = Id, Name = Name, FormPFId = FormPFId, OtherMajorFinancialInstitutionName = otherName };
+        }
+
+        /// <summary>
         /// Equality compares Name, FormPFId and OtherMajorFinancialInstitutionName but not Id, so
         /// two entries with matching names and codes count as equal whatever their Ids are.
         /// </summary>

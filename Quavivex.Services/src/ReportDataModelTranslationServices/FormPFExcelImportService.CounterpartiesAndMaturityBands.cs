@@ -43,7 +43,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                 var institution = MajorFinancialInstitution.AllInstitutionsWithNA.FirstOrDefault(x => x.FormPFId == institutionKey);
                 if (institution != null)
                 {
-                    counterparty.AffiliatedInstitution = new MajorFinancialInstitution { Id = institution.Id, Name = institution.Name, FormPFId = institution.FormPFId, OtherMajorFinancialInstitutionName = worksheet.Cells[row, 5].GetCellValue() };
+                    counterparty.AffiliatedInstitution = institution.CopyWithOtherName(worksheet.Cells[row, 5].GetCellValue());
                 }
 
                 if (isCurrencyValue)

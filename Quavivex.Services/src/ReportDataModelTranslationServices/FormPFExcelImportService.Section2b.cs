@@ -297,7 +297,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     // which carries the row's other-text.
                     var riskMetricValue = new RiskMetricValue()
                     {
-                        RiskMetric = new Quavivex.DataModel.Dictionaries.RiskMetric { Id = riskMetric.Id, Name = riskMetric.Name, FormPFId = riskMetric.FormPFId, AIFMDId = riskMetric.AIFMDId, OtherRiskMetric = ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 5]) }
+                        RiskMetric = riskMetric.CopyWithOtherRiskMetric(ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 5]))
                     };
                     riskMetricValues.Add(riskMetricValue);
                 }
@@ -823,7 +823,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     // carries the row's other-name text.
                     TempMajorFinancialInstitutionsCreditorsDollarAmounts.Add(new MajorFinancialInstitutionsCreditorsDollarAmount()
                     {
-                        MajorFinancialInstitution = new Quavivex.DataModel.Dictionaries.MajorFinancialInstitution { Id = tempMajorFinancialInstitutionsCreditorsDollarAmount.Id, Name = tempMajorFinancialInstitutionsCreditorsDollarAmount.Name, FormPFId = tempMajorFinancialInstitutionsCreditorsDollarAmount.FormPFId, OtherMajorFinancialInstitutionName = ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3]) },
+                        MajorFinancialInstitution = tempMajorFinancialInstitutionsCreditorsDollarAmount.CopyWithOtherName(ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 3])),
                         DollarAmount = (decimal.TryParse(ExcelDictionaryHelpers.GetCellValue(worksheet.Cells[row, 6]), out decimal parseResult14) ? parseResult14 : 0)
                     });
                 }

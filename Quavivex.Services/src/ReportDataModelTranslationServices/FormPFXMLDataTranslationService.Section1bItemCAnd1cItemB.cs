@@ -193,8 +193,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 							};
 							// The counterparty gets its own copy of the shared institution entry,
 							// which carries the other name.
-							var institution = dollarCounterparty.AffiliatedInstitution;
-							dollarCounterparty.AffiliatedInstitution = new DataModel.Dictionaries.MajorFinancialInstitution { Id = institution.Id, Name = institution.Name, FormPFId = institution.FormPFId, OtherMajorFinancialInstitutionName = counterparty.CounterpartyAffiliatedInstitutionOtherName };
+							dollarCounterparty.AffiliatedInstitution = dollarCounterparty.AffiliatedInstitution.CopyWithOtherName(counterparty.CounterpartyAffiliatedInstitutionOtherName);
 							return dollarCounterparty;
 						}).ToArray();
 					}
@@ -218,8 +217,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 								CollateralSecurities = counterparty.Section2bItemBCounterPartyQ36Q37 != null ? (counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecuritiesSpecified ? counterparty.Section2bItemBCounterPartyQ36Q37.CounterpartyCollateralSecurities : (long?)null) : (long?)null,
 								CounterpartyExposureNAVRatio = counterparty.CounterpartyExposure != null && !string.IsNullOrEmpty(counterparty.CounterpartyExposure.Value) ? (decimal.TryParse(counterparty.CounterpartyExposure.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal resultDecimal) ? resultDecimal : (decimal?)null) : (decimal?)null
 							};
-							var institution = percentCounterparty.AffiliatedInstitution;
-							percentCounterparty.AffiliatedInstitution = new DataModel.Dictionaries.MajorFinancialInstitution { Id = institution.Id, Name = institution.Name, FormPFId = institution.FormPFId, OtherMajorFinancialInstitutionName = counterparty.CounterpartyAffiliatedInstitutionOtherName };
+							percentCounterparty.AffiliatedInstitution = percentCounterparty.AffiliatedInstitution.CopyWithOtherName(counterparty.CounterpartyAffiliatedInstitutionOtherName);
 							return percentCounterparty;
 						}).ToArray();
 					}

@@ -30,7 +30,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                     return null;
                 }
 
-                return new RiskMetric { Id = riskMetric.Id, Name = riskMetric.Name, FormPFId = riskMetric.FormPFId, AIFMDId = riskMetric.AIFMDId, OtherRiskMetric = metric.NonVaRRiskMetricOther };
+                return riskMetric.CopyWithOtherRiskMetric(metric.NonVaRRiskMetricOther);
             };
 
             target.Funds.OfType<HedgeFund>()

@@ -168,7 +168,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
 
                 // Each creditor gets its own copy of the shared entry, which carries its
                 // description; the entry in AllInstitutionsWithNA is left unchanged.
-                return new dm.Dictionaries.MajorFinancialInstitution { Id = majorFinancialInstitution.Id, Name = majorFinancialInstitution.Name, FormPFId = majorFinancialInstitution.FormPFId, OtherMajorFinancialInstitutionName = creditor.CreditorOtherDescription };
+                return majorFinancialInstitution.CopyWithOtherName(creditor.CreditorOtherDescription);
             };
 
             foreach (dm.HedgeFund localHedgeFund in target.Funds.Where(f => f is dm.HedgeFund))

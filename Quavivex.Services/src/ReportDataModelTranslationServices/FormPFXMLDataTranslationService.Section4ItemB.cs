@@ -67,7 +67,7 @@ namespace Quavivex.Services.ReportDataModelTranslationServices
                             var creditor = MajorFinancialInstitution.AllInstitutionsWithNA.FirstOrDefault(c => c.FormPFId == x.PersonCode.GetEnumAttribute<CreditorCounterpartyType>());
                             if (creditor == null)
                                 return null;
-                            return new MajorFinancialInstitution { Id = creditor.Id, Name = creditor.Name, FormPFId = creditor.FormPFId, OtherMajorFinancialInstitutionName = x.PersonOtherName };
+                            return creditor.CopyWithOtherName(x.PersonOtherName);
                         }).Invoke()
                     }).ToArray() : null;
                     fund.DoesControlFinancialIndustryPortfolioCompanies = privateEquityFinancing.PortfolioCompanyFinancialIndustryFlag;
